@@ -1,0 +1,111 @@
+namespace q {
+  /// <summary>
+  /// Base of every runtime error. ToString prints the name from ExnName, then ": " and the message,
+  /// then the suffix held in Globals.cc when that suffix is not null.
+  /// </summary>
+  internal abstract class Class_a : System.Exception {
+    private readonly string text;
+    public Class_a(string message) : base(message) {
+      this.text = message;
+    }
+    public override string ToString() {
+      string result = ExnMessage();
+      string suffix = Globals.cc;
+      // A null suffix leaves the text as it is. Any non-null value, even an empty one, is
+      // appended.
+      bool noSuffix = suffix == null;
+      if (!noSuffix) {
+        result = result + suffix;
+        return result;
+      }
+      return result;
+    }
+    /// <summary>
+    /// Subclasses that pass a null message to the base still get the name and ": ", so "List.Empty:
+    /// " ends with the separator and nothing after it.
+    /// </summary>
+    public virtual string ExnMessage() {
+      string result = ExnName();
+      result = result + ": ";
+      string full = result + Message;
+      return full;
+    }
+    /// <summary>
+    /// Each sealed subclass below overrides this with its qualified name. An error that keeps this
+    /// default is reported as "SML exception".
+    /// </summary>
+    public virtual string ExnName() {
+      return "SML exception";
+    }
+  }
+}
+namespace p.General {
+  using q;
+  internal sealed class Fail : Class_a {
+    internal Fail(string message) : base(message) {}
+    public override string ExnName() {
+      return "General.Fail";
+    }
+  }
+}
+namespace p.IEEEReal {
+  using q;
+  internal sealed class Unordered : Class_a {
+    internal Unordered() : base(null) {}
+    public override string ExnName() {
+      return "IEEEReal.Unordered";
+    }
+  }
+}
+namespace p.IO {
+  using q;
+  /// <summary>
+  /// Carries a three-field record. ToString shows only the name, so a caller that wants the
+  /// record's contents has to read _1 directly.
+  /// </summary>
+  internal sealed class Io : Class_a {
+    internal Tuple3_b _1;
+    internal Io(Tuple3_b info) : base(null) {
+      this._1 = info;
+    }
+    public override string ExnName() {
+      return "IO.Io";
+    }
+  }
+}
+namespace p.List {
+  using q;
+  internal sealed class Empty : Class_a {
+    internal Empty() : base(null) {}
+    public override string ExnName() {
+      return "List.Empty";
+    }
+  }
+}
+namespace p.Option {
+  using q;
+  internal sealed class Option : Class_a {
+    internal Option() : base(null) {}
+    public override string ExnName() {
+      return "Option.Option";
+    }
+  }
+}
+namespace p.OS.Path {
+  using q;
+  internal sealed class Path : Class_a {
+    internal Path() : base(null) {}
+    public override string ExnName() {
+      return "OS.Path.Path";
+    }
+  }
+}
+namespace p.PrimUtils_.Char {
+  using q;
+  internal sealed class Chr : Class_a {
+    internal Chr() : base(null) {}
+    public override string ExnName() {
+      return "PrimUtils_.Char.Chr";
+    }
+  }
+}
