@@ -8,4 +8,86 @@ public sealed class Tm2elf
 	{
 		q.Globals.ia();
 	}
+
+	/// <summary>
+	/// tm2elf [-v] [-o OUTPUT] INPUT: translates the meta blocks of INPUT to standard output, or to
+	/// OUTPUT; -v annotates terms and rules.
+	/// </summary>
+	public static void Main(string[] args)
+	{
+		q.Fun usage = new q.Clos_am();
+		int last = args.Length - 1;
+		if (last < 0)
+		{
+			usage.n();
+		}
+		try
+		{
+			q.Tuple2_b options = null;
+			for (int i = last - 1; i >= 0; i--)
+			{
+				options = new q.Tuple2_b(args[i], options);
+			}
+			q.Tuple2_i pairs = q.Globals.km(usage, options);
+			bool annotate = q.Globals.jl(q.Globals.cv, "-v", pairs);
+			string output = null;
+			for (q.Tuple2_i p = pairs; p != null; p = p._2)
+			{
+				if (p._1._1 == "-o")
+				{
+					output = p._1._2;
+				}
+			}
+
+			string text = System.IO.File.ReadAllText(args[last]);
+			q.Tuple2_n slices = q.Globals.jh(new q.Clos_aj(), new q.Tuple3_a(text, 0, text.Length));
+			var lines = new System.Collections.Generic.List<q.Tuple3_a>();
+			for (q.Tuple2_n l = q.Globals.ku(q.Globals.io(new q.Clos_a(), slices)); l != null; l = l._2)
+			{
+				lines.Add(l._1);
+			}
+			q.Tuple2_o numbered = null;
+			for (int i = lines.Count; i > 0; i--)
+			{
+				numbered = new q.Tuple2_o(new q.Tuple2_p(lines[i - 1], i), numbered);
+			}
+
+			q.Tuple2_b[] table = new q.Tuple2_b[128];
+			for (int i = 0; i < table.Length; i++)
+			{
+				table[i] = q.Globals.kn(i, q.Globals.db)._1;
+			}
+
+			q.Tuple2_q tokens = q.Globals.lg(q.Globals.kx(q.Globals.kv(table, numbered, numbered)));
+			q.Tuple2_t parsed = q.Globals.ld(tokens);
+			if (parsed._2 != null)
+			{
+				q.Globals.jt("parseComplex", new q.Tuple1_c(parsed._2._1._2));
+			}
+			q.Tuple2_b pieces = q.Globals.hu(q.Globals.kj(parsed._1), annotate, parsed._1);
+
+			System.IO.TextWriter writer = output == null ? q.Globals.cp : new System.IO.StreamWriter(output);
+			for (; pieces != null; pieces = pieces._2)
+			{
+				q.Globals.hr(writer, pieces._1);
+			}
+			writer.Flush();
+			if (output != null)
+			{
+				writer.Dispose();
+			}
+		}
+		catch (q.Class_a e)
+		{
+			q.Globals.hr(q.Globals.cq, e.ToString());
+			q.Globals.hr(q.Globals.cq, q.Globals.cr);
+			System.Environment.Exit(1);
+		}
+		catch (System.Exception e)
+		{
+			q.Globals.hr(q.Globals.cq, e.Message + q.Globals.cc);
+			q.Globals.hr(q.Globals.cq, q.Globals.cr);
+			System.Environment.Exit(1);
+		}
+	}
 }

@@ -359,6 +359,17 @@ namespace q {
   internal sealed class Clos_al : Fun {
     internal Clos_al() {}
   }
+  internal sealed class Clos_am : Fun {
+    internal Clos_am() {}
+    /// <summary>
+    /// The answer to a bad command line: writes the usage line to Globals.cq and exits with code 1.
+    /// </summary>
+    internal override sealed Tuple2_i n() {
+      Globals.hr(Globals.cq, "Usage: tm2elf [-v] [-o OUTPUT] INPUT.tm\n");
+      System.Environment.Exit(1);
+      return null;
+    }
+  }
   internal sealed class Clos_b : Fun {
     internal Clos_b() {}
     /// <summary>

@@ -27,7 +27,7 @@ namespace q {
     public virtual string ExnMessage() {
       string result = ExnName();
       result = result + ": ";
-      string full = result + Message;
+      string full = result + text;
       return full;
     }
     /// <summary>

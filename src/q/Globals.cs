@@ -213,6 +213,21 @@ namespace q {
       return idjf;
     }
     /// <summary>
+    /// Writes the text, each "\n" as the platform newline recorded in cm: "\n" itself for 0, co
+    /// for 1, co then cn for 2.
+    /// </summary>
+    internal static void hr(System.IO.TextWriter icvb, string icva) {
+      bool a = cm==0;
+      if (!a) {
+        string b = char.ToString((char)co);
+        if (cm==2) {
+          b = b+(char)cn;
+        }
+        icva = icva.Replace("\n", b);
+      }
+      icvb.Write(icva);
+    }
+    /// <summary>
     /// Builds the list from the last character backwards so that it comes out in string order. ""
     /// gives null.
     /// </summary>
@@ -3925,6 +3940,33 @@ namespace q {
       return null;
     }
     /// <summary>
+    /// The binder entry of a top-level meta-bind: its three children, each rendered by gx.m and
+    /// joined, give the name and the two positions read by jd. Any other node gives null; a
+    /// meta-bind of another shape, or a position that is not a number, throws gy.
+    /// </summary>
+    internal static Tuple2_f ki(Data iffa) {
+      if (iffa.con!=0) {
+        return null;
+      }
+      Con2_a a = (object)iffa as Con2_a;
+      bool b = hq(a._1).Equals((object)"meta-bind");
+      if (!b) {
+        return null;
+      }
+      Tuple2_e c = a._2;
+      b = c!=null && c._2!=null && c._2._2!=null && c._2._2._2==null;
+      if (b) {
+        string d = ji(gx.m(c._1));
+        Tuple1_c e = jd(ji(gx.m(c._2._1)));
+        Tuple1_c f = jd(ji(gx.m(c._2._2._1)));
+        if (e!=null && f!=null) {
+          return new Tuple2_f(new Tuple2_g(d, new Tuple2_h(e._1, f._1)), null);
+        }
+      }
+      cc = " at Globals.ki";
+      throw gy;
+    }
+    /// <summary>
     /// Concatenates the ki result for every element, in order.
     /// </summary>
     internal static Tuple2_f kj(Tuple2_e iffc) {
@@ -4360,6 +4402,7 @@ namespace q {
             else {
               // Same integer reader as jd, written out over ck.e: whitespace skipped, then an
               // optional '+', '~' or '-', then decimal digits.
+              Tuple3_a mp = e;
               @is = ck;
               while (true) {
                 f = @is.e(e);
@@ -4531,7 +4574,7 @@ namespace q {
               // kq reads the sign. "infinity" is tried before "inf" so that the longer spelling is
               // consumed whole; in the other order "infinity" would match "inf" and leave "inity".
               // kr folds only uppercase ASCII, so these words must stay lowercase.
-              s = kq(ck, e);
+              s = kq(ck, mp);
               g = s._2;
               @as = s._1;
               by = je("infinity", 0, null);

@@ -1,0 +1,50 @@
+using System.IO;
+using Xunit;
+
+namespace Tm2elf.Tests
+{
+	/// <summary>
+	/// The rules the jobs rest on: the lexer's numbers, the error line of a Class_a and the platform
+	/// newline of hr.
+	/// </summary>
+	public class RuleTests
+	{
+		[Fact]
+		public void NumbersAreReadFromTheTokenStart()
+		{
+			JobTests.Run run = JobTests.Start(JobTests.Document(
+				"<meta-constant|<a>|2.5>\n<meta-constant|<b>|1.25e1>\n<meta-constant|<c>|3e2>\n<meta-constant|<d>|-7>"));
+			Assert.Equal("\na = 2.5.\n\nb = 12.5.\n\nc = 300.0.\n\nd = -7.\n", run.Out);
+		}
+
+		[Fact]
+		public void AnErrorWithNoMessageEndsWithTheSeparator()
+		{
+			Assert.Equal("List.Empty: ", new p.List.Empty().ExnMessage());
+			Assert.Equal("General.Fail: Incorrect number", new p.General.Fail("Incorrect number").ExnMessage());
+		}
+
+		[Fact]
+		public void HrWritesTheRecordedNewline()
+		{
+			int shape = q.Globals.cm, first = q.Globals.co, second = q.Globals.cn;
+			try
+			{
+				var text = new StringWriter();
+				q.Globals.cm = 2;
+				q.Globals.co = '\r';
+				q.Globals.cn = '\n';
+				q.Globals.hr(text, "a\nb\n");
+				q.Globals.cm = 1;
+				q.Globals.hr(text, "c\n");
+				Assert.Equal("a\r\nb\r\nc\r", text.ToString());
+			}
+			finally
+			{
+				q.Globals.cm = shape;
+				q.Globals.co = first;
+				q.Globals.cn = second;
+			}
+		}
+	}
+}
