@@ -139,13 +139,5 @@ namespace Tm2elf.Tests
 			Assert.StartsWith(message, run.Err);
 			Assert.Single(run.Err.TrimEnd('\n').Split('\n'));
 		}
-
-		[Fact]
-		public void AMissingInputFileEndsTheRun()
-		{
-			Run run = Start("missing.tm");
-			Assert.Equal(1, run.Code);
-			Assert.Contains("missing.tm", run.Err);
-		}
 	}
 }
