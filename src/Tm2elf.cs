@@ -77,15 +77,9 @@ public sealed class Tm2elf
 				writer.Dispose();
 			}
 		}
-		catch (q.Class_a e)
-		{
-			q.Globals.hr(q.Globals.cq, e.ToString());
-			q.Globals.hr(q.Globals.cq, q.Globals.cr);
-			System.Environment.Exit(1);
-		}
 		catch (System.Exception e)
 		{
-			q.Globals.hr(q.Globals.cq, e.Message + q.Globals.cc);
+			q.Globals.hr(q.Globals.cq, e is q.Class_a ? e.ToString() : e.Message + q.Globals.cc);
 			q.Globals.hr(q.Globals.cq, q.Globals.cr);
 			System.Environment.Exit(1);
 		}
