@@ -6,7 +6,7 @@ public sealed class Tm2elf
 	/// </summary>
 	static Tm2elf()
 	{
-		q.Globals.ia();
+		q.Globals.Init();
 	}
 
 	/// <summary>
@@ -28,8 +28,8 @@ public sealed class Tm2elf
 			{
 				options = new q.Tuple2_b(args[i], options);
 			}
-			q.Tuple2_i pairs = q.Globals.km(usage, options);
-			bool annotate = q.Globals.jl(q.Globals.cv, "-v", pairs);
+			q.Tuple2_i pairs = q.Globals.ParseOptions(usage, options);
+			bool annotate = q.Globals.ContainsKey(q.Globals.OptionEquals, "-v", pairs);
 			string output = null;
 			for (q.Tuple2_i p = pairs; p != null; p = p._2)
 			{
@@ -40,9 +40,9 @@ public sealed class Tm2elf
 			}
 
 			string text = System.IO.File.ReadAllText(args[last]);
-			q.Tuple2_n slices = q.Globals.jh(new q.Clos_aj(), new q.Tuple3_a(text, 0, text.Length));
+			q.Tuple2_n slices = q.Globals.SplitFields(new q.Clos_aj(), new q.Tuple3_a(text, 0, text.Length));
 			var lines = new System.Collections.Generic.List<q.Tuple3_a>();
-			for (q.Tuple2_n l = q.Globals.ku(q.Globals.io(new q.Clos_a(), slices)); l != null; l = l._2)
+			for (q.Tuple2_n l = q.Globals.AppendSpaces(q.Globals.MapSlices(new q.Clos_a(), slices)); l != null; l = l._2)
 			{
 				lines.Add(l._1);
 			}
@@ -55,21 +55,21 @@ public sealed class Tm2elf
 			q.Tuple2_b[] table = new q.Tuple2_b[128];
 			for (int i = 0; i < table.Length; i++)
 			{
-				table[i] = q.Globals.kn(i, q.Globals.db)._1;
+				table[i] = q.Globals.PartitionByCode(i, q.Globals.Symbols)._1;
 			}
 
-			q.Tuple2_q tokens = q.Globals.lg(q.Globals.kx(q.Globals.kv(table, numbered, numbered)));
-			q.Tuple2_t parsed = q.Globals.ld(tokens);
+			q.Tuple2_q tokens = q.Globals.SkipToMetaBegin(q.Globals.DropSpaces(q.Globals.Lex(table, numbered, numbered)));
+			q.Tuple2_t parsed = q.Globals.ParseNodes(tokens);
 			if (parsed._2 != null)
 			{
-				q.Globals.jt("parseComplex", new q.Tuple1_c(parsed._2._1._2));
+				q.Globals.ErrorExitParse("parseComplex", new q.Tuple1_c(parsed._2._1._2));
 			}
-			q.Tuple2_b pieces = q.Globals.hu(q.Globals.kj(parsed._1), annotate, parsed._1);
+			q.Tuple2_b pieces = q.Globals.Render(q.Globals.CollectBinders(parsed._1), annotate, parsed._1);
 
-			System.IO.TextWriter writer = output == null ? q.Globals.cp : new System.IO.StreamWriter(output);
+			System.IO.TextWriter writer = output == null ? q.Globals.StdOut : new System.IO.StreamWriter(output);
 			for (; pieces != null; pieces = pieces._2)
 			{
-				q.Globals.hr(writer, pieces._1);
+				q.Globals.Print(writer, pieces._1);
 			}
 			writer.Flush();
 			if (output != null)
@@ -79,8 +79,8 @@ public sealed class Tm2elf
 		}
 		catch (System.Exception e)
 		{
-			q.Globals.hr(q.Globals.cq, e is q.Class_a ? e.ToString() : e.Message + q.Globals.cc);
-			q.Globals.hr(q.Globals.cq, q.Globals.cr);
+			q.Globals.Print(q.Globals.StdErr, e is q.Class_a ? e.ToString() : e.Message + q.Globals.Location);
+			q.Globals.Print(q.Globals.StdErr, q.Globals.Newline);
 			System.Environment.Exit(1);
 		}
 	}

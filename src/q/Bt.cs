@@ -86,16 +86,16 @@ namespace q {
       return result;
     }
     /// <summary>
-    /// Compares against the marker char in Globals.cs, which is set somewhere else.
+    /// Compares against the marker char in Globals.Separator, which is set somewhere else.
     /// </summary>
     internal override sealed bool f(char c) {
-      bool matches = c == Globals.cs;
+      bool matches = c == Globals.Separator;
       return matches;
     }
     /// <summary>
     /// True only for a tag-2 node holding exactly one item, where that item is a tag-0 head with no
-    /// arguments whose name is "dummy" or maps through hq to "meta-wildcard". The single-item check
-    /// comes before the hq call.
+    /// arguments whose name is "dummy" or maps through BaseName to "meta-wildcard". The single-item check
+    /// comes before the BaseName call.
     /// </summary>
     internal override sealed bool j(Data term) {
       if (term.con == 2) {
@@ -117,8 +117,8 @@ namespace q {
                 return false;
               }
               // The name is normalised only after the shape checks pass, so terms that fail the
-              // checks never reach hq.
-              name = Globals.hq(name);
+              // checks never reach BaseName.
+              name = Globals.BaseName(name);
               return name.Equals("meta-wildcard");
             }
             if (arguments != null) {
@@ -128,8 +128,8 @@ namespace q {
               return false;
             }
             // "dummy" is still accepted so older input works, but it writes a warning to
-            // Globals.cq each time it is matched. It is compared raw, without going through hq.
-            Globals.hr(Globals.cq, "dummy is deprecated\n");
+            // Globals.StdErr each time it is matched. It is compared raw, without going through BaseName.
+            Globals.Print(Globals.StdErr, "dummy is deprecated\n");
             return true;
           }
           return false;
@@ -143,22 +143,22 @@ namespace q {
     /// other first char returns the name unchanged, and an empty char list returns "".
     /// </summary>
     internal override sealed string k(string name) {
-      Tuple2_c chars = Globals.hs(name);
+      Tuple2_c chars = Globals.ToChars(name);
       bool isEmpty = chars == null;
       if (!isEmpty) {
         if (chars._1 == '_') {
-          return Globals.ht(chars._2);
+          return Globals.FromChars(chars._2);
         }
         return name;
       }
       return "";
     }
     /// <summary>
-    /// Wraps the term in a one-element list and starts hu with a null first argument and false.
+    /// Wraps the term in a one-element list and starts Render with a null first argument and false.
     /// </summary>
     internal override sealed Tuple2_b m(Data term) {
       Tuple2_e items = new Tuple2_e(term, null);
-      Tuple2_b result = Globals.hu(null, false, items);
+      Tuple2_b result = Globals.Render(null, false, items);
       return result;
     }
     internal override sealed Data o(Tuple3_a slice) {
@@ -168,7 +168,7 @@ namespace q {
     }
   }
   /// <summary>
-  /// This closure and the ones like it capture the arguments for Globals.hw so the term can be
+  /// This closure and the ones like it capture the arguments for Globals.RenderNode so the term can be
   /// supplied later. Watch the order: this group passes _4 and then _5, while the Clos_ac group
   /// passes _5 and then _4. Check the field order before merging any two classes.
   /// </summary>
@@ -186,7 +186,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -204,7 +204,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -215,7 +215,7 @@ namespace q {
     internal Tuple2_b _4;
     internal bool _5;
     /// <summary>
-    /// Here _4 is the record and _5 is the bool, so hw gets (_1, _2, _5, _4, _3). The argument
+    /// Here _4 is the record and _5 is the bool, so RenderNode gets (_1, _2, _5, _4, _3). The argument
     /// order ends up the same as in Clos_aa even though the fields are laid out differently.
     /// </summary>
     internal Clos_ac(bool _1, Tuple2_f _2, bool _3, Tuple2_b _4, bool _5) {
@@ -226,7 +226,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -244,7 +244,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -262,7 +262,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -280,7 +280,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -298,7 +298,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -316,7 +316,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -334,7 +334,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -362,10 +362,10 @@ namespace q {
   internal sealed class Clos_am : Fun {
     internal Clos_am() {}
     /// <summary>
-    /// The answer to a bad command line: writes the usage line to Globals.cq and exits with code 1.
+    /// The answer to a bad command line: writes the usage line to Globals.StdErr and exits with code 1.
     /// </summary>
     internal override sealed Tuple2_i n() {
-      Globals.hr(Globals.cq, "Usage: tm2elf [-v] [-o OUTPUT] INPUT.tm\n");
+      Globals.Print(Globals.StdErr, "Usage: tm2elf [-v] [-o OUTPUT] INPUT.tm\n");
       System.Environment.Exit(1);
       return null;
     }
@@ -465,7 +465,7 @@ namespace q {
   internal sealed class Clos_g : Fun {
     internal Clos_g() {}
     /// <summary>
-    /// Identifier chars are apostrophe, underscore, and anything hx accepts.
+    /// Identifier chars are apostrophe, underscore, and anything IsAlphaNumeric accepts.
     /// </summary>
     internal override sealed bool f(char c) {
       bool matches = c == '\'';
@@ -473,11 +473,11 @@ namespace q {
         return true;
       }
       matches = c == '_';
-      return matches || Globals.hx(c);
+      return matches || Globals.IsAlphaNumeric(c);
     }
     /// <summary>
     /// Like Clos_a.j, except the head's arguments are not checked and only "meta-braces" matches
-    /// after hq. There is also no deprecated alias.
+    /// after BaseName. There is also no deprecated alias.
     /// </summary>
     internal override sealed bool j(Data term) {
       if (term.con == 2) {
@@ -492,7 +492,7 @@ namespace q {
             if (items._2 != null) {
               return false;
             }
-            name = Globals.hq(name);
+            name = Globals.BaseName(name);
             return name.Equals("meta-braces");
           }
           return false;
@@ -521,7 +521,7 @@ namespace q {
     }
   }
   /// <summary>
-  /// Like the hw closures above, but also answers l through Globals.hy with the same argument
+  /// Like the RenderNode closures above, but also answers l through Globals.RenderLine with the same argument
   /// order, so l and m always see the same captured state.
   /// </summary>
   internal sealed class Clos_i : Fun {
@@ -538,11 +538,11 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed string l(Data term) {
-      string result = Globals.hy(_1, _2, _4, _5, _3, term);
+      string result = Globals.RenderLine(_1, _2, _4, _5, _3, term);
       return result;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -564,11 +564,11 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed string l(Data term) {
-      string result = Globals.hy(_1, _2, _5, _4, _3, term);
+      string result = Globals.RenderLine(_1, _2, _5, _4, _3, term);
       return result;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -586,11 +586,11 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed string l(Data term) {
-      string result = Globals.hy(_1, _2, _5, _4, _3, term);
+      string result = Globals.RenderLine(_1, _2, _5, _4, _3, term);
       return result;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -608,11 +608,11 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed string l(Data term) {
-      string result = Globals.hy(_1, _2, _5, _4, _3, term);
+      string result = Globals.RenderLine(_1, _2, _5, _4, _3, term);
       return result;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -630,7 +630,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -648,7 +648,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -666,7 +666,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _5, _4, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _5, _4, _3, term);
       return result;
     }
   }
@@ -684,7 +684,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -702,7 +702,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -720,7 +720,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -738,7 +738,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -756,7 +756,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -774,7 +774,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -792,7 +792,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -810,7 +810,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -828,7 +828,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -846,7 +846,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }
@@ -864,7 +864,7 @@ namespace q {
       this._5 = _5;
     }
     internal override sealed Tuple2_b m(Data term) {
-      Tuple2_b result = Globals.hw(_1, _2, _4, _5, _3, term);
+      Tuple2_b result = Globals.RenderNode(_1, _2, _4, _5, _3, term);
       return result;
     }
   }

@@ -1,7 +1,7 @@
 namespace q {
   /// <summary>
   /// Base of every runtime error. ToString prints the name from ExnName, then ": " and the message,
-  /// then the suffix held in Globals.cc when that suffix is not null.
+  /// then the suffix held in Globals.Location when that suffix is not null.
   /// </summary>
   internal abstract class Class_a : System.Exception {
     private readonly string text;
@@ -10,7 +10,7 @@ namespace q {
     }
     public override string ToString() {
       string result = ExnMessage();
-      string suffix = Globals.cc;
+      string suffix = Globals.Location;
       // A null suffix leaves the text as it is. Any non-null value, even an empty one, is
       // appended.
       bool noSuffix = suffix == null;

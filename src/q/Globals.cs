@@ -3,168 +3,168 @@ namespace q {
     /// <summary>
     /// Set to a location text just before each throw in this class, and not cleared afterwards.
     /// </summary>
-    internal static string cc;
+    internal static string Location;
     internal static int cd;
-    internal static Fun ce;
-    internal static Fun cf;
-    internal static System.Exception cg;
-    internal static Fun ch;
-    internal static System.Exception ci;
-    internal static System.Exception cj;
-    internal static Fun ck;
-    internal static string cl;
-    internal static int cm;
-    internal static int cn;
-    internal static int co;
-    internal static System.IO.TextWriter cp;
-    internal static System.IO.TextWriter cq;
-    internal static string cr;
-    internal static char cs;
-    internal static string ct;
+    internal static Fun NameEquals;
+    internal static Fun SliceText;
+    internal static System.Exception ChrError;
+    internal static Fun CharsText;
+    internal static System.Exception OverflowError;
+    internal static System.Exception SubscriptError;
+    internal static Fun NextChar;
+    internal static string LineSeparator;
+    internal static int NewlineShape;
+    internal static int NewlineSecond;
+    internal static int NewlineFirst;
+    internal static System.IO.TextWriter StdOut;
+    internal static System.IO.TextWriter StdErr;
+    internal static string Newline;
+    internal static char Separator;
+    internal static string SeparatorText;
     /// <summary>
-    /// True when the directory separator is a backslash; jn and jo then accept a drive prefix such
+    /// True when the directory separator is a backslash; SplitPath and JoinPath then accept a drive prefix such
     /// as "C:".
     /// </summary>
-    internal static bool cu;
-    internal static Fun cv;
-    internal static System.Exception cw;
+    internal static bool HasVolumes;
+    internal static Fun OptionEquals;
+    internal static System.Exception PathError;
     /// <summary>
-    /// cy._1 is set by the first error exit; cx._1 holds the entries that exit passes to hv before
+    /// Exiting._1 is set by the first error exit; AtExit._1 holds the entries that exit passes to RunEach before
     /// calling Environment.Exit.
     /// </summary>
-    internal static Tuple1_a cx;
-    internal static Tuple1_b cy;
-    internal static Fun cz;
-    internal static System.Exception da;
-    internal static Tuple2_b db;
-    internal static System.Exception dc;
-    internal static Tuple2_b dd;
-    internal static Tuple2_b de;
-    internal static Tuple2_b df;
-    internal static Fun dg;
-    internal static Fun dh;
-    internal static Fun di;
-    internal static Tuple2_b dj;
-    internal static Tuple2_b dk;
-    internal static Tuple2_b dl;
-    internal static Tuple2_b dm;
-    internal static Tuple2_b dn;
-    internal static Tuple2_b dp;
-    internal static Tuple2_b dq;
-    internal static Tuple2_b dr;
-    internal static Tuple2_b ds;
-    internal static Tuple2_b dt;
-    internal static Tuple2_b du;
-    internal static Tuple2_b dv;
-    internal static Tuple2_b dw;
-    internal static Tuple2_b dx;
-    internal static Tuple2_b dy;
-    internal static Tuple2_b dz;
-    internal static Tuple2_b ea;
-    internal static Tuple2_b eb;
-    internal static Tuple2_b ec;
-    internal static Tuple2_b ed;
-    internal static Tuple2_b ee;
-    internal static Tuple2_b ef;
-    internal static Tuple2_b eg;
-    internal static Tuple2_b eh;
-    internal static Tuple2_b ei;
-    internal static Tuple2_b ej;
-    internal static Tuple2_b ek;
-    internal static Tuple2_b el;
-    internal static Tuple2_b em;
-    internal static Tuple2_b en;
-    internal static Tuple2_b eo;
-    internal static Tuple2_b ep;
-    internal static Tuple2_b eq;
-    internal static Tuple2_b er;
-    internal static Tuple2_b es;
-    internal static Tuple2_b et;
-    internal static Tuple2_b eu;
-    internal static Tuple2_b ev;
-    internal static Tuple2_b ew;
-    internal static Tuple2_b ex;
-    internal static Tuple2_b ey;
-    internal static Tuple2_b ez;
-    internal static Tuple2_b fa;
-    internal static Tuple2_b fb;
-    internal static Tuple2_b fc;
-    internal static Tuple2_b fd;
-    internal static Tuple2_b fe;
-    internal static Tuple2_b ff;
-    internal static Tuple2_b fg;
-    internal static Tuple2_b fh;
-    internal static Tuple2_b fi;
-    internal static Tuple2_b fj;
-    internal static Tuple2_b fk;
-    internal static Tuple2_b fl;
-    internal static Tuple2_b fm;
-    internal static Tuple2_b fn;
-    internal static Tuple2_b fo;
-    internal static Tuple2_b fp;
-    internal static Tuple2_b fq;
-    internal static Tuple2_b fr;
-    internal static Tuple2_b fs;
-    internal static Tuple2_b ft;
-    internal static Tuple2_b fu;
-    internal static Tuple2_b fv;
-    internal static Tuple2_b fw;
-    internal static Tuple2_b fx;
-    internal static Tuple2_b fy;
-    internal static Tuple2_b fz;
-    internal static Tuple2_b ga;
-    internal static Tuple2_b gb;
-    internal static Tuple2_b gc;
-    internal static Tuple2_b gd;
-    internal static Tuple2_b ge;
-    internal static Tuple2_b gf;
-    internal static Tuple2_b gg;
-    internal static Tuple2_b gh;
-    internal static Tuple2_b gi;
-    internal static Tuple2_b gj;
-    internal static Tuple2_b gk;
-    internal static Tuple2_b gl;
-    internal static Tuple2_b gm;
-    internal static Tuple2_b gn;
-    internal static Tuple2_b go;
-    internal static Tuple2_b gp;
-    internal static Tuple2_b gq;
-    internal static Tuple2_b gr;
-    internal static Tuple2_b gs;
-    internal static Tuple2_b gt;
-    internal static Tuple2_b gu;
-    internal static Tuple2_b gv;
-    internal static Tuple2_b gw;
-    internal static Fun gx;
-    internal static System.Exception gy;
-    internal static System.Exception gz;
-    internal static System.Exception ha;
-    internal static System.Exception hb;
-    internal static Data hc;
-    internal static Data hd;
-    internal static Data he;
-    internal static Data hf;
-    internal static Data hg;
-    internal static Data hh;
-    internal static Data hi;
-    internal static Data hj;
-    internal static Data hk;
-    internal static Data hl;
-    internal static Data hm;
-    internal static System.Exception hn;
-    internal static System.Exception ho;
-    internal static System.Exception hp;
+    internal static Tuple1_a AtExit;
+    internal static Tuple1_b Exiting;
+    internal static Fun IdentifierChar;
+    internal static System.Exception ExitError;
+    internal static Tuple2_b Symbols;
+    internal static System.Exception OptionError;
+    internal static Tuple2_b ErrorOpen;
+    internal static Tuple2_b NewlinePiece;
+    internal static Tuple2_b ErrorClose;
+    internal static Fun WildcardTest;
+    internal static Fun BracesTest;
+    internal static Fun StripUnderscore;
+    internal static Tuple2_b HoasError;
+    internal static Tuple2_b BinderError;
+    internal static Tuple2_b DroppedTags;
+    internal static Tuple2_b InlineTags;
+    internal static Tuple2_b CommentTags;
+    internal static Tuple2_b WideTags;
+    internal static Tuple2_b BlankLine;
+    internal static Tuple2_b Space;
+    internal static Tuple2_b CommentOpen;
+    internal static Tuple2_b CommentClose;
+    internal static Tuple2_b CloseLine;
+    internal static Tuple2_b RuleHypsUnsupported;
+    internal static Tuple2_b RuleHypsName;
+    internal static Tuple2_b RuleDefUnsupported;
+    internal static Tuple2_b RuleDefName;
+    internal static Tuple2_b ParUnsupported;
+    internal static Tuple2_b ParName;
+    internal static Tuple2_b OpenParen;
+    internal static Tuple2_b CloseParen;
+    internal static Tuple2_b BracesName;
+    internal static Tuple2_b ParenName;
+    internal static Tuple2_b Arrow;
+    internal static Tuple2_b ToName;
+    internal static Tuple2_b RuleName;
+    internal static Tuple2_b AbbrevName;
+    internal static Tuple2_b DeclName;
+    internal static Tuple2_b OpenBracket;
+    internal static Tuple2_b CloseBracket;
+    internal static Tuple2_b MetaBracketsName;
+    internal static Tuple2_b OpenBrace;
+    internal static Tuple2_b CloseBrace;
+    internal static Tuple2_b MetaBracesName;
+    internal static Tuple2_b MetaParenName;
+    internal static Tuple2_b Equals;
+    internal static Tuple2_b DotLine;
+    internal static Tuple2_b BindClose;
+    internal static Tuple2_b MetaConstantName;
+    internal static Tuple2_b AbbrevKeyword;
+    internal static Tuple2_b MetaAbbrevName;
+    internal static Tuple2_b DefineKeyword;
+    internal static Tuple2_b MetaDefineName;
+    internal static Tuple2_b Colon;
+    internal static Tuple2_b MetaDeclName;
+    internal static Tuple2_b MetaImpName;
+    internal static Tuple2_b OpenAll;
+    internal static Tuple2_b MetaAllName;
+    internal static Tuple2_b OpenAbs;
+    internal static Tuple2_b MetaAbsName;
+    internal static Tuple2_b MetaHypsName;
+    internal static Tuple2_b MetaTermName;
+    internal static Tuple2_b MetaTypedVarName;
+    internal static Tuple2_b TypeColon;
+    internal static Tuple2_b MetaRuleName;
+    internal static Tuple2_b Bar;
+    internal static Tuple2_b MetaSumName;
+    internal static Tuple2_b SomeKeyword;
+    internal static Tuple2_b BlockKeyword;
+    internal static Tuple2_b BlockDirective;
+    internal static Tuple2_b MetaBlockDefnName;
+    internal static Tuple2_b MetaBlockDeclName;
+    internal static Tuple2_b QueryDirective;
+    internal static Tuple2_b MetaQueryName;
+    internal static Tuple2_b SolveAnyDirective;
+    internal static Tuple2_b SolveDirective;
+    internal static Tuple2_b SpacedColon;
+    internal static Tuple2_b MetaSolveName;
+    internal static Tuple2_b TerminatesDirective;
+    internal static Tuple2_b CoversDirective;
+    internal static Tuple2_b TotalDirective;
+    internal static Tuple2_b UniqueDirective;
+    internal static Tuple2_b WorldsDirective;
+    internal static Tuple2_b ModeDirective;
+    internal static Tuple2_b ThawDirective;
+    internal static Tuple2_b ProveDirective;
+    internal static Tuple2_b TheoremDirective;
+    internal static Tuple2_b TrueLine;
+    internal static Tuple2_b MetaTheoremName;
+    internal static Tuple2_b ExistsKeyword;
+    internal static Tuple2_b ForallKeyword;
+    internal static Tuple2_b ForallStarKeyword;
+    internal static Tuple2_b ForallGKeyword;
+    internal static Tuple2_b PiKeyword;
+    internal static Tuple2_b TrustmeDirective;
+    internal static Tuple2_b NameDirective;
+    internal static Tuple2_b MetaNameName;
+    internal static Tuple2_b Underscore;
+    internal static Tuple2_b TypeKeyword;
+    internal static Tuple2_b MetaNumberOpen;
+    internal static Tuple2_b MetaIdentOpen;
+    internal static Tuple2_b QuoteClose;
+    internal static Tuple2_b Caret;
+    internal static Fun PlainRenderer;
+    internal static System.Exception BindError;
+    internal static System.Exception EmptyError;
+    internal static System.Exception NumberError;
+    internal static System.Exception UnorderedError;
+    internal static Data SpaceToken;
+    internal static Data TabToken;
+    internal static Data EndToken;
+    internal static Data LessLeaf;
+    internal static Data LeftArrowLeaf;
+    internal static Data MinusLeaf;
+    internal static Data StarLeaf;
+    internal static Data BbbLeaf;
+    internal static Data BoldLeaf;
+    internal static Data CalLeaf;
+    internal static Data ArrowLeaf;
+    internal static System.Exception UnclosedError;
+    internal static System.Exception AbortError;
+    internal static System.Exception ReaderError;
     /// <summary>
     /// Splits the name into fields: leading characters accepted by Clos_h.f are skipped, each field
     /// runs while Clos_b.f holds, and runs of Clos_h characters separate fields. Every field goes
-    /// through cf.b, but only the first result is returned. A name with no field is returned
+    /// through SliceText.b, but only the first result is returned. A name with no field is returned
     /// unchanged, so "" stays "".
     /// </summary>
-    internal static string hq(string idjf) {
+    internal static string BaseName(string name) {
       Clos_h a = new Clos_h();
       Fun b = a;
-      int c = idjf.Length;
-      Tuple3_a d = jg(b, new Tuple3_a(idjf, 0, c));
+      int c = name.Length;
+      Tuple3_a d = DropWhile(b, new Tuple3_a(name, 0, c));
       string m = d._1;
       int n = d._2;
       int o = d._3;
@@ -183,8 +183,8 @@ namespace q {
           break;
         }
         i = new Clos_b();
-        j = jf(i, new Tuple3_a(e, c, f));
-        d = jg(b, j._2);
+        j = SplitWhile(i, new Tuple3_a(e, c, f));
+        d = DropWhile(b, j._2);
         string s = d._1;
         int @as = d._2;
         int by = d._3;
@@ -205,34 +205,34 @@ namespace q {
         k = new Tuple2_n(g._1, k);
         g = @if;
       }
-      Tuple2_b l = io(cf, k);
+      Tuple2_b l = MapSlices(SliceText, k);
       h = l==null;
       if (!h) {
         return l._1;
       }
-      return idjf;
+      return name;
     }
     /// <summary>
-    /// Writes the text, each "\n" as the platform newline recorded in cm: "\n" itself for 0, co
-    /// for 1, co then cn for 2.
+    /// Writes the text, each "\n" as the platform newline recorded in NewlineShape: "\n" itself for 0, NewlineFirst
+    /// for 1, NewlineFirst then NewlineSecond for 2.
     /// </summary>
-    internal static void hr(System.IO.TextWriter icvb, string icva) {
-      bool a = cm==0;
+    internal static void Print(System.IO.TextWriter writer, string text) {
+      bool a = NewlineShape==0;
       if (!a) {
-        string b = char.ToString((char)co);
-        if (cm==2) {
-          b = b+(char)cn;
+        string b = char.ToString((char)NewlineFirst);
+        if (NewlineShape==2) {
+          b = b+(char)NewlineSecond;
         }
-        icva = icva.Replace("\n", b);
+        text = text.Replace("\n", b);
       }
-      icvb.Write(icva);
+      writer.Write(text);
     }
     /// <summary>
     /// Builds the list from the last character backwards so that it comes out in string order. ""
     /// gives null.
     /// </summary>
-    internal static Tuple2_c hs(string icvf) {
-      int a = icvf.Length;
+    internal static Tuple2_c ToChars(string text) {
+      int a = text.Length;
       int d = a;
       Tuple2_c b = null;
       a = d;
@@ -241,68 +241,68 @@ namespace q {
           return b;
         }
         a--;
-        char c = icvf[a];
+        char c = text[a];
         int e = a;
         b = new Tuple2_c(c, b);
         a = e;
       }
     }
     /// <summary>
-    /// Inverse of hs; null gives "" and a one-element list skips the builder.
+    /// Inverse of ToChars; null gives "" and a one-element list skips the builder.
     /// </summary>
-    internal static string ht(Tuple2_c icuq) {
-      bool a = icuq==null;
+    internal static string FromChars(Tuple2_c chars) {
+      bool a = chars==null;
       if (!a) {
-        a = icuq._2==null;
+        a = chars._2==null;
         System.Text.StringBuilder b;
         string c;
         if (!a) {
           b = new System.Text.StringBuilder();
           while (true) {
-            a = icuq==null;
+            a = chars==null;
             if (a) {
               break;
             }
-            b.Append(icuq._1);
-            icuq = icuq._2;
+            b.Append(chars._1);
+            chars = chars._2;
           }
           c = b.ToString();
           return c;
         }
-        c = char.ToString(icuq._1);
+        c = char.ToString(chars._1);
         return c;
       }
       return "";
     }
     /// <summary>
-    /// ke with iedt, iedr cleared and no indentation.
+    /// RenderInline with inDefinition, arrowHyps cleared and no indentation.
     /// </summary>
-    internal static Tuple2_b hu(Tuple2_f iebv, bool iebu, Tuple2_e iebt) {
-      return ke(iebu, iebv, false, null, false, iebt);
+    internal static Tuple2_b Render(Tuple2_f binders, bool annotate, Tuple2_e nodes) {
+      return RenderInline(annotate, binders, false, null, false, nodes);
     }
     /// <summary>
-    /// Calls iimn.i on each element in list order; an empty list does nothing.
+    /// Calls action.i on each element in list order; an empty list does nothing.
     /// </summary>
-    internal static void hv(Fun iimn, Tuple2_a iimo) {
+    internal static void RunEach(Fun action, Tuple2_a entries) {
       while (true) {
-        bool a = iimo==null;
+        bool a = entries==null;
         if (a) {
           break;
         }
-        iimn.i(iimo._1);
-        Fun b = iimn;
-        iimo = iimo._2;
-        iimn = b;
+        action.i(entries._1);
+        Fun b = action;
+        entries = entries._2;
+        action = b;
       }
     }
     /// <summary>
-    /// Renders one node into a list of output pieces. iedq is the node. ieds is the indentation,
+    /// Renders one node into a list of output pieces. node is the node. indent is the indentation,
     /// one "\t" piece per level; "\t" is pushed before rendering the body of directives and
-    /// binders. iirm, iedt and iedr pick the alternative layouts of meta-term, meta-rule and
-    /// meta-hyps. iirl supplies argument layouts keyed by name. A null result means no output, and
-    /// hz accepts it as an empty list.
+    /// binders. annotate, inDefinition and arrowHyps pick the alternative layouts of meta-term, meta-rule and
+    /// meta-hyps. binders supplies argument layouts keyed by name. A null result means no output, and
+    /// Append accepts it as an empty list.
     /// </summary>
-    internal static Tuple2_b hw(bool iirm, Tuple2_f iirl, bool iedt, Tuple2_b ieds, bool iedr, Data iedq) {
+    internal static Tuple2_b RenderNode(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Data node) {
       Con2_a a;
       string b;
       Tuple2_e c;
@@ -347,36 +347,36 @@ namespace q {
       while (true) {
         // con 0 is a tag node (Con2_a: name and child list), 1 a text leaf (Con1_b) and 2 a group
         // (Con1_a). The loop repeats only when a deprecated tag has been rewritten.
-        switch (iedq.con) {
+        switch (node.con) {
           case 0:
             break;
           case 1: goto L11;
           case 2: goto L12;
         }
-        a = (object)iedq as Con2_a;
+        a = (object)node as Con2_a;
         b = a._1;
         c = a._2;
-        // These four list tests use the name before hq is applied, so the lists must hold full tag
+        // These four list tests use the name before BaseName is applied, so the lists must hold full tag
         // names.
-        d = jk(ce, b, dl);
+        d = Contains(NameEquals, b, DroppedTags);
         if (d) {
           goto L10;
         }
-        d = jk(ce, b, dp);
+        d = Contains(NameEquals, b, WideTags);
         if (d) {
           goto L9;
         }
-        d = jk(ce, b, dm);
+        d = Contains(NameEquals, b, InlineTags);
         if (d) {
           goto L8;
         }
-        d = jk(ce, b, dn);
+        d = Contains(NameEquals, b, CommentTags);
         if (d) {
           goto L7;
         }
-        // From here on the name is hq(b): cf.b of its first field, or the name itself when it has
+        // From here on the name is BaseName(b): SliceText.b of its first field, or the name itself when it has
         // no field.
-        b = hq(b);
+        b = BaseName(b);
         d = b.Equals((object)"space");
         if (d) {
           goto L5;
@@ -521,56 +521,56 @@ namespace q {
                                                                                                                     }
                                                                                                                     // next-line writes a single newline and ignores its
                                                                                                                     // children.
-                                                                                                                    return de;
+                                                                                                                    return NewlinePiece;
                                                                                                                   }
-                                                                                                                  // Each child text goes through di.k, and the results
+                                                                                                                  // Each child text goes through StripUnderscore.k, and the results
                                                                                                                   // are joined with single spaces.
-                                                                                                                  k = new Clos_j(iirm, iirl, iedr, ieds, iedt);
+                                                                                                                  k = new Clos_j(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                                   j = k;
-                                                                                                                  l = iq(j, c);
-                                                                                                                  ieds = ij(l);
-                                                                                                                  ieds = ix(di, ieds);
-                                                                                                                  b = jm(" ", ieds);
+                                                                                                                  l = MapNodes(j, c);
+                                                                                                                  indent = Concat(l);
+                                                                                                                  indent = MapTexts(StripUnderscore, indent);
+                                                                                                                  b = Join(" ", indent);
                                                                                                                   return new Tuple2_b(b, null);
                                                                                                                 }
-                                                                                                                m = new Clos_k(iirm, iirl, iedr, ieds, iedt);
+                                                                                                                m = new Clos_k(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                                 j = m;
-                                                                                                                l = iq(j, c);
-                                                                                                                return ij(l);
+                                                                                                                l = MapNodes(j, c);
+                                                                                                                return Concat(l);
                                                                                                               }
                                                                                                               // rsub writes "_" before the child texts and rsup
                                                                                                               // writes "^"; rprime writes its child texts bare.
-                                                                                                              n = new Clos_l(iirm, iirl, iedr, ieds, iedt);
+                                                                                                              n = new Clos_l(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                               j = n;
-                                                                                                              l = iq(j, c);
-                                                                                                              ieds = ij(l);
-                                                                                                              return hz(gr, ieds);
+                                                                                                              l = MapNodes(j, c);
+                                                                                                              indent = Concat(l);
+                                                                                                              return Append(Underscore, indent);
                                                                                                             }
-                                                                                                            o = new Clos_m(iirm, iirl, iedr, ieds, iedt);
+                                                                                                            o = new Clos_m(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                             j = o;
-                                                                                                            l = iq(j, c);
-                                                                                                            ieds = ij(l);
-                                                                                                            return hz(gw, ieds);
+                                                                                                            l = MapNodes(j, c);
+                                                                                                            indent = Concat(l);
+                                                                                                            return Append(Caret, indent);
                                                                                                           }
                                                                                                           // meta-bind writes nothing.
                                                                                                           return null;
                                                                                                         }
-                                                                                                        // Written as (meta-ident "text"): gu and gv carry
+                                                                                                        // Written as (meta-ident "text"): MetaIdentOpen and QuoteClose carry
                                                                                                         // the double-quote string j built in the static
                                                                                                         // constructor.
-                                                                                                        s = new Clos_n(iirm, iirl, iedr, ieds, iedt);
+                                                                                                        s = new Clos_n(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                         j = s;
-                                                                                                        l = iq(j, c);
-                                                                                                        ieds = ij(l);
-                                                                                                        ieds = hz(ieds, gv);
-                                                                                                        return hz(gu, ieds);
+                                                                                                        l = MapNodes(j, c);
+                                                                                                        indent = Concat(l);
+                                                                                                        indent = Append(indent, QuoteClose);
+                                                                                                        return Append(MetaIdentOpen, indent);
                                                                                                       }
-                                                                                                      @as = new Clos_o(iirm, iirl, iedr, ieds, iedt);
+                                                                                                      @as = new Clos_o(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                       j = @as;
-                                                                                                      l = iq(j, c);
-                                                                                                      ieds = ij(l);
-                                                                                                      ieds = hz(ieds, ec);
-                                                                                                      return hz(gt, ieds);
+                                                                                                      l = MapNodes(j, c);
+                                                                                                      indent = Concat(l);
+                                                                                                      indent = Append(indent, CloseParen);
+                                                                                                      return Append(MetaNumberOpen, indent);
                                                                                                     }
                                                                                                     // meta-type, meta-wildcard and meta-trustme write a
                                                                                                     // keyword ("type", "_", "\n%trustme ") only when
@@ -583,7 +583,7 @@ namespace q {
                                                                                                       c = mg;
                                                                                                       goto L6;
                                                                                                     }
-                                                                                                    return gs;
+                                                                                                    return TypeKeyword;
                                                                                                   }
                                                                                                   d = c==null;
                                                                                                   if (!d) {
@@ -592,11 +592,11 @@ namespace q {
                                                                                                     c = mh;
                                                                                                     goto L6;
                                                                                                   }
-                                                                                                  return gr;
+                                                                                                  return Underscore;
                                                                                                 }
                                                                                                 // Exactly two children: "\n%name first second.\n".
-                                                                                                // The second child is flattened to one line by hy
-                                                                                                // and then passed to jw, so a name that starts with
+                                                                                                // The second child is flattened to one line by RenderLine
+                                                                                                // and then passed to VariableName, so a name that starts with
                                                                                                 // a lowercase letter gets a leading underscore ("x"
                                                                                                 // becomes "_x").
                                                                                                 d = c==null;
@@ -612,22 +612,22 @@ namespace q {
                                                                                                       goto L6;
                                                                                                     }
                                                                                                     // Here the first child is rendered with the current
-                                                                                                    // indent, while the second goes through hy, which
+                                                                                                    // indent, while the second goes through RenderLine, which
                                                                                                     // drops "\t" pieces and turns newlines into spaces.
-                                                                                                    e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                                                                    b = hy(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                                                                    b = jw(b);
-                                                                                                    ieds = hz(new Tuple2_b(b, null), es);
-                                                                                                    ieds = hz(dr, ieds);
-                                                                                                    ieds = hz(e, ieds);
-                                                                                                    return hz(gp, ieds);
+                                                                                                    e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                                                                    b = RenderLine(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                                                                    b = VariableName(b);
+                                                                                                    indent = Append(new Tuple2_b(b, null), DotLine);
+                                                                                                    indent = Append(Space, indent);
+                                                                                                    indent = Append(e, indent);
+                                                                                                    return Append(NameDirective, indent);
                                                                                                   }
                                                                                                   Tuple2_e mj = c;
                                                                                                   b = "meta-name";
                                                                                                   c = mj;
                                                                                                   goto L6;
                                                                                                 }
-                                                                                                return gq;
+                                                                                                return MetaNameName;
                                                                                               }
                                                                                               d = c==null;
                                                                                               if (!d) {
@@ -636,41 +636,41 @@ namespace q {
                                                                                                 c = mk;
                                                                                                 goto L6;
                                                                                               }
-                                                                                              return go;
+                                                                                              return TrustmeDirective;
                                                                                             }
                                                                                             // pi, forallG, forall*, forall and exists write "\n"
                                                                                             // and the keyword, then their children one level
                                                                                             // deeper, with no terminator. meta-theorem appends "
                                                                                             // true.\n" after its second child.
-                                                                                            i = new Clos_i(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                            i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                             j = i;
-                                                                                            l = iq(j, c);
-                                                                                            ieds = ij(l);
-                                                                                            return hz(gn, ieds);
+                                                                                            l = MapNodes(j, c);
+                                                                                            indent = Concat(l);
+                                                                                            return Append(PiKeyword, indent);
                                                                                           }
-                                                                                          @do = new Clos_p(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                          @do = new Clos_p(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                           j = @do;
-                                                                                          l = iq(j, c);
-                                                                                          ieds = ij(l);
-                                                                                          return hz(gm, ieds);
+                                                                                          l = MapNodes(j, c);
+                                                                                          indent = Concat(l);
+                                                                                          return Append(ForallGKeyword, indent);
                                                                                         }
-                                                                                        @if = new Clos_q(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                        @if = new Clos_q(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                         j = @if;
-                                                                                        l = iq(j, c);
-                                                                                        ieds = ij(l);
-                                                                                        return hz(gl, ieds);
+                                                                                        l = MapNodes(j, c);
+                                                                                        indent = Concat(l);
+                                                                                        return Append(ForallStarKeyword, indent);
                                                                                       }
-                                                                                      @in = new Clos_r(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                      @in = new Clos_r(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                       j = @in;
-                                                                                      l = iq(j, c);
-                                                                                      ieds = ij(l);
-                                                                                      return hz(gk, ieds);
+                                                                                      l = MapNodes(j, c);
+                                                                                      indent = Concat(l);
+                                                                                      return Append(ForallKeyword, indent);
                                                                                     }
-                                                                                    @is = new Clos_s(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                    @is = new Clos_s(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                     j = @is;
-                                                                                    l = iq(j, c);
-                                                                                    ieds = ij(l);
-                                                                                    return hz(gj, ieds);
+                                                                                    l = MapNodes(j, c);
+                                                                                    indent = Concat(l);
+                                                                                    return Append(ExistsKeyword, indent);
                                                                                   }
                                                                                   // Exactly two children: "\n%theorem first : second
                                                                                   // true.\n".
@@ -686,78 +686,78 @@ namespace q {
                                                                                         c = ml;
                                                                                         goto L6;
                                                                                       }
-                                                                                      e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                                                      ieds = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                                                      ieds = hz(ieds, gh);
-                                                                                      ieds = hz(fw, ieds);
-                                                                                      ieds = hz(e, ieds);
-                                                                                      return hz(gg, ieds);
+                                                                                      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                                                      indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                                                      indent = Append(indent, TrueLine);
+                                                                                      indent = Append(SpacedColon, indent);
+                                                                                      indent = Append(e, indent);
+                                                                                      return Append(TheoremDirective, indent);
                                                                                     }
                                                                                     Tuple2_e mm = c;
                                                                                     b = "meta-theorem";
                                                                                     c = mm;
                                                                                     goto L6;
                                                                                   }
-                                                                                  return gi;
+                                                                                  return MetaTheoremName;
                                                                                 }
                                                                                 // prove, thaw, mode, worlds, unique, total, covers
                                                                                 // and terminates all write "\n%keyword ", then their
                                                                                 // children one level deeper, then ".\n".
-                                                                                lj = new Clos_t(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                                lj = new Clos_t(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                                 j = lj;
-                                                                                l = iq(j, c);
-                                                                                ieds = ij(l);
-                                                                                ieds = hz(ieds, es);
-                                                                                return hz(gf, ieds);
+                                                                                l = MapNodes(j, c);
+                                                                                indent = Concat(l);
+                                                                                indent = Append(indent, DotLine);
+                                                                                return Append(ProveDirective, indent);
                                                                               }
-                                                                              lk = new Clos_u(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                              lk = new Clos_u(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                               j = lk;
-                                                                              l = iq(j, c);
-                                                                              ieds = ij(l);
-                                                                              ieds = hz(ieds, es);
-                                                                              return hz(ge, ieds);
+                                                                              l = MapNodes(j, c);
+                                                                              indent = Concat(l);
+                                                                              indent = Append(indent, DotLine);
+                                                                              return Append(ThawDirective, indent);
                                                                             }
-                                                                            ll = new Clos_v(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                            ll = new Clos_v(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                             j = ll;
-                                                                            l = iq(j, c);
-                                                                            ieds = ij(l);
-                                                                            ieds = hz(ieds, es);
-                                                                            return hz(gd, ieds);
+                                                                            l = MapNodes(j, c);
+                                                                            indent = Concat(l);
+                                                                            indent = Append(indent, DotLine);
+                                                                            return Append(ModeDirective, indent);
                                                                           }
-                                                                          lm = new Clos_w(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                          lm = new Clos_w(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                           j = lm;
-                                                                          l = iq(j, c);
-                                                                          ieds = ij(l);
-                                                                          ieds = hz(ieds, es);
-                                                                          return hz(gc, ieds);
+                                                                          l = MapNodes(j, c);
+                                                                          indent = Concat(l);
+                                                                          indent = Append(indent, DotLine);
+                                                                          return Append(WorldsDirective, indent);
                                                                         }
-                                                                        ln = new Clos_x(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                        ln = new Clos_x(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                         j = ln;
-                                                                        l = iq(j, c);
-                                                                        ieds = ij(l);
-                                                                        ieds = hz(ieds, es);
-                                                                        return hz(gb, ieds);
+                                                                        l = MapNodes(j, c);
+                                                                        indent = Concat(l);
+                                                                        indent = Append(indent, DotLine);
+                                                                        return Append(UniqueDirective, indent);
                                                                       }
-                                                                      lo = new Clos_y(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                      lo = new Clos_y(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                       j = lo;
-                                                                      l = iq(j, c);
-                                                                      ieds = ij(l);
-                                                                      ieds = hz(ieds, es);
-                                                                      return hz(ga, ieds);
+                                                                      l = MapNodes(j, c);
+                                                                      indent = Concat(l);
+                                                                      indent = Append(indent, DotLine);
+                                                                      return Append(TotalDirective, indent);
                                                                     }
-                                                                    lp = new Clos_z(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                    lp = new Clos_z(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                     j = lp;
-                                                                    l = iq(j, c);
-                                                                    ieds = ij(l);
-                                                                    ieds = hz(ieds, es);
-                                                                    return hz(fz, ieds);
+                                                                    l = MapNodes(j, c);
+                                                                    indent = Concat(l);
+                                                                    indent = Append(indent, DotLine);
+                                                                    return Append(CoversDirective, indent);
                                                                   }
-                                                                  lq = new Clos_aa(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+                                                                  lq = new Clos_aa(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
                                                                   j = lq;
-                                                                  l = iq(j, c);
-                                                                  ieds = ij(l);
-                                                                  ieds = hz(ieds, es);
-                                                                  return hz(fy, ieds);
+                                                                  l = MapNodes(j, c);
+                                                                  indent = Concat(l);
+                                                                  indent = Append(indent, DotLine);
+                                                                  return Append(TerminatesDirective, indent);
                                                                 }
                                                                 // With one child: "\n%solve _ : x.\n". With two or
                                                                 // more: "\n%solve first : rest.\n", where every
@@ -770,22 +770,22 @@ namespace q {
                                                                   if (!d) {
                                                                     // The deeper indent applies to the first child as
                                                                     // well as the rest.
-                                                                    ieds = new Tuple2_b("\t", ieds);
-                                                                    e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                                    lr = new Clos_ab(iirm, iirl, iedr, iedt, ieds);
+                                                                    indent = new Tuple2_b("\t", indent);
+                                                                    e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                                    lr = new Clos_ab(annotate, binders, arrowHyps, inDefinition, indent);
                                                                     j = lr;
-                                                                    l = iq(j, by);
-                                                                    ieds = ij(l);
-                                                                    ieds = hz(ieds, es);
-                                                                    ieds = hz(fw, ieds);
-                                                                    ieds = hz(e, ieds);
-                                                                    return hz(fv, ieds);
+                                                                    l = MapNodes(j, by);
+                                                                    indent = Concat(l);
+                                                                    indent = Append(indent, DotLine);
+                                                                    indent = Append(SpacedColon, indent);
+                                                                    indent = Append(e, indent);
+                                                                    return Append(SolveDirective, indent);
                                                                   }
-                                                                  ieds = hw(iirm, iirl, iedt, new Tuple2_b("\t", ieds), iedr, c._1);
-                                                                  ieds = hz(ieds, es);
-                                                                  return hz(fu, ieds);
+                                                                  indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, c._1);
+                                                                  indent = Append(indent, DotLine);
+                                                                  return Append(SolveAnyDirective, indent);
                                                                 }
-                                                                return fx;
+                                                                return MetaSolveName;
                                                               }
                                                               // Needs exactly three children: "\n%query a b c.\n".
                                                               // Any other nonzero count takes the generic form.
@@ -805,16 +805,16 @@ namespace q {
                                                                       goto L6;
                                                                     }
                                                                     // All three parts share one pushed indent level.
-                                                                    ieds = new Tuple2_b("\t", ieds);
-                                                                    e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                                    g = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                                    ieds = hw(iirm, iirl, iedt, ieds, iedr, ls._1);
-                                                                    ieds = hz(ieds, es);
-                                                                    ieds = hz(dr, ieds);
-                                                                    ieds = hz(g, ieds);
-                                                                    ieds = hz(dr, ieds);
-                                                                    ieds = hz(e, ieds);
-                                                                    return hz(fs, ieds);
+                                                                    indent = new Tuple2_b("\t", indent);
+                                                                    e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                                    g = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                                    indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, ls._1);
+                                                                    indent = Append(indent, DotLine);
+                                                                    indent = Append(Space, indent);
+                                                                    indent = Append(g, indent);
+                                                                    indent = Append(Space, indent);
+                                                                    indent = Append(e, indent);
+                                                                    return Append(QueryDirective, indent);
                                                                   }
                                                                   Tuple2_e mo = c;
                                                                   b = "meta-query";
@@ -826,52 +826,52 @@ namespace q {
                                                                 c = mp;
                                                                 goto L6;
                                                               }
-                                                              return ft;
+                                                              return MetaQueryName;
                                                             }
                                                             // block-decl and block-defn both start "\n%block
                                                             // first". They differ only in " : " versus " = "
                                                             // before the remaining children and ".\n".
                                                             d = c==null;
                                                             if (!d) {
-                                                              e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                              lt = new Clos_ac(iirm, iirl, iedr, ieds, iedt);
+                                                              e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                              lt = new Clos_ac(annotate, binders, arrowHyps, indent, inDefinition);
                                                               j = lt;
-                                                              l = iq(j, c._2);
-                                                              ieds = ij(l);
-                                                              ieds = hz(ieds, es);
-                                                              ieds = hz(ez, ieds);
-                                                              ieds = hz(e, ieds);
-                                                              return hz(fp, ieds);
+                                                              l = MapNodes(j, c._2);
+                                                              indent = Concat(l);
+                                                              indent = Append(indent, DotLine);
+                                                              indent = Append(Colon, indent);
+                                                              indent = Append(e, indent);
+                                                              return Append(BlockDirective, indent);
                                                             }
-                                                            return fr;
+                                                            return MetaBlockDeclName;
                                                           }
                                                           d = c==null;
                                                           if (!d) {
-                                                            e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                            lu = new Clos_ad(iirm, iirl, iedr, ieds, iedt);
+                                                            e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                            lu = new Clos_ad(annotate, binders, arrowHyps, indent, inDefinition);
                                                             j = lu;
-                                                            l = iq(j, c._2);
-                                                            ieds = ij(l);
-                                                            ieds = hz(ieds, es);
-                                                            ieds = hz(er, ieds);
-                                                            ieds = hz(e, ieds);
-                                                            return hz(fp, ieds);
+                                                            l = MapNodes(j, c._2);
+                                                            indent = Concat(l);
+                                                            indent = Append(indent, DotLine);
+                                                            indent = Append(Equals, indent);
+                                                            indent = Append(e, indent);
+                                                            return Append(BlockDirective, indent);
                                                           }
-                                                          return fq;
+                                                          return MetaBlockDefnName;
                                                         }
                                                         // meta-block and meta-some write their keyword and
                                                         // then the children, with no wrapper or terminator.
-                                                        lv = new Clos_ae(iirm, iirl, iedr, ieds, iedt);
+                                                        lv = new Clos_ae(annotate, binders, arrowHyps, indent, inDefinition);
                                                         j = lv;
-                                                        l = iq(j, c);
-                                                        ieds = ij(l);
-                                                        return hz(fo, ieds);
+                                                        l = MapNodes(j, c);
+                                                        indent = Concat(l);
+                                                        return Append(BlockKeyword, indent);
                                                       }
-                                                      lw = new Clos_af(iirm, iirl, iedr, ieds, iedt);
+                                                      lw = new Clos_af(annotate, binders, arrowHyps, indent, inDefinition);
                                                       j = lw;
-                                                      l = iq(j, c);
-                                                      ieds = ij(l);
-                                                      return hz(fn, ieds);
+                                                      l = MapNodes(j, c);
+                                                      indent = Concat(l);
+                                                      return Append(SomeKeyword, indent);
                                                     }
                                                     // Exactly two children: "a | b".
                                                     d = c==null;
@@ -886,22 +886,22 @@ namespace q {
                                                           c = mq;
                                                           goto L6;
                                                         }
-                                                        e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                        ieds = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                        ieds = hz(fl, ieds);
-                                                        return hz(e, ieds);
+                                                        e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                        indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                        indent = Append(Bar, indent);
+                                                        return Append(e, indent);
                                                       }
                                                       Tuple2_e mr = c;
                                                       b = "meta-sum";
                                                       c = mr;
                                                       goto L6;
                                                     }
-                                                    return fm;
+                                                    return MetaSumName;
                                                   }
-                                                  // Children are rendered with iedt forced true, which
+                                                  // Children are rendered with inDefinition forced true, which
                                                   // switches any meta-rule inside them to the
                                                   // declaration form, and one indent level deeper.
-                                                  return kf(iirm, iirl, true, new Tuple2_b("\t", ieds), iedr, c);
+                                                  return RenderSpaced(annotate, binders, true, new Tuple2_b("\t", indent), arrowHyps, c);
                                                 }
                                                 d = c==null;
                                                 if (!d) {
@@ -922,113 +922,113 @@ namespace q {
                                                       // four and more go to the generic form under the
                                                       // name meta-rule, and no children writes the bare
                                                       // name.
-                                                      iedq = c._1;
+                                                      node = c._1;
                                                       lx = by._1;
                                                       ly = ls._1;
-                                                      // Outside a definition (iedt false) a three-child
+                                                      // Outside a definition (inDefinition false) a three-child
                                                       // rule becomes an application: "(" third " " first
                                                       // ")". When the annotation test below holds it
                                                       // becomes "((" third " " first "):" second ")".
-                                                      // Inside a meta-defn, iedt is true and the else
+                                                      // Inside a meta-defn, inDefinition is true and the else
                                                       // branch writes a declaration line instead, so the
                                                       // same tag has two layouts depending on where it
                                                       // sits.
-                                                      if (!iedt) {
-                                                        // The annotation is written only when iirm is set
+                                                      if (!inDefinition) {
+                                                        // The annotation is written only when annotate is set
                                                         // and the second child is not an empty group (Con1_a
                                                         // with a null list). A second child that is not a
                                                         // group at all always counts as present.
-                                                        if (!iirm) {
-                                                          iedt = false;
+                                                        if (!annotate) {
+                                                          inDefinition = false;
                                                         } else if (lx.con==2) {
                                                           lz = (object)lx as Con1_a;
-                                                          iedt = lz._1==null;
-                                                          if (!iedt) {
-                                                            iedt = true;
+                                                          inDefinition = lz._1==null;
+                                                          if (!inDefinition) {
+                                                            inDefinition = true;
                                                           } else {
-                                                            iedt = false;
+                                                            inDefinition = false;
                                                           }
                                                         } else {
-                                                          iedt = true;
+                                                          inDefinition = true;
                                                         }
-                                                        if (!iedt) {
+                                                        if (!inDefinition) {
                                                           e = null;
                                                         } else {
-                                                          e = eb;
+                                                          e = OpenParen;
                                                         }
                                                         // Both the third and first children are rendered
-                                                        // with iedt and iedr cleared. A meta-rule or
+                                                        // with inDefinition and arrowHyps cleared. A meta-rule or
                                                         // meta-hyps nested in them therefore uses the
                                                         // application and space-joined forms, whatever the
                                                         // caller passed.
-                                                        g = hw(iirm, iirl, false, ieds, false, ly);
-                                                        g = ix(di, g);
-                                                        h = hw(iirm, iirl, false, ieds, false, iedq);
+                                                        g = RenderNode(annotate, binders, false, indent, false, ly);
+                                                        g = MapTexts(StripUnderscore, g);
+                                                        h = RenderNode(annotate, binders, false, indent, false, node);
                                                         // Repeats the test made before e was chosen. The "("
                                                         // that e opens is closed by the ")" added here, so
                                                         // both decisions must come from the same test or the
                                                         // parentheses stop balancing.
-                                                        if (!iirm) {
-                                                          iedt = false;
+                                                        if (!annotate) {
+                                                          inDefinition = false;
                                                         } else if (lx.con==2) {
                                                           lz = (object)lx as Con1_a;
-                                                          iedt = lz._1==null;
-                                                          if (!iedt) {
-                                                            iedt = true;
+                                                          inDefinition = lz._1==null;
+                                                          if (!inDefinition) {
+                                                            inDefinition = true;
                                                           } else {
-                                                            iedt = false;
+                                                            inDefinition = false;
                                                           }
                                                         } else {
-                                                          iedt = true;
+                                                          inDefinition = true;
                                                         }
-                                                        if (!iedt) {
-                                                          ieds = null;
+                                                        if (!inDefinition) {
+                                                          indent = null;
                                                         } else {
-                                                          ieds = hw(iirm, iirl, false, ieds, false, lx);
-                                                          ieds = hz(ieds, ec);
-                                                          ieds = hz(fj, ieds);
+                                                          indent = RenderNode(annotate, binders, false, indent, false, lx);
+                                                          indent = Append(indent, CloseParen);
+                                                          indent = Append(TypeColon, indent);
                                                         }
-                                                        ieds = hz(ec, ieds);
-                                                        ieds = hz(h, ieds);
-                                                        ieds = hz(dr, ieds);
-                                                        ieds = hz(g, ieds);
-                                                        ieds = hz(eb, ieds);
-                                                        return hz(e, ieds);
+                                                        indent = Append(CloseParen, indent);
+                                                        indent = Append(h, indent);
+                                                        indent = Append(Space, indent);
+                                                        indent = Append(g, indent);
+                                                        indent = Append(OpenParen, indent);
+                                                        return Append(e, indent);
                                                       }
                                                       // Declaration form: "\n" third " : " first " -> "
                                                       // second ".\n". The third child names the rule, the
                                                       // first holds the hypotheses and the second the
-                                                      // conclusion. The first child is rendered with iedr
+                                                      // conclusion. The first child is rendered with arrowHyps
                                                       // true, so a meta-hyps inside it is joined with " ->
                                                       // " instead of a space.
-                                                      e = hw(iirm, iirl, false, ieds, iedr, ly);
-                                                      e = ix(di, e);
+                                                      e = RenderNode(annotate, binders, false, indent, arrowHyps, ly);
+                                                      e = MapTexts(StripUnderscore, e);
                                                       // A first child that is an empty group means no
                                                       // hypotheses. g stays null, the arrow disappears,
                                                       // and the line reads "\n" third " : " second ".\n".
-                                                      if (iedq.con==2) {
-                                                        lz = (object)iedq as Con1_a;
-                                                        iedt = lz._1==null;
-                                                        if (!iedt) {
-                                                          iedt = false;
+                                                      if (node.con==2) {
+                                                        lz = (object)node as Con1_a;
+                                                        inDefinition = lz._1==null;
+                                                        if (!inDefinition) {
+                                                          inDefinition = false;
                                                         } else {
-                                                          iedt = true;
+                                                          inDefinition = true;
                                                         }
                                                       } else {
-                                                        iedt = false;
+                                                        inDefinition = false;
                                                       }
-                                                      if (!iedt) {
-                                                        g = hw(iirm, iirl, false, ieds, true, iedq);
-                                                        g = hz(g, ef);
+                                                      if (!inDefinition) {
+                                                        g = RenderNode(annotate, binders, false, indent, true, node);
+                                                        g = Append(g, Arrow);
                                                       } else {
                                                         g = null;
                                                       }
-                                                      ieds = hw(iirm, iirl, false, ieds, iedr, lx);
-                                                      ieds = hz(ieds, es);
-                                                      ieds = hz(g, ieds);
-                                                      ieds = hz(ez, ieds);
-                                                      ieds = hz(e, ieds);
-                                                      return hz(de, ieds);
+                                                      indent = RenderNode(annotate, binders, false, indent, arrowHyps, lx);
+                                                      indent = Append(indent, DotLine);
+                                                      indent = Append(g, indent);
+                                                      indent = Append(Colon, indent);
+                                                      indent = Append(e, indent);
+                                                      return Append(NewlinePiece, indent);
                                                     }
                                                     Tuple2_e mt = c;
                                                     b = "meta-rule";
@@ -1040,7 +1040,7 @@ namespace q {
                                                   c = mu;
                                                   goto L6;
                                                 }
-                                                return fk;
+                                                return MetaRuleName;
                                               }
                                               // Exactly two children: "a : b", with no
                                               // parentheses.
@@ -1056,20 +1056,20 @@ namespace q {
                                                     c = mv;
                                                     goto L6;
                                                   }
-                                                  e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                  ieds = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                  ieds = hz(ez, ieds);
-                                                  return hz(e, ieds);
+                                                  e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                  indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                  indent = Append(Colon, indent);
+                                                  return Append(e, indent);
                                                 }
                                                 Tuple2_e mw = c;
                                                 b = "meta-typed-var";
                                                 c = mw;
                                                 goto L6;
                                               }
-                                              return fi;
+                                              return MetaTypedVarName;
                                             }
-                                            // Exactly two children. With iirm set, term(T, X) is
-                                            // written "(X : T)", second child first. With iirm
+                                            // Exactly two children. With annotate set, term(T, X) is
+                                            // written "(X : T)", second child first. With annotate
                                             // clear only X is written and the first child is never
                                             // rendered.
                                             d = c==null;
@@ -1084,33 +1084,33 @@ namespace q {
                                                   c = mx;
                                                   goto L6;
                                                 }
-                                                if (!iirm) {
+                                                if (!annotate) {
                                                   e = null;
                                                 } else {
-                                                  e = eb;
+                                                  e = OpenParen;
                                                 }
-                                                g = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                                if (!iirm) {
-                                                  ieds = hz(g, null);
-                                                  return hz(e, ieds);
+                                                g = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                                if (!annotate) {
+                                                  indent = Append(g, null);
+                                                  return Append(e, indent);
                                                 }
-                                                ieds = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                                ieds = hz(ieds, ec);
-                                                ieds = hz(ez, ieds);
-                                                ieds = hz(g, ieds);
-                                                return hz(e, ieds);
+                                                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                                indent = Append(indent, CloseParen);
+                                                indent = Append(Colon, indent);
+                                                indent = Append(g, indent);
+                                                return Append(e, indent);
                                               }
                                               Tuple2_e my = c;
                                               b = "meta-term";
                                               c = my;
                                               goto L6;
                                             }
-                                            return fh;
+                                            return MetaTermName;
                                           }
                                           // Exactly two children, written in reverse order.
-                                          // hyps(A, B) gives "B A", or "B -> A" when iedr is set,
+                                          // hyps(A, B) gives "B A", or "B -> A" when arrowHyps is set,
                                           // as it is for the hypotheses of a rule declaration.
-                                          // Swapping the two hw calls would reverse every
+                                          // Swapping the two RenderNode calls would reverse every
                                           // hypothesis chain in the output.
                                           d = c==null;
                                           if (!d) {
@@ -1124,65 +1124,65 @@ namespace q {
                                                 c = mz;
                                                 goto L6;
                                               }
-                                              iedq = by._1;
+                                              node = by._1;
                                               lx = c._1;
-                                              // iedr is passed on unchanged in both branches, so
+                                              // arrowHyps is passed on unchanged in both branches, so
                                               // nested meta-hyps chains keep one separator
                                               // throughout.
-                                              if (!iedr) {
-                                                e = hw(iirm, iirl, iedt, ieds, false, iedq);
-                                                ieds = hw(iirm, iirl, iedt, ieds, false, lx);
-                                                ieds = hz(dr, ieds);
-                                                return hz(e, ieds);
+                                              if (!arrowHyps) {
+                                                e = RenderNode(annotate, binders, inDefinition, indent, false, node);
+                                                indent = RenderNode(annotate, binders, inDefinition, indent, false, lx);
+                                                indent = Append(Space, indent);
+                                                return Append(e, indent);
                                               }
-                                              e = hw(iirm, iirl, iedt, ieds, true, iedq);
-                                              ieds = hw(iirm, iirl, iedt, ieds, true, lx);
-                                              ieds = hz(ef, ieds);
-                                              return hz(e, ieds);
+                                              e = RenderNode(annotate, binders, inDefinition, indent, true, node);
+                                              indent = RenderNode(annotate, binders, inDefinition, indent, true, lx);
+                                              indent = Append(Arrow, indent);
+                                              return Append(e, indent);
                                             }
                                             Tuple2_e na = c;
                                             b = "meta-hyps";
                                             c = na;
                                             goto L6;
                                           }
-                                          return fg;
+                                          return MetaHypsName;
                                         }
-                                        // kf puts a space before every child, so app(f, x) gives
+                                        // RenderSpaced puts a space before every child, so app(f, x) gives
                                         // "( f x)".
-                                        ieds = kf(iirm, iirl, iedt, ieds, iedr, c);
-                                        ieds = hz(ieds, ec);
-                                        return hz(eb, ieds);
+                                        indent = RenderSpaced(annotate, binders, inDefinition, indent, arrowHyps, c);
+                                        indent = Append(indent, CloseParen);
+                                        return Append(OpenParen, indent);
                                       }
                                       // meta-abs writes "([first] rest)" and meta-all writes
                                       // "({first} rest)". The rest are rendered by their own
                                       // closures, with no separator added.
                                       d = c==null;
                                       if (!d) {
-                                        e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                        ma = new Clos_ag(iirm, iirl, iedr, ieds, iedt);
+                                        e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                        ma = new Clos_ag(annotate, binders, arrowHyps, indent, inDefinition);
                                         j = ma;
-                                        l = iq(j, c._2);
-                                        ieds = ij(l);
-                                        ieds = hz(ieds, ec);
-                                        ieds = hz(el, ieds);
-                                        ieds = hz(e, ieds);
-                                        return hz(fe, ieds);
+                                        l = MapNodes(j, c._2);
+                                        indent = Concat(l);
+                                        indent = Append(indent, CloseParen);
+                                        indent = Append(CloseBracket, indent);
+                                        indent = Append(e, indent);
+                                        return Append(OpenAbs, indent);
                                       }
-                                      return ff;
+                                      return MetaAbsName;
                                     }
                                     d = c==null;
                                     if (!d) {
-                                      e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                      mb = new Clos_ah(iirm, iirl, iedr, ieds, iedt);
+                                      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                      mb = new Clos_ah(annotate, binders, arrowHyps, indent, inDefinition);
                                       j = mb;
-                                      l = iq(j, c._2);
-                                      ieds = ij(l);
-                                      ieds = hz(ieds, ec);
-                                      ieds = hz(eo, ieds);
-                                      ieds = hz(e, ieds);
-                                      return hz(fc, ieds);
+                                      l = MapNodes(j, c._2);
+                                      indent = Concat(l);
+                                      indent = Append(indent, CloseParen);
+                                      indent = Append(CloseBrace, indent);
+                                      indent = Append(e, indent);
+                                      return Append(OpenAll, indent);
                                     }
-                                    return fd;
+                                    return MetaAllName;
                                   }
                                   // Exactly two children: "(a -> b)".
                                   d = c==null;
@@ -1197,25 +1197,25 @@ namespace q {
                                         c = nb;
                                         goto L6;
                                       }
-                                      e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                      ieds = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                                      ieds = hz(ieds, ec);
-                                      ieds = hz(ef, ieds);
-                                      ieds = hz(e, ieds);
-                                      return hz(eb, ieds);
+                                      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                      indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                                      indent = Append(indent, CloseParen);
+                                      indent = Append(Arrow, indent);
+                                      indent = Append(e, indent);
+                                      return Append(OpenParen, indent);
                                     }
                                     Tuple2_e nc = c;
                                     b = "meta-imp";
                                     c = nc;
                                     goto L6;
                                   }
-                                  return fb;
+                                  return MetaImpName;
                                 }
                                 // Exactly two children. The first must be a group holding exactly
                                 // one tag node. That tag becomes "name : arg-chain result." when
                                 // its arguments call for it, and the plain "first : second." form
                                 // otherwise. Every other shape of the first child writes an inline
-                                // "incorrect declaration" marker through jv, and translation
+                                // "incorrect declaration" marker through ErrorMarker, and translation
                                 // continues.
                                 d = c==null;
                                 if (!d) {
@@ -1229,9 +1229,9 @@ namespace q {
                                       c = nd;
                                       goto L6;
                                     }
-                                    iedq = c._1;
-                                    if (iedq.con==2) {
-                                      lz = (object)iedq as Con1_a;
+                                    node = c._1;
+                                    if (node.con==2) {
+                                      lz = (object)node as Con1_a;
                                       c = lz._1;
                                       d = c==null;
                                       if (!d) {
@@ -1244,83 +1244,83 @@ namespace q {
                                           // its first item is a tag.
                                           d = c._2==null;
                                           if (!d) {
-                                            ieds = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                                            return jv(new Tuple2_b("incorrect declaration ", ieds));
+                                            indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                                            return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
                                           }
                                           lx = by._1;
-                                          // Unlike meta-constant, the name is passed through hq
-                                          // before it is written and before the iirl lookup.
-                                          b = hq(b);
-                                          // When every argument passes dg.j the tag is written as
+                                          // Unlike meta-constant, the name is passed through BaseName
+                                          // before it is written and before the binders lookup.
+                                          b = BaseName(b);
+                                          // When every argument passes WildcardTest.j the tag is written as
                                           // it stands, through the plain form after this block.
                                           // Otherwise each argument becomes one step of an arrow
                                           // chain built from its text.
-                                          d = ja(dg, ls);
+                                          d = All(WildcardTest, ls);
                                           if (!d) {
-                                            // kb picks the iirl entries registered for this name.
-                                            // When there are any, jy rearranges the argument texts
+                                            // FindBinders picks the binders entries registered for this name.
+                                            // When there are any, ParenthesizeAll rearranges the argument texts
                                             // by their position pairs before the chain is joined.
                                             // Without entries the texts are used in order.
-                                            f = kb(ce, iirl, b);
+                                            f = FindBinders(NameEquals, binders, b);
                                             d = f==null;
                                             if (!d) {
-                                              // mc holds dh.j for each argument, in the same order
-                                              // as the texts. kd puts " -> " after a text whose
+                                              // mc holds BracesTest.j for each argument, in the same order
+                                              // as the texts. JoinArrows puts " -> " after a text whose
                                               // flag is false and a single space after one whose
                                               // flag is true, and stops at the shorter of the two
                                               // lists.
-                                              mc = it(dh, ls);
-                                              k = new Clos_j(iirm, iirl, iedr, ieds, iedt);
+                                              mc = MapNodeFlags(BracesTest, ls);
+                                              k = new Clos_j(annotate, binders, arrowHyps, indent, inDefinition);
                                               j = k;
-                                              e = iv(j, ls);
-                                              e = jy(f, e);
+                                              e = MapNodeTexts(j, ls);
+                                              e = ParenthesizeAll(f, e);
                                               // md always ends with a separator, which is why the
                                               // result type is appended with no space of its own.
                                               // Example: texts ["nat", "nat"] with flags [false,
                                               // false] give "nat -> nat -> ", so the line becomes
                                               // "\nc : nat -> nat -> nat.\n".
-                                              md = kd(mc, e);
+                                              md = JoinArrows(mc, e);
                                               e = new Tuple2_b(md, null);
                                             } else {
-                                              mc = it(dh, ls);
-                                              m = new Clos_k(iirm, iirl, iedr, ieds, iedt);
+                                              mc = MapNodeFlags(BracesTest, ls);
+                                              m = new Clos_k(annotate, binders, arrowHyps, indent, inDefinition);
                                               j = m;
-                                              e = iv(j, ls);
-                                              md = kd(mc, e);
+                                              e = MapNodeTexts(j, ls);
+                                              md = JoinArrows(mc, e);
                                               e = new Tuple2_b(md, null);
                                             }
-                                            ieds = hw(iirm, iirl, iedt, ieds, iedr, lx);
-                                            ieds = hz(ieds, es);
-                                            ieds = hz(e, ieds);
-                                            ieds = hz(ez, ieds);
-                                            ieds = hz(new Tuple2_b(b, null), ieds);
-                                            return hz(de, ieds);
+                                            indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
+                                            indent = Append(indent, DotLine);
+                                            indent = Append(e, indent);
+                                            indent = Append(Colon, indent);
+                                            indent = Append(new Tuple2_b(b, null), indent);
+                                            return Append(NewlinePiece, indent);
                                           }
                                           // Plain form, "\n" first " : " second ".\n". Here the
                                           // whole first child is rendered, brackets and all.
-                                          e = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                                          ieds = hw(iirm, iirl, iedt, ieds, iedr, lx);
-                                          ieds = hz(ieds, es);
-                                          ieds = hz(ez, ieds);
-                                          ieds = hz(e, ieds);
-                                          return hz(de, ieds);
+                                          e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                                          indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
+                                          indent = Append(indent, DotLine);
+                                          indent = Append(Colon, indent);
+                                          indent = Append(e, indent);
+                                          return Append(NewlinePiece, indent);
                                         }
                                         // The group's single item is not a tag node.
-                                        ieds = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                                        return jv(new Tuple2_b("incorrect declaration ", ieds));
+                                        indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                                        return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
                                       }
-                                      ieds = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                                      return jv(new Tuple2_b("incorrect declaration ", ieds));
+                                      indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                                      return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
                                     }
-                                    ieds = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                                    return jv(new Tuple2_b("incorrect declaration ", ieds));
+                                    indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                                    return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
                                   }
                                   Tuple2_e ne = c;
                                   b = "meta-decl";
                                   c = ne;
                                   goto L6;
                                 }
-                                return fa;
+                                return MetaDeclName;
                               }
                               // Exactly two children: "\n%define a = b\n". No period is added, and
                               // the second child is rendered one level deeper.
@@ -1336,19 +1336,19 @@ namespace q {
                                     c = nf;
                                     goto L6;
                                   }
-                                  e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                                  ieds = hw(iirm, iirl, iedt, new Tuple2_b("\t", ieds), iedr, by._1);
-                                  ieds = hz(ieds, de);
-                                  ieds = hz(er, ieds);
-                                  ieds = hz(e, ieds);
-                                  return hz(ex, ieds);
+                                  e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                                  indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, by._1);
+                                  indent = Append(indent, NewlinePiece);
+                                  indent = Append(Equals, indent);
+                                  indent = Append(e, indent);
+                                  return Append(DefineKeyword, indent);
                                 }
                                 Tuple2_e ng = c;
                                 b = "meta-define";
                                 c = ng;
                                 goto L6;
                               }
-                              return ey;
+                              return MetaDefineName;
                             }
                             d = c==null;
                             if (!d) {
@@ -1362,22 +1362,22 @@ namespace q {
                                   c = nh;
                                   goto L6;
                                 }
-                                // Rendered as meta-constant with ev in front. That rendering
+                                // Rendered as meta-constant with AbbrevKeyword in front. That rendering
                                 // begins with its own newline, so "%abbrev " ends its line and the
                                 // constant starts on the next one.
-                                ieds = hw(iirm, iirl, iedt, ieds, iedr, new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0));
-                                return hz(ev, ieds);
+                                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0));
+                                return Append(AbbrevKeyword, indent);
                               }
                               Tuple2_e ni = c;
                               b = "meta-abbrev";
                               c = ni;
                               goto L6;
                             }
-                            return ew;
+                            return MetaAbbrevName;
                           }
                           // Exactly two children, a head and a body, normally written "\nhead =
                           // body.\n". A head group holding one tag whose arguments do not all pass
-                          // dg.j is written "\nname = [x] [y] body.\n" instead, one bracket pair
+                          // WildcardTest.j is written "\nname = [x] [y] body.\n" instead, one bracket pair
                           // per kept argument.
                           d = c==null;
                           if (!d) {
@@ -1391,7 +1391,7 @@ namespace q {
                                 c = nj;
                                 goto L6;
                               }
-                              iedq = by._1;
+                              node = by._1;
                               lx = c._1;
                               if (lx.con==2) {
                                 lz = (object)lx as Con1_a;
@@ -1407,40 +1407,40 @@ namespace q {
                                     if (!d) {
                                       goto L0;
                                     }
-                                    d = ja(dg, by);
+                                    d = All(WildcardTest, by);
                                     if (!d) {
-                                      // kh keeps only the arguments for which dg.j is false, in
+                                      // DropWildcards keeps only the arguments for which WildcardTest.j is false, in
                                       // their original order. The ones that pass are left out of
                                       // the bracket list.
-                                      c = kh(by);
-                                      n = new Clos_l(iirm, iirl, iedr, ieds, iedt);
+                                      c = DropWildcards(by);
+                                      n = new Clos_l(annotate, binders, arrowHyps, indent, inDefinition);
                                       j = n;
-                                      e = iv(j, c);
+                                      e = MapNodeTexts(j, c);
                                       // Example: kept argument texts ["x", "y"] join to "x] [y".
                                       // Together with " = [" and "] " this gives "\nf = [x] [y]
                                       // body.\n".
-                                      md = jm("] [", e);
-                                      ieds = hw(iirm, iirl, iedt, new Tuple2_b("\t", ieds), iedr, iedq);
-                                      ieds = hz(ieds, es);
-                                      ieds = hz(new Tuple2_b(" = [", new Tuple2_b(md, et)), ieds);
-                                      // The raw tag name is written here. meta-decl writes its hq
+                                      md = Join("] [", e);
+                                      indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, node);
+                                      indent = Append(indent, DotLine);
+                                      indent = Append(new Tuple2_b(" = [", new Tuple2_b(md, BindClose)), indent);
+                                      // The raw tag name is written here. meta-decl writes its BaseName
                                       // form instead, so the same head can be spelt differently in
                                       // the two directives.
-                                      ieds = hz(new Tuple2_b(b, null), ieds);
-                                      return hz(de, ieds);
+                                      indent = Append(new Tuple2_b(b, null), indent);
+                                      return Append(NewlinePiece, indent);
                                     }
-                                    // All arguments pass dg.j, so the head group is rendered whole
+                                    // All arguments pass WildcardTest.j, so the head group is rendered whole
                                     // in front of " = ".
-                                    e = hw(iirm, iirl, iedt, ieds, iedr, lx);
-                                    ieds = hw(iirm, iirl, iedt, new Tuple2_b("\t", ieds), iedr, iedq);
-                                    ieds = hz(ieds, es);
-                                    ieds = hz(er, ieds);
-                                    ieds = hz(e, ieds);
-                                    return hz(de, ieds);
+                                    e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
+                                    indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, node);
+                                    indent = Append(indent, DotLine);
+                                    indent = Append(Equals, indent);
+                                    indent = Append(e, indent);
+                                    return Append(NewlinePiece, indent);
                                   }
                                 }
                                 else {
-                                  // Empty head group. c is cleared, ke at L0 writes nothing, and
+                                  // Empty head group. c is cleared, RenderInline at L0 writes nothing, and
                                   // the line starts "\n = ".
                                   c = null;
                                 }
@@ -1448,26 +1448,26 @@ namespace q {
                               else {
                                 // A head that is not a group is rejected with an inline marker,
                                 // and translation continues.
-                                ieds = hw(iirm, iirl, iedt, ieds, iedr, lx);
-                                return jv(new Tuple2_b("incorrect constant definition ", ieds));
+                                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
+                                return ErrorMarker(new Tuple2_b("incorrect constant definition ", indent));
                               }
                               // Reached for a head group with several items, or one whose first
-                              // item is not a tag. All items are rendered inline by ke as the
+                              // item is not a tag. All items are rendered inline by RenderInline as the
                               // head.
                               L0: ;
-                              e = ke(iirm, iirl, iedt, ieds, iedr, c);
-                              ieds = hw(iirm, iirl, iedt, ieds, iedr, iedq);
-                              ieds = hz(ieds, es);
-                              ieds = hz(er, ieds);
-                              ieds = hz(e, ieds);
-                              return hz(de, ieds);
+                              e = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, c);
+                              indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+                              indent = Append(indent, DotLine);
+                              indent = Append(Equals, indent);
+                              indent = Append(e, indent);
+                              return Append(NewlinePiece, indent);
                             }
                             Tuple2_e nk = c;
                             b = "meta-constant";
                             c = nk;
                             goto L6;
                           }
-                          return eu;
+                          return MetaConstantName;
                         }
                         // meta-paren, meta-braces and meta-brackets take exactly one child and
                         // wrap it. With more children they use the generic form; with none they
@@ -1481,11 +1481,11 @@ namespace q {
                             c = nl;
                             goto L6;
                           }
-                          ieds = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                          ieds = hz(ieds, ec);
-                          return hz(eb, ieds);
+                          indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                          indent = Append(indent, CloseParen);
+                          return Append(OpenParen, indent);
                         }
-                        return eq;
+                        return MetaParenName;
                       }
                       d = c==null;
                       if (!d) {
@@ -1496,11 +1496,11 @@ namespace q {
                           c = nm;
                           goto L6;
                         }
-                        ieds = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                        ieds = hz(ieds, eo);
-                        return hz(en, ieds);
+                        indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                        indent = Append(indent, CloseBrace);
+                        return Append(OpenBrace, indent);
                       }
-                      return ep;
+                      return MetaBracesName;
                     }
                     d = c==null;
                     if (!d) {
@@ -1511,11 +1511,11 @@ namespace q {
                         c = nn;
                         goto L6;
                       }
-                      ieds = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                      ieds = hz(ieds, el);
-                      return hz(ek, ieds);
+                      indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                      indent = Append(indent, CloseBracket);
+                      return Append(OpenBracket, indent);
                     }
-                    return em;
+                    return MetaBracketsName;
                   }
                   d = c==null;
                   if (!d) {
@@ -1529,19 +1529,19 @@ namespace q {
                         c = no;
                         goto L6;
                       }
-                      // Deprecation notices go through hr with cq, which holds Console.Error, so
+                      // Deprecation notices go through Print with StdErr, which holds Console.Error, so
                       // they never mix into the translated text. Only the exact arity is
                       // rewritten; other child counts fall to the generic form without a notice.
-                      hr(cq, "decl is deprecated\n");
-                      bool np = iedt;
-                      Tuple2_b nq = ieds;
-                      bool nr = iedr;
-                      iedq = new Con2_a("meta-decl", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
-                      iedr = nr;
-                      ieds = nq;
-                      iedt = np;
+                      Print(StdErr, "decl is deprecated\n");
+                      bool np = inDefinition;
+                      Tuple2_b nq = indent;
+                      bool nr = arrowHyps;
+                      node = new Con2_a("meta-decl", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
+                      arrowHyps = nr;
+                      indent = nq;
+                      inDefinition = np;
                       // continue restarts the dispatch with the rewritten node. The new name is
-                      // checked again against dl, dp, dm and dn, and then against hq. The saved
+                      // checked again against DroppedTags, WideTags, InlineTags and CommentTags, and then against BaseName. The saved
                       // and restored parameters keep their values.
                       continue;
                     }
@@ -1550,7 +1550,7 @@ namespace q {
                     c = ns;
                     goto L6;
                   }
-                  return ej;
+                  return DeclName;
                 }
                 d = c==null;
                 if (!d) {
@@ -1564,16 +1564,16 @@ namespace q {
                       c = nt;
                       goto L6;
                     }
-                    hr(cq, "abbrev is deprecated\n");
-                    bool nu = iedt;
-                    Tuple2_b nv = ieds;
-                    bool nw = iedr;
+                    Print(StdErr, "abbrev is deprecated\n");
+                    bool nu = inDefinition;
+                    Tuple2_b nv = indent;
+                    bool nw = arrowHyps;
                     // The deprecated abbrev tag is rewritten to meta-constant, not meta-abbrev, so
                     // its output carries no %abbrev line.
-                    iedq = new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
-                    iedr = nw;
-                    ieds = nv;
-                    iedt = nu;
+                    node = new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
+                    arrowHyps = nw;
+                    indent = nv;
+                    inDefinition = nu;
                     continue;
                   }
                   Tuple2_e nx = c;
@@ -1581,7 +1581,7 @@ namespace q {
                   c = nx;
                   goto L6;
                 }
-                return ei;
+                return AbbrevName;
               }
               d = c==null;
               if (!d) {
@@ -1598,14 +1598,14 @@ namespace q {
                       c = ny;
                       goto L6;
                     }
-                    hr(cq, "rule is deprecated\n");
-                    bool nz = iedt;
-                    Tuple2_b oa = ieds;
-                    bool ob = iedr;
-                    iedq = new Con2_a("meta-rule", new Tuple2_e(c._1, new Tuple2_e(by._1, new Tuple2_e(ls._1, null))), 0);
-                    iedr = ob;
-                    ieds = oa;
-                    iedt = nz;
+                    Print(StdErr, "rule is deprecated\n");
+                    bool nz = inDefinition;
+                    Tuple2_b oa = indent;
+                    bool ob = arrowHyps;
+                    node = new Con2_a("meta-rule", new Tuple2_e(c._1, new Tuple2_e(by._1, new Tuple2_e(ls._1, null))), 0);
+                    arrowHyps = ob;
+                    indent = oa;
+                    inDefinition = nz;
                     continue;
                   }
                   Tuple2_e oc = c;
@@ -1618,7 +1618,7 @@ namespace q {
                 c = od;
                 goto L6;
               }
-              return eh;
+              return RuleName;
             }
             d = c==null;
             if (!d) {
@@ -1634,18 +1634,18 @@ namespace q {
                 }
                 // Unlike the other deprecated tags, to is not rewritten to a meta tag. It writes
                 // "a -> b" directly, with no parentheses around it.
-                hr(cq, "to is deprecated\n");
-                e = hw(iirm, iirl, iedt, ieds, iedr, c._1);
-                ieds = hw(iirm, iirl, iedt, ieds, iedr, by._1);
-                ieds = hz(ef, ieds);
-                return hz(e, ieds);
+                Print(StdErr, "to is deprecated\n");
+                e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
+                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
+                indent = Append(Arrow, indent);
+                return Append(e, indent);
               }
               Tuple2_e of = c;
               b = "to";
               c = of;
               goto L6;
             }
-            return eg;
+            return ToName;
           }
           d = c==null;
           if (!d) {
@@ -1656,17 +1656,17 @@ namespace q {
               c = og;
               goto L6;
             }
-            hr(cq, "paren is deprecated\n");
-            bool oh = iedt;
-            Tuple2_b oi = ieds;
-            bool oj = iedr;
-            iedq = new Con2_a("meta-paren", new Tuple2_e(c._1, null), 0);
-            iedr = oj;
-            ieds = oi;
-            iedt = oh;
+            Print(StdErr, "paren is deprecated\n");
+            bool oh = inDefinition;
+            Tuple2_b oi = indent;
+            bool oj = arrowHyps;
+            node = new Con2_a("meta-paren", new Tuple2_e(c._1, null), 0);
+            arrowHyps = oj;
+            indent = oi;
+            inDefinition = oh;
             continue;
           }
-          return ee;
+          return ParenName;
         }
         // braces with no children leaves the loop and writes the word "braces". With more than one
         // child it takes the generic form.
@@ -1681,21 +1681,21 @@ namespace q {
           c = ok;
           goto L6;
         }
-        hr(cq, "braces is deprecated\n");
-        bool ol = iedt;
-        Tuple2_b om = ieds;
-        bool on = iedr;
-        iedq = new Con2_a("meta-braces", new Tuple2_e(c._1, null), 0);
-        iedr = on;
-        ieds = om;
-        iedt = ol;
+        Print(StdErr, "braces is deprecated\n");
+        bool ol = inDefinition;
+        Tuple2_b om = indent;
+        bool on = arrowHyps;
+        node = new Con2_a("meta-braces", new Tuple2_e(c._1, null), 0);
+        arrowHyps = on;
+        indent = om;
+        inDefinition = ol;
       }
-      return ed;
+      return BracesName;
       L1: ;
-      hr(cq, "meta-inst is deprecated\n");
-      ieds = kf(iirm, iirl, iedt, ieds, iedr, c);
-      ieds = hz(ieds, ec);
-      return hz(eb, ieds);
+      Print(StdErr, "meta-inst is deprecated\n");
+      indent = RenderSpaced(annotate, binders, inDefinition, indent, arrowHyps, c);
+      indent = Append(indent, CloseParen);
+      return Append(OpenParen, indent);
       L2: ;
       d = c==null;
       if (!d) {
@@ -1706,9 +1706,9 @@ namespace q {
           c = oo;
           goto L6;
         }
-        return jv(dz);
+        return ErrorMarker(ParUnsupported);
       }
-      return ea;
+      return ParName;
       L3: ;
       d = c==null;
       if (!d) {
@@ -1725,7 +1725,7 @@ namespace q {
               c = op;
               goto L6;
             }
-            return jv(dx);
+            return ErrorMarker(RuleDefUnsupported);
           }
           Tuple2_e oq = c;
           b = "rule-def";
@@ -1737,7 +1737,7 @@ namespace q {
         c = @or;
         goto L6;
       }
-      return dy;
+      return RuleDefName;
       L4: ;
       d = c==null;
       if (!d) {
@@ -1751,92 +1751,92 @@ namespace q {
             c = os;
             goto L6;
           }
-          return jv(dv);
+          return ErrorMarker(RuleHypsUnsupported);
         }
         Tuple2_e ot = c;
         b = "rule-hyps";
         c = ot;
         goto L6;
       }
-      return dw;
+      return RuleHypsName;
       L5: ;
-      return dr;
+      return Space;
       // Generic form, used for names with no rule of their own or with the wrong number of
       // children. It writes "\n" indent "(" name args ")" "\n" indent. When every child passes
-      // dg.j only the bare name is written.
+      // WildcardTest.j only the bare name is written.
       L6: ;
-      d = ja(dg, c);
+      d = All(WildcardTest, c);
       if (!d) {
         e = new Tuple2_b(b, null);
-        // With iirl entries for this name, the child texts are rearranged by ka into bracketed
+        // With binders entries for this name, the child texts are rearranged by BindAll into bracketed
         // binder groups and joined with spaces. Each child is rendered one indent level deeper.
-        f = kb(ce, iirl, b);
+        f = FindBinders(NameEquals, binders, b);
         d = f==null;
         if (!d) {
-          i = new Clos_i(iirm, iirl, iedr, iedt, new Tuple2_b("\t", ieds));
+          i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
           j = i;
-          g = iv(j, c);
-          g = ka(f, g);
-          b = jm(" ", g);
+          g = MapNodeTexts(j, c);
+          g = BindAll(f, g);
+          b = Join(" ", g);
           g = new Tuple2_b(" ", new Tuple2_b(b, null));
         }
         else {
-          // Without entries, kf writes each child after a space, one indent level deeper.
-          g = kf(iirm, iirl, iedt, new Tuple2_b("\t", ieds), iedr, c);
+          // Without entries, RenderSpaced writes each child after a space, one indent level deeper.
+          g = RenderSpaced(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, c);
         }
         // The indent after ")" and the newline puts whatever follows back at this node's depth.
-        h = hz(du, ieds);
-        g = hz(g, h);
-        e = hz(new Tuple2_b("(", e), g);
-        ieds = hz(ieds, e);
-        return hz(de, ieds);
+        h = Append(CloseLine, indent);
+        g = Append(g, h);
+        e = Append(new Tuple2_b("(", e), g);
+        indent = Append(indent, e);
+        return Append(NewlinePiece, indent);
       }
       return new Tuple2_b(b, null);
-      // A name matched in dn becomes a comment block, "\n%{ " then the child texts joined by
-      // spaces and " }%\n". Each child text is passed through di.k first.
+      // A name matched in CommentTags becomes a comment block, "\n%{ " then the child texts joined by
+      // spaces and " }%\n". Each child text is passed through StripUnderscore.k first.
       L7: ;
-      Clos_ai me = new Clos_ai(iirm, iirl, iedr, ieds, iedt);
+      Clos_ai me = new Clos_ai(annotate, binders, arrowHyps, indent, inDefinition);
       j = me;
-      l = iq(j, c);
-      ieds = ij(l);
-      ieds = ix(di, ieds);
-      b = jm(" ", ieds);
-      ieds = hz(new Tuple2_b(b, null), dt);
-      return hz(ds, ieds);
-      // A name matched in dm writes each child after a space, with no wrapper.
+      l = MapNodes(j, c);
+      indent = Concat(l);
+      indent = MapTexts(StripUnderscore, indent);
+      b = Join(" ", indent);
+      indent = Append(new Tuple2_b(b, null), CommentClose);
+      return Append(CommentOpen, indent);
+      // A name matched in InlineTags writes each child after a space, with no wrapper.
       L8: ;
-      return kf(iirm, iirl, iedt, ieds, iedr, c);
-      // A name matched in dp renders its children inline through ke, with no wrapper.
+      return RenderSpaced(annotate, binders, inDefinition, indent, arrowHyps, c);
+      // A name matched in WideTags renders its children inline through RenderInline, with no wrapper.
       L9: ;
-      return ke(iirm, iirl, iedt, ieds, iedr, c);
-      // A name matched in dl produces no output at all, children included.
+      return RenderInline(annotate, binders, inDefinition, indent, arrowHyps, c);
+      // A name matched in DroppedTags produces no output at all, children included.
       L10: ;
       return null;
       // Text leaves: "\;" writes two newlines, "\" a single space, and any other text goes through
-      // jw.
+      // VariableName.
       L11: ;
-      Con1_b mf = (object)iedq as Con1_b;
+      Con1_b mf = (object)node as Con1_b;
       b = mf._1;
-      iirm = b.Equals((object)"\\;");
-      if (!iirm) {
-        iirm = b.Equals((object)"\\");
-        if (!iirm) {
-          b = jw(b);
+      annotate = b.Equals((object)"\\;");
+      if (!annotate) {
+        annotate = b.Equals((object)"\\");
+        if (!annotate) {
+          b = VariableName(b);
           return new Tuple2_b(b, null);
         }
-        return dr;
+        return Space;
       }
-      return dq;
-      // A group renders its items inline through ke.
+      return BlankLine;
+      // A group renders its items inline through RenderInline.
       L12: ;
-      lz = (object)iedq as Con1_a;
-      return ke(iirm, iirl, iedt, ieds, iedr, lz._1);
+      lz = (object)node as Con1_a;
+      return RenderInline(annotate, binders, inDefinition, indent, arrowHyps, lz._1);
     }
     /// <summary>
     /// True only for ASCII letters and digits.
     /// </summary>
-    internal static bool hx(char icbh) {
-      bool a = 'A'>icbh;
+    internal static bool IsAlphaNumeric(char ch) {
+      bool a = 'A'>ch;
       if (!a) {
         a = true;
       }
@@ -1847,7 +1847,7 @@ namespace q {
         a = false;
       }
       else {
-        a = icbh>'Z';
+        a = ch>'Z';
         if (!a) {
           a = true;
         }
@@ -1856,7 +1856,7 @@ namespace q {
         }
       }
       if (!a) {
-        a = 'a'>icbh;
+        a = 'a'>ch;
         if (!a) {
           a = true;
         }
@@ -1864,7 +1864,7 @@ namespace q {
           a = false;
         }
         if (!a) {
-          a = '0'>icbh;
+          a = '0'>ch;
           if (!a) {
             a = true;
           }
@@ -1874,13 +1874,13 @@ namespace q {
           if (!a) {
             return false;
           }
-          a = icbh>'9';
+          a = ch>'9';
           if (!a) {
             return true;
           }
           return false;
         }
-        a = icbh>'z';
+        a = ch>'z';
         if (!a) {
           a = true;
         }
@@ -1888,7 +1888,7 @@ namespace q {
           a = false;
         }
         if (!a) {
-          a = '0'>icbh;
+          a = '0'>ch;
           if (!a) {
             a = true;
           }
@@ -1898,7 +1898,7 @@ namespace q {
           if (!a) {
             return false;
           }
-          a = icbh>'9';
+          a = ch>'9';
           if (!a) {
             return true;
           }
@@ -1909,11 +1909,11 @@ namespace q {
       return true;
     }
     /// <summary>
-    /// hw followed by kg, so the result is always a single line with no tabs.
+    /// RenderNode followed by FlattenLine, so the result is always a single line with no tabs.
     /// </summary>
-    internal static string hy(bool iiys, Tuple2_f iiyr, bool ifdo, Tuple2_b ifdn, bool ifdm, Data ifdl) {
-      ifdn = hw(iiys, iiyr, ifdo, ifdn, ifdm, ifdl);
-      return kg(ifdn);
+    internal static string RenderLine(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Data node) {
+      indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
+      return FlattenLine(indent);
     }
     /// <summary>
     /// Builds shared values once. It fails with Fail when the platform newline is missing or longer
@@ -1921,242 +1921,242 @@ namespace q {
     /// </summary>
     static Globals() {
       Clos_a a = new Clos_a();
-      ce = a;
+      NameEquals = a;
       a = new Clos_a();
-      cf = a;
+      SliceText = a;
       System.DateTime b = new System.DateTime(1970, 1, 1, 0, 0, 0);
-      cg = new p.PrimUtils_.Char.Chr();
+      ChrError = new p.PrimUtils_.Char.Chr();
       a = new Clos_a();
-      ch = a;
-      ci = new System.OverflowException();
-      cj = new System.IndexOutOfRangeException();
+      CharsText = a;
+      OverflowError = new System.OverflowException();
+      SubscriptError = new System.IndexOutOfRangeException();
       a = new Clos_a();
-      ck = a;
-      cl = System.Environment.NewLine;
-      bool c = cl==null;
+      NextChar = a;
+      LineSeparator = System.Environment.NewLine;
+      bool c = LineSeparator==null;
       if (!c) {
-        char d = cl[0];
-        int e = cl.Length;
+        char d = LineSeparator[0];
+        int e = LineSeparator.Length;
         int l = e;
         Tuple2_c f;
         System.DateTime g;
         Clos_g i;
         string j;
-        // cm records the newline shape: 0 for a bare "\n", 1 for another single character (kept in
-        // co), 2 for a pair (first in co, second in cn). An unused slot is -1.
+        // NewlineShape records the newline shape: 0 for a bare "\n", 1 for another single character (kept in
+        // NewlineFirst), 2 for a pair (first in NewlineFirst, second in NewlineSecond). An unused slot is -1.
         if (e==1) {
           c = d=='\n';
           if (!c) {
             char m = d;
             int n = -1;
-            cm = 1;
-            cn = n;
-            co = m;
+            NewlineShape = 1;
+            NewlineSecond = n;
+            NewlineFirst = m;
           }
           else {
             int o = -1;
             int s = -1;
-            cm = 0;
-            cn = s;
-            co = o;
+            NewlineShape = 0;
+            NewlineSecond = s;
+            NewlineFirst = o;
           }
         }
         else if (l==2) {
-          char k = cl[1];
+          char k = LineSeparator[1];
           char @as = d;
           char by = k;
-          cm = 2;
-          cn = by;
-          co = @as;
+          NewlineShape = 2;
+          NewlineSecond = by;
+          NewlineFirst = @as;
         }
         else {
-          cc = " at TextIO:125.26-79";
+          Location = " at TextIO:125.26-79";
           throw new p.General.Fail("Unexpected line separator length");
         }
         _ = System.Console.In;
-        cp = System.Console.Out;
-        cq = System.Console.Error;
-        // cr is "\n" whatever the platform newline is, and error lines end with it.
-        cr = ht(new Tuple2_c('\n', null));
-        ht(new Tuple2_c('\\', null));
+        StdOut = System.Console.Out;
+        StdErr = System.Console.Error;
+        // Newline is "\n" whatever the platform newline is, and error lines end with it.
+        Newline = FromChars(new Tuple2_c('\n', null));
+        FromChars(new Tuple2_c('\\', null));
         f = new Tuple2_c('"', null);
-        ht(f);
-        cs = System.IO.Path.DirectorySeparatorChar;
-        ct = char.ToString(cs);
-        cu = cs=='\\';
+        FromChars(f);
+        Separator = System.IO.Path.DirectorySeparatorChar;
+        SeparatorText = char.ToString(Separator);
+        HasVolumes = Separator=='\\';
         a = new Clos_a();
-        cv = a;
-        cw = new p.OS.Path.Path();
+        OptionEquals = a;
+        PathError = new p.OS.Path.Path();
         g = b;
         ref System.DateTime h = ref g;
         h.ToFileTime();
-        // cx._1 starts empty and cy._1 false. The error exit reads both to run once.
-        cx = new Tuple1_a(null);
-        cy = new Tuple1_b(false);
+        // AtExit._1 starts empty and Exiting._1 false. The error exit reads both to run once.
+        AtExit = new Tuple1_a(null);
+        Exiting = new Tuple1_b(false);
         i = new Clos_g();
-        cz = i;
-        da = new p.General.Fail("exit entered");
-        ht(new Tuple2_c('\t', null));
-        j = ht(f);
-        db = hz(new Tuple2_b("(", new Tuple2_b(")", new Tuple2_b("[", new Tuple2_b("]", new Tuple2_b(":=", new Tuple2_b(") @ (", new Tuple2_b(":", new Tuple2_b(",", new Tuple2_b("->", new Tuple2_b("=", new Tuple2_b("_", new Tuple2_b("?", new Tuple2_b("<", new Tuple2_b(">", new Tuple2_b("{", new Tuple2_b("}", new Tuple2_b("#", new Tuple2_b(".", new Tuple2_b("|", new Tuple2_b("'", new Tuple2_b("\\", new Tuple2_b("#", new Tuple2_b("'", new Tuple2_b("`", new Tuple2_b(";", new Tuple2_b("+", new Tuple2_b("-", new Tuple2_b("*", new Tuple2_b("/", new Tuple2_b("^", new Tuple2_b("'", new Tuple2_b("@", new Tuple2_b("&", new Tuple2_b("~", new Tuple2_b("$", new Tuple2_b("</", new Tuple2_b("<\\", new Tuple2_b("<|", new Tuple2_b("\\<", new Tuple2_b("\\>", new Tuple2_b("\\;", new Tuple2_b("%", new Tuple2_b("-", null))))))))))))))))))))))))))))))))))))))))))), null);
-        dc = new p.Option.Option();
-        dd = new Tuple2_b(" *** [ERROR] ", null);
-        de = new Tuple2_b("\n", null);
-        df = new Tuple2_b(" *** ", de);
+        IdentifierChar = i;
+        ExitError = new p.General.Fail("exit entered");
+        FromChars(new Tuple2_c('\t', null));
+        j = FromChars(f);
+        Symbols = Append(new Tuple2_b("(", new Tuple2_b(")", new Tuple2_b("[", new Tuple2_b("]", new Tuple2_b(":=", new Tuple2_b(") @ (", new Tuple2_b(":", new Tuple2_b(",", new Tuple2_b("->", new Tuple2_b("=", new Tuple2_b("_", new Tuple2_b("?", new Tuple2_b("<", new Tuple2_b(">", new Tuple2_b("{", new Tuple2_b("}", new Tuple2_b("#", new Tuple2_b(".", new Tuple2_b("|", new Tuple2_b("'", new Tuple2_b("\\", new Tuple2_b("#", new Tuple2_b("'", new Tuple2_b("`", new Tuple2_b(";", new Tuple2_b("+", new Tuple2_b("-", new Tuple2_b("*", new Tuple2_b("/", new Tuple2_b("^", new Tuple2_b("'", new Tuple2_b("@", new Tuple2_b("&", new Tuple2_b("~", new Tuple2_b("$", new Tuple2_b("</", new Tuple2_b("<\\", new Tuple2_b("<|", new Tuple2_b("\\<", new Tuple2_b("\\>", new Tuple2_b("\\;", new Tuple2_b("%", new Tuple2_b("-", null))))))))))))))))))))))))))))))))))))))))))), null);
+        OptionError = new p.Option.Option();
+        ErrorOpen = new Tuple2_b(" *** [ERROR] ", null);
+        NewlinePiece = new Tuple2_b("\n", null);
+        ErrorClose = new Tuple2_b(" *** ", NewlinePiece);
         a = new Clos_a();
-        dg = a;
+        WildcardTest = a;
         i = new Clos_g();
-        dh = i;
+        BracesTest = i;
         a = new Clos_a();
-        di = a;
-        dj = new Tuple2_b("incorrect higher-order abstract syntax declaration", null);
-        dk = new Tuple2_b("incorrect binder arguments", null);
-        // dl lists names whose nodes are dropped from the output with their whole content.
-        dl = new Tuple2_b("meta-ignore", new Tuple2_b("vspace", new Tuple2_b("slide2", new Tuple2_b("slide3", new Tuple2_b("slide4", new Tuple2_b("slide5", new Tuple2_b("paragraph", new Tuple2_b("remark", new Tuple2_b("remark*", new Tuple2_b("lemma", new Tuple2_b("lemma*", new Tuple2_b("padded", new Tuple2_b("bibliography", null)))))))))))));
-        // dm lists names whose children are written inline after spaces, with no wrapper.
-        dm = new Tuple2_b("meta-hide", new Tuple2_b("math", new Tuple2_b("text", new Tuple2_b("small", new Tuple2_b("very-small", new Tuple2_b("tiny", new Tuple2_b("proof", new Tuple2_b("micro", new Tuple2_b("lbox2", new Tuple2_b("lbox4", new Tuple2_b("lbox6", new Tuple2_b("lbox8", new Tuple2_b("lbox10", new Tuple2_b("lbox12", new Tuple2_b("lbox14", new Tuple2_b("lbox16", new Tuple2_b("lbox18", new Tuple2_b("lbox20", null))))))))))))))))));
-        // dn lists names whose content is turned into a "%{ ... }%" comment block.
-        dn = new Tuple2_b("meta-comment", new Tuple2_b("slide", new Tuple2_b("section", new Tuple2_b("subsection", new Tuple2_b("subsubsection", new Tuple2_b("section*", new Tuple2_b("subsection*", new Tuple2_b("subsubsection*", null))))))));
-        dp = new Tuple2_b("wide", null);
-        dq = new Tuple2_b("\n", de);
-        dr = new Tuple2_b(" ", null);
-        ds = new Tuple2_b("\n", new Tuple2_b("%{", dr));
-        dt = new Tuple2_b(" ", new Tuple2_b("}%", de));
-        du = new Tuple2_b(")", de);
-        dv = new Tuple2_b("rule-hyps unsupported", null);
-        dw = new Tuple2_b("rule-hyps", null);
-        dx = new Tuple2_b("rule-def unsupported", null);
-        dy = new Tuple2_b("rule-def", null);
-        dz = new Tuple2_b("par unsupported", null);
-        ea = new Tuple2_b("par", null);
-        eb = new Tuple2_b("(", null);
-        ec = new Tuple2_b(")", null);
-        ed = new Tuple2_b("braces", null);
-        ee = new Tuple2_b("paren", null);
-        ef = new Tuple2_b(" ", new Tuple2_b("->", dr));
-        eg = new Tuple2_b("to", null);
-        eh = new Tuple2_b("rule", null);
-        ei = new Tuple2_b("abbrev", null);
-        ej = new Tuple2_b("decl", null);
-        ek = new Tuple2_b("[", null);
-        el = new Tuple2_b("]", null);
-        em = new Tuple2_b("meta-brackets", null);
-        en = new Tuple2_b("{", null);
-        eo = new Tuple2_b("}", null);
-        ep = new Tuple2_b("meta-braces", null);
-        eq = new Tuple2_b("meta-paren", null);
-        er = new Tuple2_b(" = ", null);
-        es = new Tuple2_b(".", de);
-        et = new Tuple2_b("] ", null);
-        eu = new Tuple2_b("meta-constant", null);
-        ev = new Tuple2_b("\n", new Tuple2_b("%abbrev ", null));
-        ew = new Tuple2_b("meta-abbrev", null);
-        ex = new Tuple2_b("\n", new Tuple2_b("%define ", null));
-        ey = new Tuple2_b("meta-define", null);
-        ez = new Tuple2_b(" : ", null);
-        fa = new Tuple2_b("meta-decl", null);
-        fb = new Tuple2_b("meta-imp", null);
-        fc = new Tuple2_b("(", en);
-        fd = new Tuple2_b("meta-all", null);
-        fe = new Tuple2_b("(", ek);
-        ff = new Tuple2_b("meta-abs", null);
-        fg = new Tuple2_b("meta-hyps", null);
-        fh = new Tuple2_b("meta-term", null);
-        fi = new Tuple2_b("meta-typed-var", null);
-        fj = new Tuple2_b(":", null);
-        fk = new Tuple2_b("meta-rule", null);
-        fl = new Tuple2_b(" | ", null);
-        fm = new Tuple2_b("meta-sum", null);
-        fn = new Tuple2_b("some ", null);
-        fo = new Tuple2_b("block ", null);
-        fp = new Tuple2_b("\n", new Tuple2_b("%block ", null));
-        fq = new Tuple2_b("meta-block-defn", null);
-        fr = new Tuple2_b("meta-block-decl", null);
-        fs = new Tuple2_b("\n", new Tuple2_b("%query ", null));
-        ft = new Tuple2_b("meta-query", null);
-        fu = new Tuple2_b("\n", new Tuple2_b("%solve _ : ", null));
-        fv = new Tuple2_b("\n", new Tuple2_b("%solve ", null));
-        fw = new Tuple2_b(" ", new Tuple2_b(":", dr));
-        fx = new Tuple2_b("meta-solve", null);
-        fy = new Tuple2_b("\n", new Tuple2_b("%terminates ", null));
-        fz = new Tuple2_b("\n", new Tuple2_b("%covers ", null));
-        ga = new Tuple2_b("\n", new Tuple2_b("%total ", null));
-        gb = new Tuple2_b("\n", new Tuple2_b("%unique ", null));
-        gc = new Tuple2_b("\n", new Tuple2_b("%worlds ", null));
-        gd = new Tuple2_b("\n", new Tuple2_b("%mode ", null));
-        ge = new Tuple2_b("\n", new Tuple2_b("%thaw ", null));
-        gf = new Tuple2_b("\n", new Tuple2_b("%prove ", null));
-        gg = new Tuple2_b("\n", new Tuple2_b("%theorem ", null));
-        gh = new Tuple2_b(" ", new Tuple2_b("true", es));
-        gi = new Tuple2_b("meta-theorem", null);
-        gj = new Tuple2_b("\n", new Tuple2_b("exists ", null));
-        gk = new Tuple2_b("\n", new Tuple2_b("forall ", null));
-        gl = new Tuple2_b("\n", new Tuple2_b("forall* ", null));
-        gm = new Tuple2_b("\n", new Tuple2_b("forallG ", null));
-        gn = new Tuple2_b("\n", new Tuple2_b("pi ", null));
-        go = new Tuple2_b("\n", new Tuple2_b("%trustme ", null));
-        gp = new Tuple2_b("\n", new Tuple2_b("%name ", null));
-        gq = new Tuple2_b("meta-name", null);
-        gr = new Tuple2_b("_", null);
-        gs = new Tuple2_b("type", null);
-        gt = new Tuple2_b("(", new Tuple2_b("meta-number", dr));
-        gu = new Tuple2_b("(", new Tuple2_b("meta-ident", new Tuple2_b(" ", new Tuple2_b(j, null))));
-        gv = new Tuple2_b(j, ec);
-        gw = new Tuple2_b("^", null);
+        StripUnderscore = a;
+        HoasError = new Tuple2_b("incorrect higher-order abstract syntax declaration", null);
+        BinderError = new Tuple2_b("incorrect binder arguments", null);
+        // DroppedTags lists names whose nodes are dropped from the output with their whole content.
+        DroppedTags = new Tuple2_b("meta-ignore", new Tuple2_b("vspace", new Tuple2_b("slide2", new Tuple2_b("slide3", new Tuple2_b("slide4", new Tuple2_b("slide5", new Tuple2_b("paragraph", new Tuple2_b("remark", new Tuple2_b("remark*", new Tuple2_b("lemma", new Tuple2_b("lemma*", new Tuple2_b("padded", new Tuple2_b("bibliography", null)))))))))))));
+        // InlineTags lists names whose children are written inline after spaces, with no wrapper.
+        InlineTags = new Tuple2_b("meta-hide", new Tuple2_b("math", new Tuple2_b("text", new Tuple2_b("small", new Tuple2_b("very-small", new Tuple2_b("tiny", new Tuple2_b("proof", new Tuple2_b("micro", new Tuple2_b("lbox2", new Tuple2_b("lbox4", new Tuple2_b("lbox6", new Tuple2_b("lbox8", new Tuple2_b("lbox10", new Tuple2_b("lbox12", new Tuple2_b("lbox14", new Tuple2_b("lbox16", new Tuple2_b("lbox18", new Tuple2_b("lbox20", null))))))))))))))))));
+        // CommentTags lists names whose content is turned into a "%{ ... }%" comment block.
+        CommentTags = new Tuple2_b("meta-comment", new Tuple2_b("slide", new Tuple2_b("section", new Tuple2_b("subsection", new Tuple2_b("subsubsection", new Tuple2_b("section*", new Tuple2_b("subsection*", new Tuple2_b("subsubsection*", null))))))));
+        WideTags = new Tuple2_b("wide", null);
+        BlankLine = new Tuple2_b("\n", NewlinePiece);
+        Space = new Tuple2_b(" ", null);
+        CommentOpen = new Tuple2_b("\n", new Tuple2_b("%{", Space));
+        CommentClose = new Tuple2_b(" ", new Tuple2_b("}%", NewlinePiece));
+        CloseLine = new Tuple2_b(")", NewlinePiece);
+        RuleHypsUnsupported = new Tuple2_b("rule-hyps unsupported", null);
+        RuleHypsName = new Tuple2_b("rule-hyps", null);
+        RuleDefUnsupported = new Tuple2_b("rule-def unsupported", null);
+        RuleDefName = new Tuple2_b("rule-def", null);
+        ParUnsupported = new Tuple2_b("par unsupported", null);
+        ParName = new Tuple2_b("par", null);
+        OpenParen = new Tuple2_b("(", null);
+        CloseParen = new Tuple2_b(")", null);
+        BracesName = new Tuple2_b("braces", null);
+        ParenName = new Tuple2_b("paren", null);
+        Arrow = new Tuple2_b(" ", new Tuple2_b("->", Space));
+        ToName = new Tuple2_b("to", null);
+        RuleName = new Tuple2_b("rule", null);
+        AbbrevName = new Tuple2_b("abbrev", null);
+        DeclName = new Tuple2_b("decl", null);
+        OpenBracket = new Tuple2_b("[", null);
+        CloseBracket = new Tuple2_b("]", null);
+        MetaBracketsName = new Tuple2_b("meta-brackets", null);
+        OpenBrace = new Tuple2_b("{", null);
+        CloseBrace = new Tuple2_b("}", null);
+        MetaBracesName = new Tuple2_b("meta-braces", null);
+        MetaParenName = new Tuple2_b("meta-paren", null);
+        Equals = new Tuple2_b(" = ", null);
+        DotLine = new Tuple2_b(".", NewlinePiece);
+        BindClose = new Tuple2_b("] ", null);
+        MetaConstantName = new Tuple2_b("meta-constant", null);
+        AbbrevKeyword = new Tuple2_b("\n", new Tuple2_b("%abbrev ", null));
+        MetaAbbrevName = new Tuple2_b("meta-abbrev", null);
+        DefineKeyword = new Tuple2_b("\n", new Tuple2_b("%define ", null));
+        MetaDefineName = new Tuple2_b("meta-define", null);
+        Colon = new Tuple2_b(" : ", null);
+        MetaDeclName = new Tuple2_b("meta-decl", null);
+        MetaImpName = new Tuple2_b("meta-imp", null);
+        OpenAll = new Tuple2_b("(", OpenBrace);
+        MetaAllName = new Tuple2_b("meta-all", null);
+        OpenAbs = new Tuple2_b("(", OpenBracket);
+        MetaAbsName = new Tuple2_b("meta-abs", null);
+        MetaHypsName = new Tuple2_b("meta-hyps", null);
+        MetaTermName = new Tuple2_b("meta-term", null);
+        MetaTypedVarName = new Tuple2_b("meta-typed-var", null);
+        TypeColon = new Tuple2_b(":", null);
+        MetaRuleName = new Tuple2_b("meta-rule", null);
+        Bar = new Tuple2_b(" | ", null);
+        MetaSumName = new Tuple2_b("meta-sum", null);
+        SomeKeyword = new Tuple2_b("some ", null);
+        BlockKeyword = new Tuple2_b("block ", null);
+        BlockDirective = new Tuple2_b("\n", new Tuple2_b("%block ", null));
+        MetaBlockDefnName = new Tuple2_b("meta-block-defn", null);
+        MetaBlockDeclName = new Tuple2_b("meta-block-decl", null);
+        QueryDirective = new Tuple2_b("\n", new Tuple2_b("%query ", null));
+        MetaQueryName = new Tuple2_b("meta-query", null);
+        SolveAnyDirective = new Tuple2_b("\n", new Tuple2_b("%solve _ : ", null));
+        SolveDirective = new Tuple2_b("\n", new Tuple2_b("%solve ", null));
+        SpacedColon = new Tuple2_b(" ", new Tuple2_b(":", Space));
+        MetaSolveName = new Tuple2_b("meta-solve", null);
+        TerminatesDirective = new Tuple2_b("\n", new Tuple2_b("%terminates ", null));
+        CoversDirective = new Tuple2_b("\n", new Tuple2_b("%covers ", null));
+        TotalDirective = new Tuple2_b("\n", new Tuple2_b("%total ", null));
+        UniqueDirective = new Tuple2_b("\n", new Tuple2_b("%unique ", null));
+        WorldsDirective = new Tuple2_b("\n", new Tuple2_b("%worlds ", null));
+        ModeDirective = new Tuple2_b("\n", new Tuple2_b("%mode ", null));
+        ThawDirective = new Tuple2_b("\n", new Tuple2_b("%thaw ", null));
+        ProveDirective = new Tuple2_b("\n", new Tuple2_b("%prove ", null));
+        TheoremDirective = new Tuple2_b("\n", new Tuple2_b("%theorem ", null));
+        TrueLine = new Tuple2_b(" ", new Tuple2_b("true", DotLine));
+        MetaTheoremName = new Tuple2_b("meta-theorem", null);
+        ExistsKeyword = new Tuple2_b("\n", new Tuple2_b("exists ", null));
+        ForallKeyword = new Tuple2_b("\n", new Tuple2_b("forall ", null));
+        ForallStarKeyword = new Tuple2_b("\n", new Tuple2_b("forall* ", null));
+        ForallGKeyword = new Tuple2_b("\n", new Tuple2_b("forallG ", null));
+        PiKeyword = new Tuple2_b("\n", new Tuple2_b("pi ", null));
+        TrustmeDirective = new Tuple2_b("\n", new Tuple2_b("%trustme ", null));
+        NameDirective = new Tuple2_b("\n", new Tuple2_b("%name ", null));
+        MetaNameName = new Tuple2_b("meta-name", null);
+        Underscore = new Tuple2_b("_", null);
+        TypeKeyword = new Tuple2_b("type", null);
+        MetaNumberOpen = new Tuple2_b("(", new Tuple2_b("meta-number", Space));
+        MetaIdentOpen = new Tuple2_b("(", new Tuple2_b("meta-ident", new Tuple2_b(" ", new Tuple2_b(j, null))));
+        QuoteClose = new Tuple2_b(j, CloseParen);
+        Caret = new Tuple2_b("^", null);
         a = new Clos_a();
-        gx = a;
-        gy = new p.General.Fail("Incorrect bind declaration");
-        gz = new p.List.Empty();
-        ha = new p.General.Fail("Incorrect number");
-        hb = new p.IEEEReal.Unordered();
+        PlainRenderer = a;
+        BindError = new p.General.Fail("Incorrect bind declaration");
+        EmptyError = new p.List.Empty();
+        NumberError = new p.General.Fail("Incorrect number");
+        UnorderedError = new p.IEEEReal.Unordered();
         // The lexer's space and tab tokens (con 1 and 0) and the end token (con 3), matching the
-        // cases in ju.
-        hc = new Data(1);
-        hd = new Data(0);
-        he = new Data(3);
-        // Leaves produced by the escape sequences that lb recognises.
-        hf = new Con1_b("less", 1);
-        hg = new Con1_b("<-", 1);
-        hh = new Con1_b("-", 1);
-        hi = new Con1_b("*", 1);
-        hj = new Con1_b("bbb", 1);
-        hk = new Con1_b("b", 1);
-        hl = new Con1_b("cal", 1);
-        hm = new Con1_b("->", 1);
-        hn = new p.General.Fail("Unclosed error message");
-        ho = new p.General.Fail("Translation aborted (exit delayed from previous errors).");
-        hp = new p.IO.Io(new Tuple3_b("PushbackReader", new p.General.Fail("bad tr in input"), "input"));
+        // cases in TokenText.
+        SpaceToken = new Data(1);
+        TabToken = new Data(0);
+        EndToken = new Data(3);
+        // Leaves produced by the escape sequences that ParseNode recognises.
+        LessLeaf = new Con1_b("less", 1);
+        LeftArrowLeaf = new Con1_b("<-", 1);
+        MinusLeaf = new Con1_b("-", 1);
+        StarLeaf = new Con1_b("*", 1);
+        BbbLeaf = new Con1_b("bbb", 1);
+        BoldLeaf = new Con1_b("b", 1);
+        CalLeaf = new Con1_b("cal", 1);
+        ArrowLeaf = new Con1_b("->", 1);
+        UnclosedError = new p.General.Fail("Unclosed error message");
+        AbortError = new p.General.Fail("Translation aborted (exit delayed from previous errors).");
+        ReaderError = new p.IO.Io(new Tuple3_b("PushbackReader", new p.General.Fail("bad tr in input"), "input"));
         return;
       }
-      cc = " at TextIO:118.20-68";
+      Location = " at TextIO:118.20-68";
       throw new p.General.Fail("No line separator available");
     }
     /// <summary>
     /// Appends two lists by copying the first and sharing the second. A null first list returns the
     /// second unchanged. The recursion goes as deep as the first list is long.
     /// </summary>
-    internal static Tuple2_b hz(Tuple2_b icdk, Tuple2_b icdj) {
-      bool a = icdk==null;
+    internal static Tuple2_b Append(Tuple2_b first, Tuple2_b second) {
+      bool a = first==null;
       if (!a) {
-        icdj = hz(icdk._2, icdj);
-        return new Tuple2_b(icdk._1, icdj);
+        second = Append(first._2, second);
+        return new Tuple2_b(first._1, second);
       }
-      return icdj;
+      return second;
     }
-    internal static void ia() {
+    internal static void Init() {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void ib() {
     }
     /// <summary>
-    /// Tests whether a character is a digit in base ibzj. Up to base 10 only '0' to '0'+base-1
+    /// Tests whether a character is a digit in base radix. Up to base 10 only '0' to '0'+base-1
     /// count. Above it, letters up to 'a'/'A' + base - 11 count as well, so 'f' and 'F' pass in
     /// base 16 and 'g' fails.
     /// </summary>
-    internal static bool ic(char ibzk, int ibzj) {
-      bool a = ibzj<11;
+    internal static bool IsDigitIn(char ch, int radix) {
+      bool a = radix<11;
       if (!a) {
-        a = '0'>ibzk;
+        a = '0'>ch;
         if (!a) {
           a = true;
         }
@@ -2167,7 +2167,7 @@ namespace q {
           a = false;
         }
         else {
-          a = '9'<ibzk;
+          a = '9'<ch;
           if (!a) {
             a = true;
           }
@@ -2176,7 +2176,7 @@ namespace q {
           }
         }
         if (!a) {
-          a = 'a'>ibzk;
+          a = 'a'>ch;
           if (!a) {
             a = true;
           }
@@ -2187,16 +2187,16 @@ namespace q {
             a = false;
           }
           else {
-            int b = ibzj-10;
+            int b = radix-10;
             b = 97+b;
-            a = ibzk<b;
+            a = ch<b;
           }
         }
         else {
           a = true;
         }
         if (!a) {
-          a = 'A'>ibzk;
+          a = 'A'>ch;
           if (!a) {
             a = true;
           }
@@ -2206,13 +2206,13 @@ namespace q {
           if (!a) {
             return false;
           }
-          ibzj = ibzj-10;
-          ibzj = 65+ibzj;
-          return ibzk<ibzj;
+          radix = radix-10;
+          radix = 65+radix;
+          return ch<radix;
         }
         return true;
       }
-      a = '0'>ibzk;
+      a = '0'>ch;
       if (!a) {
         a = true;
       }
@@ -2222,14 +2222,14 @@ namespace q {
       if (!a) {
         return false;
       }
-      ibzj = 48+ibzj;
-      return ibzk<ibzj;
+      radix = 48+radix;
+      return ch<radix;
     }
     /// <summary>
     /// True only for ASCII letters.
     /// </summary>
-    internal static bool id(char icar) {
-      bool a = 'A'>icar;
+    internal static bool IsLetter(char ch) {
+      bool a = 'A'>ch;
       if (!a) {
         a = true;
       }
@@ -2237,7 +2237,7 @@ namespace q {
         a = false;
       }
       if (!a) {
-        a = 'a'>icar;
+        a = 'a'>ch;
         if (!a) {
           a = true;
         }
@@ -2247,13 +2247,13 @@ namespace q {
         if (!a) {
           return false;
         }
-        a = icar>'z';
+        a = ch>'z';
         if (!a) {
           return true;
         }
         return false;
       }
-      a = icar>'Z';
+      a = ch>'Z';
       if (!a) {
         a = true;
       }
@@ -2261,7 +2261,7 @@ namespace q {
         a = false;
       }
       if (!a) {
-        a = 'a'>icar;
+        a = 'a'>ch;
         if (!a) {
           a = true;
         }
@@ -2271,7 +2271,7 @@ namespace q {
         if (!a) {
           return false;
         }
-        a = icar>'z';
+        a = ch>'z';
         if (!a) {
           return true;
         }
@@ -2282,8 +2282,8 @@ namespace q {
     /// <summary>
     /// True for '\t' through '\r' and for ' '.
     /// </summary>
-    internal static bool ie(char iccd) {
-      bool a = '\t'>iccd;
+    internal static bool IsSpace(char ch) {
+      bool a = '\t'>ch;
       if (!a) {
         a = true;
       }
@@ -2291,199 +2291,199 @@ namespace q {
         a = false;
       }
       if (!a) {
-        return iccd==' ';
+        return ch==' ';
       }
-      a = iccd>'\r';
+      a = ch>'\r';
       if (!a) {
         a = true;
       }
       else {
         a = false;
       }
-      return a||iccd==' ';
+      return a||ch==' ';
     }
     /// <summary>
-    /// Converts a code to a char; codes outside 0 to 65535 throw cg.
+    /// Converts a code to a char; codes outside 0 to 65535 throw ChrError.
     /// </summary>
-    internal static char ig(int iccn) {
-      bool a = iccn<0;
+    internal static char ToChar(int code) {
+      bool a = code<0;
       if (!a) {
-        a = iccn>65535;
+        a = code>65535;
         if (!a) {
-          return (char)iccn;
+          return (char)code;
         }
-        cc = " at PrimUtils_:562.9-18";
-        throw cg;
+        Location = " at PrimUtils_:562.9-18";
+        throw ChrError;
       }
-      cc = " at PrimUtils_:562.9-18";
-      throw cg;
+      Location = " at PrimUtils_:562.9-18";
+      throw ChrError;
     }
-    internal static Tuple2_q ih(Tuple2_q icdt, Tuple2_q icds) {
-      bool a = icdt==null;
+    internal static Tuple2_q AppendTokens(Tuple2_q first, Tuple2_q second) {
+      bool a = first==null;
       if (!a) {
-        icds = ih(icdt._2, icds);
-        return new Tuple2_q(icdt._1, icds);
+        second = AppendTokens(first._2, second);
+        return new Tuple2_q(first._1, second);
       }
-      return icds;
+      return second;
     }
-    internal static Tuple2_e ii(Tuple2_e icec, Tuple2_e iceb) {
-      bool a = icec==null;
+    internal static Tuple2_e AppendNodes(Tuple2_e first, Tuple2_e second) {
+      bool a = first==null;
       if (!a) {
-        iceb = ii(icec._2, iceb);
-        return new Tuple2_e(icec._1, iceb);
+        second = AppendNodes(first._2, second);
+        return new Tuple2_e(first._1, second);
       }
-      return iceb;
+      return second;
     }
     /// <summary>
     /// Flattens a list of lists into one list, keeping order; empty inner lists contribute nothing.
     /// </summary>
-    internal static Tuple2_b ij(Tuple2_l icek) {
-      bool a = icek==null;
+    internal static Tuple2_b Concat(Tuple2_l lists) {
+      bool a = lists==null;
       if (!a) {
-        return ik(icek._1, icek._2);
+        return ConcatFrom(lists._1, lists._2);
       }
       return null;
     }
-    internal static Tuple2_b ik(Tuple2_b icer, Tuple2_l iceq) {
-      bool a = icer==null;
+    internal static Tuple2_b ConcatFrom(Tuple2_b head, Tuple2_l rest) {
+      bool a = head==null;
       if (!a) {
-        Tuple2_b b = ik(icer._2,iceq);
-        return new Tuple2_b(icer._1,b);
+        Tuple2_b b = ConcatFrom(head._2,rest);
+        return new Tuple2_b(head._1,b);
       }
-      return ij(iceq);
+      return Concat(rest);
     }
     /// <summary>
-    /// Same flattening as ij, for lists of Tuple2_f.
+    /// Same flattening as Concat, for lists of Tuple2_f.
     /// </summary>
-    internal static Tuple2_f il(Tuple2_v icez) {
-      bool a = icez==null;
+    internal static Tuple2_f ConcatBinders(Tuple2_v lists) {
+      bool a = lists==null;
       if (!a) {
-        return im(icez._1, icez._2);
+        return ConcatBindersFrom(lists._1, lists._2);
       }
       return null;
     }
-    internal static Tuple2_f im(Tuple2_f icfg, Tuple2_v icff) {
-      bool a = icfg==null;
+    internal static Tuple2_f ConcatBindersFrom(Tuple2_f head, Tuple2_v rest) {
+      bool a = head==null;
       if (!a) {
-        Tuple2_f b = im(icfg._2,icff);
-        return new Tuple2_f(icfg._1,b);
+        Tuple2_f b = ConcatBindersFrom(head._2,rest);
+        return new Tuple2_f(head._1,b);
       }
-      return il(icff);
+      return ConcatBinders(rest);
     }
-    internal static Tuple2_b io(Fun icfv, Tuple2_n icfu) {
-      return ip(icfv, icfu);
+    internal static Tuple2_b MapSlices(Fun fn, Tuple2_n slices) {
+      return MapSlicesFrom(fn, slices);
     }
     /// <summary>
-    /// Builds a list from iiqd.b of each element, in order; the recursion goes as deep as the list
+    /// Builds a list from fn.b of each element, in order; the recursion goes as deep as the list
     /// is long.
     /// </summary>
-    internal static Tuple2_b ip(Fun iiqd, Tuple2_n icfy) {
-      bool a = icfy==null;
+    internal static Tuple2_b MapSlicesFrom(Fun fn, Tuple2_n slices) {
+      bool a = slices==null;
       if (!a) {
-        string b = iiqd.b(icfy._1);
-        Tuple2_b c = ip(iiqd, icfy._2);
+        string b = fn.b(slices._1);
+        Tuple2_b c = MapSlicesFrom(fn, slices._2);
         return new Tuple2_b(b, c);
       }
       return null;
     }
-    internal static Tuple2_l iq(Fun icgh, Tuple2_e icgg) {
-      return ir(icgh, icgg);
+    internal static Tuple2_l MapNodes(Fun fn, Tuple2_e nodes) {
+      return MapNodesFrom(fn, nodes);
     }
     /// <summary>
     /// Same per-element pattern, with m.
     /// </summary>
-    internal static Tuple2_l ir(Fun iiqe, Tuple2_e icgk) {
-      bool a = icgk==null;
+    internal static Tuple2_l MapNodesFrom(Fun fn, Tuple2_e nodes) {
+      bool a = nodes==null;
       if (!a) {
-        Tuple2_b b = iiqe.m(icgk._1);
-        Tuple2_l c = ir(iiqe, icgk._2);
+        Tuple2_b b = fn.m(nodes._1);
+        Tuple2_l c = MapNodesFrom(fn, nodes._2);
         return new Tuple2_l(b, c);
       }
       return null;
     }
-    internal static Tuple2_w it(Fun icgt, Tuple2_e icgs) {
-      return iu(icgt, icgs);
+    internal static Tuple2_w MapNodeFlags(Fun fn, Tuple2_e nodes) {
+      return MapNodeFlagsFrom(fn, nodes);
     }
     /// <summary>
     /// Same per-element pattern, with j, giving flags.
     /// </summary>
-    internal static Tuple2_w iu(Fun iiqf, Tuple2_e icgw) {
-      bool a = icgw==null;
+    internal static Tuple2_w MapNodeFlagsFrom(Fun fn, Tuple2_e nodes) {
+      bool a = nodes==null;
       if (!a) {
-        a = iiqf.j(icgw._1);
-        Tuple2_w b = iu(iiqf, icgw._2);
+        a = fn.j(nodes._1);
+        Tuple2_w b = MapNodeFlagsFrom(fn, nodes._2);
         return new Tuple2_w(a, b);
       }
       return null;
     }
-    internal static Tuple2_b iv(Fun ichf, Tuple2_e iche) {
-      return iw(ichf, iche);
+    internal static Tuple2_b MapNodeTexts(Fun fn, Tuple2_e nodes) {
+      return MapNodeTextsFrom(fn, nodes);
     }
     /// <summary>
     /// Same per-element pattern, with l.
     /// </summary>
-    internal static Tuple2_b iw(Fun iiqg, Tuple2_e ichi) {
-      bool a = ichi==null;
+    internal static Tuple2_b MapNodeTextsFrom(Fun fn, Tuple2_e nodes) {
+      bool a = nodes==null;
       if (!a) {
-        string b = iiqg.l(ichi._1);
-        Tuple2_b c = iw(iiqg, ichi._2);
+        string b = fn.l(nodes._1);
+        Tuple2_b c = MapNodeTextsFrom(fn, nodes._2);
         return new Tuple2_b(b, c);
       }
       return null;
     }
-    internal static Tuple2_b ix(Fun ichr, Tuple2_b ichq) {
-      return iy(ichr, ichq);
+    internal static Tuple2_b MapTexts(Fun fn, Tuple2_b texts) {
+      return MapTextsFrom(fn, texts);
     }
     /// <summary>
     /// Same per-element pattern, with k.
     /// </summary>
-    internal static Tuple2_b iy(Fun iiqh, Tuple2_b ichu) {
-      bool a = ichu==null;
+    internal static Tuple2_b MapTextsFrom(Fun fn, Tuple2_b texts) {
+      bool a = texts==null;
       if (!a) {
-        string b = iiqh.k(ichu._1);
-        ichu = iy(iiqh, ichu._2);
-        return new Tuple2_b(b, ichu);
+        string b = fn.k(texts._1);
+        texts = MapTextsFrom(fn, texts._2);
+        return new Tuple2_b(b, texts);
       }
       return null;
     }
     /// <summary>
     /// True as soon as g holds for one element; an empty list gives false.
     /// </summary>
-    internal static bool iz(Fun icid, Tuple2_b icic) {
+    internal static bool Exists(Fun fn, Tuple2_b texts) {
       while (true) {
-        bool a = icic==null;
+        bool a = texts==null;
         if (a) {
           goto L0;
         }
-        a = icid.g(icic._1);
+        a = fn.g(texts._1);
         if (a) {
           break;
         }
-        Fun b = icid;
-        icic = icic._2;
-        icid = b;
+        Fun b = fn;
+        texts = texts._2;
+        fn = b;
       }
       return true;
       L0: ;
       return false;
     }
     /// <summary>
-    /// False as soon as j fails for one element; an empty list gives true. hw relies on the empty
+    /// False as soon as j fails for one element; an empty list gives true. RenderNode relies on the empty
     /// case, where a node with no children passes.
     /// </summary>
-    internal static bool ja(Fun icio, Tuple2_e icin) {
+    internal static bool All(Fun fn, Tuple2_e nodes) {
       while (true) {
-        bool a = icin==null;
+        bool a = nodes==null;
         if (a) {
           break;
         }
-        a = icio.j(icin._1);
+        a = fn.j(nodes._1);
         if (!a) {
           return false;
         }
-        Fun b = icio;
-        icin = icin._2;
-        icio = b;
+        Fun b = fn;
+        nodes = nodes._2;
+        fn = b;
       }
       return true;
     }
@@ -2492,21 +2492,21 @@ namespace q {
     /// octal and 3 hexadecimal; any other mode is read as decimal. Hex letters count in either
     /// case: 'b' and 'B' are both 11.
     /// </summary>
-    internal static int jb(char iciz, int iciy) {
-      switch (iciy) {
+    internal static int DigitValue(char ch, int mode) {
+      switch (mode) {
         case 0: break;
         case 1: goto L0;
         case 2: goto L1;
         case 3: goto L2;
       }
-      bool a = ic(iciz, 10);
+      bool a = IsDigitIn(ch, 10);
       if (!a) {
         return -1;
       }
-      return iciz-48;
+      return ch-48;
       L0: ;
-      char b = iciz;
-      if (iciz=='0') {
+      char b = ch;
+      if (ch=='0') {
         return 0;
       }
       if (b=='1') {
@@ -2514,17 +2514,17 @@ namespace q {
       }
       return -1;
       L1: ;
-      a = ic(iciz, 8);
+      a = IsDigitIn(ch, 8);
       if (!a) {
         return -1;
       }
-      return iciz-48;
+      return ch-48;
       L2: ;
-      a = ic(iciz, 16);
+      a = IsDigitIn(ch, 16);
       if (!a) {
         return -1;
       }
-      a = '0'>iciz;
+      a = '0'>ch;
       if (!a) {
         a = true;
       }
@@ -2535,7 +2535,7 @@ namespace q {
         a = false;
       }
       else {
-        a = iciz>'9';
+        a = ch>'9';
         if (!a) {
           a = true;
         }
@@ -2544,7 +2544,7 @@ namespace q {
         }
       }
       if (!a) {
-        a = 'a'>iciz;
+        a = 'a'>ch;
         if (!a) {
           a = true;
         }
@@ -2555,7 +2555,7 @@ namespace q {
           a = false;
         }
         else {
-          a = iciz>'z';
+          a = ch>'z';
           if (!a) {
             a = true;
           }
@@ -2564,91 +2564,91 @@ namespace q {
           }
         }
         if (!a) {
-          iciy = iciz-65;
-          return iciy+10;
+          mode = ch-65;
+          return mode+10;
         }
         // A lowercase letter is shifted by 32 to its uppercase code before the 'A'-based value is
         // computed.
-        iciy = iciz-32;
-        iciy = iciy-65;
-        return iciy+10;
+        mode = ch-32;
+        mode = mode-65;
+        return mode+10;
       }
-      return iciz-48;
+      return ch-48;
     }
     /// <summary>
     /// Decimal digits, most significant first, with a '~' in front for negative input; the digit
-    /// list is passed to ch.c. Digits come from negated remainders rather than from negating the
+    /// list is passed to CharsText.c. Digits come from negated remainders rather than from negating the
     /// value, so int.MinValue does not overflow. Examples: -42 gives "~42" and 0 gives "0".
     /// </summary>
-    internal static string jc(int icki) {
-      bool a = icki<0;
+    internal static string IntToString(int value) {
+      bool a = value<0;
       Tuple2_c b;
-      bool c = icki==0;
+      bool c = value==0;
       if (!c) {
-        int g = icki;
+        int g = value;
         b = null;
-        icki = g;
+        value = g;
       }
       else {
         return "0";
       }
       while (true) {
-        c = icki==0;
+        c = value==0;
         if (c) {
           break;
         }
-        _ = icki/10;
-        c = icki==0;
+        _ = value/10;
+        c = value==0;
         if (!c) {
-          int d = icki/10;
-          icki = icki%10;
-          c = icki<0;
+          int d = value/10;
+          value = value%10;
+          c = value<0;
           if (!c) {
           }
           else {
-            icki = -icki;
+            value = -value;
           }
-          c = icki<10;
+          c = value<10;
           int e;
           char f;
           if (!c) {
             e = unchecked(65-10);
-            icki = e+icki;
-            f = ig(icki);
+            value = e+value;
+            f = ToChar(value);
             int h = d;
             b = new Tuple2_c(f, b);
-            icki = h;
+            value = h;
           }
           else {
-            icki = 48+icki;
-            f = ig(icki);
+            value = 48+value;
+            f = ToChar(value);
             int i = d;
             b = new Tuple2_c(f, b);
-            icki = i;
+            value = i;
           }
         }
         else {
-          icki = icki%10;
-          c = icki<0;
+          value = value%10;
+          c = value<0;
           if (!c) {
             continue;
           }
-          icki = -icki;
+          value = -value;
         }
       }
       if (!a) {
-        return ch.c(b);
+        return CharsText.c(b);
       }
-      return ch.c(new Tuple2_c('~', b));
+      return CharsText.c(new Tuple2_c('~', b));
     }
     /// <summary>
     /// Reads an optional sign ('+', '~' or '-') after leading whitespace, then decimal digits. It
     /// stops at the first non-digit without error, returns null when no digit follows, and throws
-    /// ci on overflow.
+    /// OverflowError on overflow.
     /// </summary>
-    internal static Tuple1_c jd(string iclq) {
-      int a = iclq.Length;
-      Clos_c b = new Clos_c(iclq, a);
+    internal static Tuple1_c ParseInt(string text) {
+      int a = text.Length;
+      Clos_c b = new Clos_c(text, a);
       Fun c = b;
       Fun l = c;
       Tuple2_x d;
@@ -2679,7 +2679,7 @@ namespace q {
           d = new Tuple2_x(true, g._2);
           goto L0;
         }
-        f = ie(k);
+        f = IsSpace(k);
         if (!f) {
           d = new Tuple2_x(false, e);
           goto L0;
@@ -2699,7 +2699,7 @@ namespace q {
         f = false;
       }
       if (!f) {
-        k = iclq[e];
+        k = text[e];
         e = e + 1;
         g = new Tuple2_k(k, e);
       }
@@ -2708,7 +2708,7 @@ namespace q {
       }
       f = g==null;
       if (!f) {
-        e = jb(g._1, 0);
+        e = DigitValue(g._1, 0);
         f = e<0;
         if (!f) {
           i = g._2;
@@ -2722,7 +2722,7 @@ namespace q {
                 f = false;
               }
               if (!f) {
-                k = iclq[i];
+                k = text[i];
                 j = i + 1;
                 g = new Tuple2_k(k, j);
               }
@@ -2733,7 +2733,7 @@ namespace q {
               if (f) {
                 goto L2;
               }
-              j = jb(g._1, 0);
+              j = DigitValue(g._1, 0);
               f = j<0;
               if (f) {
                 goto L1;
@@ -2750,24 +2750,24 @@ namespace q {
               i = g._2;
               e = o;
             }
-            cc = " at Utils_:350.28-50";
-            throw ci;
+            Location = " at Utils_:350.28-50";
+            throw OverflowError;
             L1: ;
             f = e<0;
             if (!f) {
               h = new Tuple2_h(e, i);
               goto L5;
             }
-            cc = " at Utils_:336.53-75";
-            throw ci;
+            Location = " at Utils_:336.53-75";
+            throw OverflowError;
             L2: ;
             f = e<0;
             if (!f) {
               h = new Tuple2_h(e, i);
             }
             else {
-              cc = " at Utils_:336.53-75";
-              throw ci;
+              Location = " at Utils_:336.53-75";
+              throw OverflowError;
             }
           }
           else {
@@ -2783,7 +2783,7 @@ namespace q {
                 f = false;
               }
               if (!f) {
-                k = iclq[i];
+                k = text[i];
                 j = i + 1;
                 g = new Tuple2_k(k, j);
               }
@@ -2794,7 +2794,7 @@ namespace q {
               if (f) {
                 goto L4;
               }
-              j = jb(g._1, 0);
+              j = DigitValue(g._1, 0);
               f = j<0;
               if (f) {
                 goto L3;
@@ -2809,24 +2809,24 @@ namespace q {
               i = g._2;
               e = s;
             }
-            cc = " at Utils_:375.28-50";
-            throw ci;
+            Location = " at Utils_:375.28-50";
+            throw OverflowError;
             L3: ;
             f = e>0;
             if (!f) {
               h = new Tuple2_h(e, i);
               goto L5;
             }
-            cc = " at Utils_:361.53-75";
-            throw ci;
+            Location = " at Utils_:361.53-75";
+            throw OverflowError;
             L4: ;
             f = e>0;
             if (!f) {
               h = new Tuple2_h(e, i);
             }
             else {
-              cc = " at Utils_:361.53-75";
-              throw ci;
+              Location = " at Utils_:361.53-75";
+              throw OverflowError;
             }
           }
         }
@@ -2847,14 +2847,14 @@ namespace q {
     /// <summary>
     /// Builds a (string, start, length) slice. Without a length it runs to the end and requires 0
     /// &lt;= start &lt;= Length. With a length it requires start &gt;= 0, length &gt;= 0 and start
-    /// + length &lt;= Length. A violation throws cj.
+    /// + length &lt;= Length. A violation throws SubscriptError.
     /// </summary>
-    internal static Tuple3_a je(string icpq, int icpp, Tuple1_c icpo) {
-      bool a = icpo==null;
+    internal static Tuple3_a MakeSlice(string text, int start, Tuple1_c length) {
+      bool a = length==null;
       int b;
       if (!a) {
-        b = icpo._1;
-        a = 0>icpp;
+        b = length._1;
+        a = 0>start;
         if (!a) {
           a = true;
         }
@@ -2873,11 +2873,11 @@ namespace q {
           }
         }
         if (!a) {
-          cc = " at Substring_:28.11-34";
-          throw cj;
+          Location = " at Substring_:28.11-34";
+          throw SubscriptError;
         }
-        int c = icpq.Length;
-        c = c-icpp;
+        int c = text.Length;
+        c = c-start;
         a = b>c;
         if (!a) {
           a = true;
@@ -2886,12 +2886,12 @@ namespace q {
           a = false;
         }
         if (!a) {
-          cc = " at Substring_:28.11-34";
-          throw cj;
+          Location = " at Substring_:28.11-34";
+          throw SubscriptError;
         }
-        return new Tuple3_a(icpq, icpp, b);
+        return new Tuple3_a(text, start, b);
       }
-      a = 0>icpp;
+      a = 0>start;
       if (!a) {
         a = true;
       }
@@ -2899,11 +2899,11 @@ namespace q {
         a = false;
       }
       if (!a) {
-        cc = " at Substring_:25.11-34";
-        throw cj;
+        Location = " at Substring_:25.11-34";
+        throw SubscriptError;
       }
-      b = icpq.Length;
-      a = icpp>b;
+      b = text.Length;
+      a = start>b;
       if (!a) {
         a = true;
       }
@@ -2911,21 +2911,21 @@ namespace q {
         a = false;
       }
       if (!a) {
-        cc = " at Substring_:25.11-34";
-        throw cj;
+        Location = " at Substring_:25.11-34";
+        throw SubscriptError;
       }
-      b = icpq.Length;
-      b = b-icpp;
-      return new Tuple3_a(icpq, icpp, b);
+      b = text.Length;
+      b = b-start;
+      return new Tuple3_a(text, start, b);
     }
     /// <summary>
-    /// Splits a slice at the first character where icqy.f fails into (prefix, rest). Both can be
+    /// Splits a slice at the first character where fn.f fails into (prefix, rest). Both can be
     /// empty, and their lengths add up to the original.
     /// </summary>
-    internal static Tuple2_y jf(Fun icqy, Tuple3_a icqx) {
-      int a = icqx._3;
-      string b = icqx._1;
-      int c = icqx._2;
+    internal static Tuple2_y SplitWhile(Fun fn, Tuple3_a slice) {
+      int a = slice._3;
+      string b = slice._1;
+      int c = slice._2;
       int d = c+a;
       int e = c;
       while (true) {
@@ -2935,7 +2935,7 @@ namespace q {
           break;
         }
         char g = b[e];
-        f = icqy.f(g);
+        f = fn.f(g);
         if (!f) {
           d = e;
           break;
@@ -2948,12 +2948,12 @@ namespace q {
       return new Tuple2_y(new Tuple3_a(b, c, d), new Tuple3_a(b, e, a));
     }
     /// <summary>
-    /// Same scan as jf, keeping only the rest.
+    /// Same scan as SplitWhile, keeping only the rest.
     /// </summary>
-    internal static Tuple3_a jg(Fun icrt, Tuple3_a icrs) {
-      int a = icrs._3;
-      string b = icrs._1;
-      int c = icrs._2;
+    internal static Tuple3_a DropWhile(Fun fn, Tuple3_a slice) {
+      int a = slice._3;
+      string b = slice._1;
+      int c = slice._2;
       int d = c+a;
       int e = c;
       while (true) {
@@ -2963,7 +2963,7 @@ namespace q {
           break;
         }
         char g = b[e];
-        f = icrt.f(g);
+        f = fn.f(g);
         if (!f) {
           d = e;
           break;
@@ -2976,15 +2976,15 @@ namespace q {
       return new Tuple3_a(b, c, a);
     }
     /// <summary>
-    /// Cuts a slice into fields. Each field is the prefix that jf takes under Clos_d, and exactly
+    /// Cuts a slice into fields. Each field is the prefix that SplitWhile takes under Clos_d, and exactly
     /// one character is then skipped before the next field. n stopping characters therefore always
     /// give n+1 fields: an empty slice gives one empty field, and a trailing stop character adds an
     /// empty final field.
     /// </summary>
-    internal static Tuple2_n jh(Fun icsm, Tuple3_a icsl) {
-      string k = icsl._1;
-      int l = icsl._2;
-      int m = icsl._3;
+    internal static Tuple2_n SplitFields(Fun isStop, Tuple3_a slice) {
+      string k = slice._1;
+      int l = slice._2;
+      int m = slice._3;
       string a;
       int b, c;
       Tuple2_n d = null;
@@ -2997,18 +2997,18 @@ namespace q {
       Tuple3_a h;
       bool i;
       while (true) {
-        e = new Clos_d(icsm);
+        e = new Clos_d(isStop);
         f = e;
-        g = jf(f, new Tuple3_a(a, b, c));
-        icsl = g._2;
-        b = icsl._3;
+        g = SplitWhile(f, new Tuple3_a(a, b, c));
+        slice = g._2;
+        b = slice._3;
         h = g._1;
         i = b==0;
         if (i) {
           break;
         }
-        a = icsl._1;
-        c = icsl._2;
+        a = slice._1;
+        c = slice._2;
         i = b==0;
         if (!i) {
           c = c + 1;
@@ -3048,41 +3048,41 @@ namespace q {
     /// <summary>
     /// Concatenates all pieces; the lists of zero, one and two pieces skip the builder.
     /// </summary>
-    internal static string ji(Tuple2_b ictw) {
-      bool a = ictw==null;
+    internal static string ConcatTexts(Tuple2_b pieces) {
+      bool a = pieces==null;
       if (!a) {
-        Tuple2_b b = ictw._2;
+        Tuple2_b b = pieces._2;
         a = b==null;
         if (!a) {
           a = b._2==null;
           System.Text.StringBuilder c;
           string d;
           if (!a) {
-            c = new System.Text.StringBuilder(ictw._1);
-            ictw = b;
+            c = new System.Text.StringBuilder(pieces._1);
+            pieces = b;
             while (true) {
-              a = ictw==null;
+              a = pieces==null;
               if (a) {
                 break;
               }
-              c.Append(ictw._1);
-              ictw = ictw._2;
+              c.Append(pieces._1);
+              pieces = pieces._2;
             }
             d = c.ToString();
             return d;
           }
-          d = ictw._1 + b._1;
+          d = pieces._1 + b._1;
           return d;
         }
-        return ictw._1;
+        return pieces._1;
       }
       return "";
     }
     /// <summary>
     /// Replaces every '~' with '-', so "~12" becomes "-12".
     /// </summary>
-    internal static string jj(string icwx) {
-      int a = icwx.Length;
+    internal static string TildeToMinus(string text) {
+      int a = text.Length;
       System.Text.StringBuilder b = new System.Text.StringBuilder(a);
       int c = 0;
       while (true) {
@@ -3090,7 +3090,7 @@ namespace q {
         if (d) {
           break;
         }
-        char e = icwx[c];
+        char e = text[c];
         d = e=='~';
         if (!d) {
           b.Append(e);
@@ -3101,69 +3101,69 @@ namespace q {
           c = c + 1;
         }
       }
-      icwx = b.ToString();
-      return icwx;
+      text = b.ToString();
+      return text;
     }
-    internal static bool jk(Fun icxq, string icxp, Tuple2_b icxo) {
-      Clos_e a = new Clos_e(icxp, icxq);
-      icxq = a;
-      return iz(icxq, icxo);
+    internal static bool Contains(Fun equal, string name, Tuple2_b names) {
+      Clos_e a = new Clos_e(name, equal);
+      equal = a;
+      return Exists(equal, names);
     }
     /// <summary>
-    /// Like iz, over a Tuple2_i list with h.
+    /// Like Exists, over a Tuple2_i list with h.
     /// </summary>
-    internal static bool jl(Fun icxw, string icxv, Tuple2_i icxu) {
-      Clos_e a = new Clos_e(icxv, icxw);
-      icxw = a;
+    internal static bool ContainsKey(Fun equal, string key, Tuple2_i pairs) {
+      Clos_e a = new Clos_e(key, equal);
+      equal = a;
       while (true) {
-        bool b = icxu==null;
+        bool b = pairs==null;
         if (b) {
           goto L0;
         }
-        b = icxw.h(icxu._1);
+        b = equal.h(pairs._1);
         if (b) {
           break;
         }
-        Fun c = icxw;
-        icxu = icxu._2;
-        icxw = c;
+        Fun c = equal;
+        pairs = pairs._2;
+        equal = c;
       }
       return true;
       L0: ;
       return false;
     }
     /// <summary>
-    /// Joins with a separator: jm(" ", ["a", "b", "c"]) gives "a b c". An empty list gives "", and
+    /// Joins with a separator: Join(" ", ["a", "b", "c"]) gives "a b c". An empty list gives "", and
     /// a single item is returned as it is.
     /// </summary>
-    internal static string jm(string icyl, Tuple2_b icyk) {
-      bool a = icyk==null;
+    internal static string Join(string separator, Tuple2_b texts) {
+      bool a = texts==null;
       if (!a) {
-        Tuple2_b b = icyk._2;
+        Tuple2_b b = texts._2;
         a = b==null;
         if (!a) {
-          string c = icyk._1+icyl;
-          icyl = jm(icyl, b);
-          icyl = c+icyl;
-          return icyl;
+          string c = texts._1+separator;
+          separator = Join(separator, b);
+          separator = c+separator;
+          return separator;
         }
-        return icyk._1;
+        return texts._1;
       }
       return "";
     }
     /// <summary>
-    /// Splits a path into (absolute, volume, rest). A drive prefix is recognised only when cu is
+    /// Splits a path into (absolute, volume, rest). A drive prefix is recognised only when HasVolumes is
     /// set and the second character is ':'. Examples: "C:\x" gives (true, "C:", "x"), "C:x" gives
-    /// (false, "C:", "x"), and "/a/b" without cu gives (true, "", "a/b").
+    /// (false, "C:", "x"), and "/a/b" without HasVolumes gives (true, "", "a/b").
     /// </summary>
-    internal static Tuple3_c jn(string icza) {
+    internal static Tuple3_c SplitPath(string path) {
       bool a;
       int b;
-      if (!cu) {
+      if (!HasVolumes) {
         a = false;
       }
       else {
-        b = icza.Length;
+        b = path.Length;
         a = b<2;
         if (!a) {
           a = true;
@@ -3177,11 +3177,11 @@ namespace q {
         a = false;
       }
       else {
-        c = icza[1];
+        c = path[1];
         a = c==':';
       }
       if (!a) {
-        b = icza.Length;
+        b = path.Length;
         a = b<1;
         if (!a) {
           a = true;
@@ -3193,16 +3193,16 @@ namespace q {
           a = false;
         }
         else {
-          c = icza[0];
-          a = c==cs;
+          c = path[0];
+          a = c==Separator;
         }
         if (!a) {
-          return new Tuple3_c(false, "", icza);
+          return new Tuple3_c(false, "", path);
         }
-        icza = icza.Substring(1);
-        return new Tuple3_c(true, "", icza);
+        path = path.Substring(1);
+        return new Tuple3_c(true, "", path);
       }
-      b = icza.Length;
+      b = path.Length;
       a = b<3;
       if (!a) {
         a = true;
@@ -3214,51 +3214,51 @@ namespace q {
         a = false;
       }
       else {
-        c = icza[2];
-        a = c==cs;
+        c = path[2];
+        a = c==Separator;
       }
       string d;
       if (!a) {
-        d = icza.Substring(0, 2);
-        icza = icza.Substring(2);
-        return new Tuple3_c(false, d, icza);
+        d = path.Substring(0, 2);
+        path = path.Substring(2);
+        return new Tuple3_c(false, d, path);
       }
-      d = icza.Substring(0, 2);
-      icza = icza.Substring(3);
-      return new Tuple3_c(true, d, icza);
+      d = path.Substring(0, 2);
+      path = path.Substring(3);
+      return new Tuple3_c(true, d, path);
     }
     /// <summary>
-    /// Joins a volume and parts with ct. The volume must be "" or, when cu is set, a letter
-    /// followed by ':'; anything else throws cw. Examples: ("C:", ["a", "b"], true) gives "C:\a\b",
+    /// Joins a volume and parts with SeparatorText. The volume must be "" or, when HasVolumes is set, a letter
+    /// followed by ':'; anything else throws PathError. Examples: ("C:", ["a", "b"], true) gives "C:\a\b",
     /// and an absolute path with no parts gives the volume plus one separator.
     /// </summary>
-    internal static string jo(string idaj, Tuple2_b idai, bool idah) {
+    internal static string JoinPath(string volume, Tuple2_b parts, bool isAbsolute) {
       bool j = true;
       bool a;
       Tuple2_b b;
       string c;
-      if (!cu) {
-        a = idaj.Equals((object)"");
+      if (!HasVolumes) {
+        a = volume.Equals((object)"");
       }
       else {
-        int d = idaj.Length;
+        int d = volume.Length;
         a = d==2;
         char e;
         if (!a) {
           a = false;
         }
         else {
-          e = idaj[0];
-          a = id(e);
+          e = volume[0];
+          a = IsLetter(e);
         }
         if (!a) {
-          a = idaj.Equals((object)"");
+          a = volume.Equals((object)"");
         }
         else {
-          e = idaj[1];
+          e = volume[1];
           a = e==':';
           if (!a) {
-            a = idaj.Equals((object)"");
+            a = volume.Equals((object)"");
           }
           else {
             a = true;
@@ -3266,204 +3266,204 @@ namespace q {
         }
       }
       if (!a) {
-        cc = " at OS:130.14-24";
-        throw cw;
+        Location = " at OS:130.14-24";
+        throw PathError;
       }
-      if (idah==j) {
-        idah = idai==null;
-        if (!idah) {
-          idai = jp(idai._2, new Tuple2_b(idai._1, new Tuple2_b(ct, new Tuple2_b(idaj, null))));
-          Tuple2_b f = idai;
+      if (isAbsolute==j) {
+        isAbsolute = parts==null;
+        if (!isAbsolute) {
+          parts = PushParts(parts._2, new Tuple2_b(parts._1, new Tuple2_b(SeparatorText, new Tuple2_b(volume, null))));
+          Tuple2_b f = parts;
           b = null;
-          idai = f;
+          parts = f;
           while (true) {
-            idah = idai==null;
-            if (idah) {
+            isAbsolute = parts==null;
+            if (isAbsolute) {
               break;
             }
-            Tuple2_b g = idai._2;
-            b = new Tuple2_b(idai._1, b);
-            idai = g;
+            Tuple2_b g = parts._2;
+            b = new Tuple2_b(parts._1, b);
+            parts = g;
           }
-          return ji(b);
+          return ConcatTexts(b);
         }
-        idaj = idaj + ct;
-        return idaj;
+        volume = volume + SeparatorText;
+        return volume;
       }
-      // A relative path whose first part is "" throws cw, because it would produce a leading
+      // A relative path whose first part is "" throws PathError, because it would produce a leading
       // separator and read as absolute. With no parts the volume alone is returned.
-      idah = idai==null;
-      if (!idah) {
-        c = idai._1;
-        idah = c.Equals((object)"");
-        if (!idah) {
-          idai = jp(idai._2, new Tuple2_b(c, null));
-          Tuple2_b h = idai;
+      isAbsolute = parts==null;
+      if (!isAbsolute) {
+        c = parts._1;
+        isAbsolute = c.Equals((object)"");
+        if (!isAbsolute) {
+          parts = PushParts(parts._2, new Tuple2_b(c, null));
+          Tuple2_b h = parts;
           b = null;
-          idai = h;
+          parts = h;
           while (true) {
-            idah = idai==null;
-            if (idah) {
+            isAbsolute = parts==null;
+            if (isAbsolute) {
               break;
             }
-            Tuple2_b i = idai._2;
-            b = new Tuple2_b(idai._1, b);
-            idai = i;
+            Tuple2_b i = parts._2;
+            b = new Tuple2_b(parts._1, b);
+            parts = i;
           }
-          return ji(new Tuple2_b(idaj, b));
+          return ConcatTexts(new Tuple2_b(volume, b));
         }
-        cc = " at OS:122.42-52";
-        throw cw;
+        Location = " at OS:122.42-52";
+        throw PathError;
       }
-      return idaj;
+      return volume;
     }
     /// <summary>
-    /// Pushes each element of idam in front of idal with a separator between; the list comes out
+    /// Pushes each element of parts in front of result with a separator between; the list comes out
     /// reversed, and callers reverse it again.
     /// </summary>
-    internal static Tuple2_b jp(Tuple2_b idam, Tuple2_b idal) {
+    internal static Tuple2_b PushParts(Tuple2_b parts, Tuple2_b result) {
       while (true) {
-        bool a = idam==null;
+        bool a = parts==null;
         if (a) {
           break;
         }
-        Tuple2_b b = idam._2;
-        idal = new Tuple2_b(idam._1, new Tuple2_b(ct, idal));
-        idam = b;
+        Tuple2_b b = parts._2;
+        result = new Tuple2_b(parts._1, new Tuple2_b(SeparatorText, result));
+        parts = b;
       }
-      return idal;
+      return result;
     }
     /// <summary>
     /// The table is indexed by the code of the first character, with 0 for "". A string whose first
     /// code is not below the array length is never found.
     /// </summary>
-    internal static bool jq(Tuple2_b[] idcv, string idcu) {
+    internal static bool IsSymbol(Tuple2_b[] table, string text) {
       int a, b;
-      bool c = idcu.Equals((object)"");
+      bool c = text.Equals((object)"");
       Tuple2_b d;
       Clos_f e;
       Fun f;
       if (!c) {
-        char g = idcu[0];
+        char g = text[0];
         a = g;
       }
       else {
         a = 0;
       }
-      b = idcv.Length;
+      b = table.Length;
       c = a<b;
       if (!c) {
         return false;
       }
-      d = idcv[a];
-      e = new Clos_f(idcu);
+      d = table[a];
+      e = new Clos_f(text);
       f = e;
-      return iz(f, d);
+      return Exists(f, d);
     }
     /// <summary>
     /// Writes "Error line N : message", or "Error : message" when no line is known, and the "\n" in
-    /// cr. On the first call it marks cy, passes each entry of cx._1 to hv, and exits with code 1.
+    /// Newline. On the first call it marks Exiting, passes each entry of AtExit._1 to RunEach, and exits with code 1.
     /// </summary>
-    internal static Tuple2_e jr(string iddm, Tuple1_c iddl) {
-      bool a = iddl==null;
+    internal static Tuple2_e ErrorExit(string message, Tuple1_c line) {
+      bool a = line==null;
       Clos_a b;
       Tuple2_a c;
       if (!a) {
-        string d = jc(iddl._1);
+        string d = IntToString(line._1);
         d = "Error line "+d;
         d = d+" : ";
-        iddm = d+iddm;
+        message = d+message;
       }
       else {
-        iddm = "Error : "+iddm;
+        message = "Error : "+message;
       }
-      hr(cq, iddm);
-      hr(cq, cr);
-      a = cy._1;
-      // cy._1 is set before the entries run. An error raised while they run therefore throws da
+      Print(StdErr, message);
+      Print(StdErr, Newline);
+      a = Exiting._1;
+      // Exiting._1 is set before the entries run. An error raised while they run therefore throws ExitError
       // instead of starting a second exit.
       if (!a) {
-        cy._1 = true;
+        Exiting._1 = true;
         b = new Clos_a();
-        c = cx._1;
-        hv(b, c);
+        c = AtExit._1;
+        RunEach(b, c);
         System.Environment.Exit(1);
         // Environment.Exit does not return; the empty loop only satisfies the method's return
         // type.
         while (true) {
         }
       }
-      cc = " at OS:552.22-55";
-      throw da;
+      Location = " at OS:552.22-55";
+      throw ExitError;
     }
     /// <summary>
-    /// Same behaviour as jr, with a different return type for its callers.
+    /// Same behaviour as ErrorExit, with a different return type for its callers.
     /// </summary>
-    internal static Tuple2_q js(string ideg, Tuple1_c idef) {
-      bool a = idef==null;
+    internal static Tuple2_q ErrorExitTokens(string message, Tuple1_c line) {
+      bool a = line==null;
       Clos_g b;
       Tuple2_a c;
       if (!a) {
-        string d = jc(idef._1);
+        string d = IntToString(line._1);
         d = "Error line "+d;
         d = d+" : ";
-        ideg = d+ideg;
+        message = d+message;
       }
       else {
-        ideg = "Error : "+ideg;
+        message = "Error : "+message;
       }
-      hr(cq, ideg);
-      hr(cq, cr);
-      a = cy._1;
+      Print(StdErr, message);
+      Print(StdErr, Newline);
+      a = Exiting._1;
       if (!a) {
-        cy._1 = true;
+        Exiting._1 = true;
         b = new Clos_g();
-        c = cx._1;
-        hv(b, c);
+        c = AtExit._1;
+        RunEach(b, c);
         System.Environment.Exit(1);
         while (true) {
         }
       }
-      cc = " at OS:552.22-55";
-      throw da;
+      Location = " at OS:552.22-55";
+      throw ExitError;
     }
     /// <summary>
-    /// Same behaviour as jr, with a different return type for its callers.
+    /// Same behaviour as ErrorExit, with a different return type for its callers.
     /// </summary>
-    internal static Tuple2_t jt(string idfa, Tuple1_c idez) {
-      bool a = idez==null;
+    internal static Tuple2_t ErrorExitParse(string message, Tuple1_c line) {
+      bool a = line==null;
       Clos_h b;
       Tuple2_a c;
       if (!a) {
-        string d = jc(idez._1);
+        string d = IntToString(line._1);
         d = "Error line "+d;
         d = d+" : ";
-        idfa = d+idfa;
+        message = d+message;
       }
       else {
-        idfa = "Error : "+idfa;
+        message = "Error : "+message;
       }
-      hr(cq, idfa);
-      hr(cq, cr);
-      a = cy._1;
+      Print(StdErr, message);
+      Print(StdErr, Newline);
+      a = Exiting._1;
       if (!a) {
-        cy._1 = true;
+        Exiting._1 = true;
         b = new Clos_h();
-        c = cx._1;
-        hv(b, c);
+        c = AtExit._1;
+        RunEach(b, c);
         System.Environment.Exit(1);
         while (true) {
         }
       }
-      cc = " at OS:552.22-55";
-      throw da;
+      Location = " at OS:552.22-55";
+      throw ExitError;
     }
     /// <summary>
     /// Text of one lexer token. con 0 is a tab, 1 a space, 3 the end token (empty), 4 an integer, 5
     /// raw text (prefixed "Raw string:"), 6 a real, and 2, 7 and 8 their stored text.
     /// </summary>
-    internal static string ju(Data idhn) {
-      switch (idhn.con) {
+    internal static string TokenText(Data token) {
+      switch (token.con) {
         case 0: break;
         case 1: goto L0;
         case 2: goto L1;
@@ -3478,31 +3478,31 @@ namespace q {
       L0: ;
       return " ";
       L1: ;
-      Con1_b a = (object)idhn as Con1_b;
+      Con1_b a = (object)token as Con1_b;
       return a._1;
       L2: ;
       return "";
       L3: ;
-      Con1_c b = (object)idhn as Con1_c;
-      string c = jc(b._1);
-      // jc writes negatives with '~', and jj turns that into '-': -5 becomes "-5".
-      return jj(c);
+      Con1_c b = (object)token as Con1_c;
+      string c = IntToString(b._1);
+      // IntToString writes negatives with '~', and TildeToMinus turns that into '-': -5 becomes "-5".
+      return TildeToMinus(c);
       L4: ;
-      Con3_a d = (object)idhn as Con3_a;
+      Con3_a d = (object)token as Con3_a;
       c = d._1.Substring(d._2, d._3);
       c = string.Concat("Raw string:", c);
       return c;
       L5: ;
-      Con1_d e = (object)idhn as Con1_d;
+      Con1_d e = (object)token as Con1_d;
       System.Globalization.NumberFormatInfo f = new System.Globalization.NumberFormatInfo();
       f.NegativeSign = "~";
       f.PositiveSign = "";
       f.NaNSymbol = "nan";
       f.NegativeInfinitySymbol = "~inf";
       f.PositiveInfinitySymbol = "inf";
-      // The real format is "G12", built through jc. NumberFormatInfo supplies "~" as the minus
-      // sign so that jj below can turn it into "-".
-      c = jc(12);
+      // The real format is "G12", built through IntToString. NumberFormatInfo supplies "~" as the minus
+      // sign so that TildeToMinus below can turn it into "-".
+      c = IntToString(12);
       c = string.Concat("G", c);
       double g = e._1;
       ref double h = ref g;
@@ -3548,39 +3548,39 @@ namespace q {
           }
         }
         // Text made only of digits and '~' gets ".0" appended, so that it still reads as a real.
-        // Example: 3.0 formats as "3" and becomes "3.0", and -2.0 becomes "-2.0" after jj. "2.5",
+        // Example: 3.0 formats as "3" and becomes "3.0", and -2.0 becomes "-2.0" after TildeToMinus. "2.5",
         // "1E+20" and "inf" are left as they are.
         i = true;
         L6: ;
         if (!i) {
-          return jj(c);
+          return TildeToMinus(c);
         }
         c = c+".0";
-        return jj(c);
+        return TildeToMinus(c);
       }
-      cc = " at Option:14.23-35";
-      throw dc;
+      Location = " at Option:14.23-35";
+      throw OptionError;
       L7: ;
-      a = (object)idhn as Con1_b;
+      a = (object)token as Con1_b;
       return a._1;
       L8: ;
-      a = (object)idhn as Con1_b;
+      a = (object)token as Con1_b;
       return a._1;
     }
     /// <summary>
     /// Wraps a message as " *** [ERROR] " message " *** \n". The marker is written into the output
     /// and translation goes on.
     /// </summary>
-    internal static Tuple2_b jv(Tuple2_b idjc) {
-      idjc = hz(idjc, df);
-      return hz(dd, idjc);
+    internal static Tuple2_b ErrorMarker(Tuple2_b message) {
+      message = Append(message, ErrorClose);
+      return Append(ErrorOpen, message);
     }
     /// <summary>
     /// Puts "_" in front of text whose first character is a lowercase ASCII letter, so "x" becomes
     /// "_x" and "X" stays "X". "" stays "".
     /// </summary>
-    internal static string jw(string idlt) {
-      Tuple2_c a = hs(idlt);
+    internal static string VariableName(string text) {
+      Tuple2_c a = ToChars(text);
       bool b = a==null;
       if (!b) {
         char c = a._1;
@@ -3592,7 +3592,7 @@ namespace q {
           b = false;
         }
         if (!b) {
-          return idlt;
+          return text;
         }
         b = c>'z';
         if (!b) {
@@ -3602,174 +3602,174 @@ namespace q {
           b = false;
         }
         if (!b) {
-          return idlt;
+          return text;
         }
-        idlt = "_"+idlt;
-        return idlt;
+        text = "_"+text;
+        return text;
       }
       return "";
     }
     /// <summary>
-    /// Moves the text at position idmu (1-based) to just before position idmt and joins the two
-    /// with parentheses; the texts in between shift left. Example: jx(1, 3, ["a", "b", "c"]) gives
-    /// ["b", "(a", "c)"]. A list too short for the positions returns the inline marker dj instead
+    /// Moves the text at position from (1-based) to just before position to and joins the two
+    /// with parentheses; the texts in between shift left. Example: Parenthesize(1, 3, ["a", "b", "c"]) gives
+    /// ["b", "(a", "c)"]. A list too short for the positions returns the inline marker HoasError instead
     /// of texts.
     /// </summary>
-    internal static Tuple2_b jx(int idmu, int idmt, Tuple2_b idms) {
+    internal static Tuple2_b Parenthesize(int from, int to, Tuple2_b texts) {
       bool a;
       Tuple2_b b;
-      if (idmu==1) {
-        if (idmt==2) {
-          a = idms==null;
+      if (from==1) {
+        if (to==2) {
+          a = texts==null;
           if (!a) {
-            b = idms._2;
+            b = texts._2;
             a = b==null;
             if (!a) {
-              string c = string.Concat("(", idms._1);
+              string c = string.Concat("(", texts._1);
               string d = string.Concat(b._1, ")");
               return new Tuple2_b(c, new Tuple2_b(d, b._2));
             }
-            return jv(dj);
+            return ErrorMarker(HoasError);
           }
-          return jv(dj);
+          return ErrorMarker(HoasError);
         }
-        a = idms==null;
+        a = texts==null;
         if (!a) {
-          b = idms._2;
+          b = texts._2;
           a = b==null;
           if (!a) {
-            idmu = idmt-1;
-            idms = jx(1, idmu, new Tuple2_b(idms._1, b._2));
-            return new Tuple2_b(b._1, idms);
+            from = to-1;
+            texts = Parenthesize(1, from, new Tuple2_b(texts._1, b._2));
+            return new Tuple2_b(b._1, texts);
           }
-          return jv(dj);
+          return ErrorMarker(HoasError);
         }
-        return jv(dj);
+        return ErrorMarker(HoasError);
       }
-      a = idms==null;
+      a = texts==null;
       if (!a) {
-        b = idms._2;
+        b = texts._2;
         a = b==null;
         if (!a) {
-          idmu = idmu-1;
-          idmt = idmt-1;
-          b = jx(idmu, idmt, new Tuple2_b(b._1, b._2));
-          return new Tuple2_b(idms._1, b);
+          from = from-1;
+          to = to-1;
+          b = Parenthesize(from, to, new Tuple2_b(b._1, b._2));
+          return new Tuple2_b(texts._1, b);
         }
-        return jv(dj);
+        return ErrorMarker(HoasError);
       }
-      return jv(dj);
+      return ErrorMarker(HoasError);
     }
     /// <summary>
-    /// Applies each entry's position pair (_2) with jx. Entries are applied last first, because the
+    /// Applies each entry's position pair (_2) with Parenthesize. Entries are applied last first, because the
     /// recursion rearranges with the tail before this entry is used; positions in earlier entries
     /// therefore refer to the already-rearranged list.
     /// </summary>
-    internal static Tuple2_b jy(Tuple2_f idod, Tuple2_b idoc) {
-      bool a = idod==null;
+    internal static Tuple2_b ParenthesizeAll(Tuple2_f binders, Tuple2_b texts) {
+      bool a = binders==null;
       if (!a) {
-        Tuple2_h b = idod._1._2;
-        idoc = jy(idod._2, idoc);
-        return jx(b._1, b._2, idoc);
+        Tuple2_h b = binders._1._2;
+        texts = ParenthesizeAll(binders._2, texts);
+        return Parenthesize(b._1, b._2, texts);
       }
-      return idoc;
+      return texts;
     }
     /// <summary>
-    /// Like jx, but the moved text becomes a bracketed binder: jz(1, 2, ["x", "b"]) gives ["([x]",
+    /// Like Parenthesize, but the moved text becomes a bracketed binder: Bind(1, 2, ["x", "b"]) gives ["([x]",
     /// "b)"]. A moved "_" becomes "" and leaves the target text without parentheses, giving ["",
-    /// "b"]. A list that is too short returns the marker dk.
+    /// "b"]. A list that is too short returns the marker BinderError.
     /// </summary>
-    internal static Tuple2_b jz(int idov, int idou, Tuple2_b idot) {
+    internal static Tuple2_b Bind(int from, int to, Tuple2_b texts) {
       bool a;
       Tuple2_b b;
-      if (idov==1) {
-        if (idou==2) {
-          a = idot==null;
+      if (from==1) {
+        if (to==2) {
+          a = texts==null;
           if (!a) {
-            b = idot._2;
+            b = texts._2;
             a = b==null;
             if (!a) {
               string c = b._1;
-              string d = idot._1;
-              idot = b._2;
+              string d = texts._1;
+              texts = b._2;
               a = d.Equals((object)"_");
               if (!a) {
                 string e = string.Concat("(","[");
                 d = string.Concat(e, d);
                 d = d+"]";
                 c = c+")";
-                return new Tuple2_b(d, new Tuple2_b(c, idot));
+                return new Tuple2_b(d, new Tuple2_b(c, texts));
               }
-              return new Tuple2_b("", new Tuple2_b(c, idot));
+              return new Tuple2_b("", new Tuple2_b(c, texts));
             }
-            return jv(dk);
+            return ErrorMarker(BinderError);
           }
-          return jv(dk);
+          return ErrorMarker(BinderError);
         }
-        a = idot==null;
+        a = texts==null;
         if (!a) {
-          b = idot._2;
+          b = texts._2;
           a = b==null;
           if (!a) {
-            idov = idou-1;
-            idot = jz(1, idov, new Tuple2_b(idot._1, b._2));
-            return new Tuple2_b(b._1, idot);
+            from = to-1;
+            texts = Bind(1, from, new Tuple2_b(texts._1, b._2));
+            return new Tuple2_b(b._1, texts);
           }
-          return jv(dk);
+          return ErrorMarker(BinderError);
         }
-        return jv(dk);
+        return ErrorMarker(BinderError);
       }
-      a = idot==null;
+      a = texts==null;
       if (!a) {
-        b = idot._2;
+        b = texts._2;
         a = b==null;
         if (!a) {
-          idov = idov-1;
-          idou = idou-1;
-          b = jz(idov, idou, new Tuple2_b(b._1, b._2));
-          return new Tuple2_b(idot._1, b);
+          from = from-1;
+          to = to-1;
+          b = Bind(from, to, new Tuple2_b(b._1, b._2));
+          return new Tuple2_b(texts._1, b);
         }
-        return jv(dk);
+        return ErrorMarker(BinderError);
       }
-      return jv(dk);
+      return ErrorMarker(BinderError);
     }
     /// <summary>
-    /// Same order rule as jy, using jz.
+    /// Same order rule as ParenthesizeAll, using Bind.
     /// </summary>
-    internal static Tuple2_b ka(Tuple2_f idqj, Tuple2_b idqi) {
-      bool a = idqj==null;
+    internal static Tuple2_b BindAll(Tuple2_f binders, Tuple2_b texts) {
+      bool a = binders==null;
       if (!a) {
-        Tuple2_h b = idqj._1._2;
-        idqi = ka(idqj._2, idqi);
-        return jz(b._1, b._2, idqi);
+        Tuple2_h b = binders._1._2;
+        texts = BindAll(binders._2, texts);
+        return Bind(b._1, b._2, texts);
       }
-      return idqi;
+      return texts;
     }
-    internal static Tuple2_f kb(Fun idqu, Tuple2_f idqt, string idqs) {
-      return kc(idqs, idqu, idqt);
+    internal static Tuple2_f FindBinders(Fun equal, Tuple2_f binders, string name) {
+      return FilterBinders(name, equal, binders);
     }
     /// <summary>
-    /// Keeps, in order, the entries whose key passes iirh.a with the name; no match gives null.
+    /// Keeps, in order, the entries whose key passes equal.a with the name; no match gives null.
     /// </summary>
-    internal static Tuple2_f kc(string iiri, Fun iirh, Tuple2_f idqx) {
+    internal static Tuple2_f FilterBinders(string name, Fun equal, Tuple2_f binders) {
       bool a;
       Tuple2_f b;
       Tuple2_g c;
       while (true) {
-        a = idqx==null;
+        a = binders==null;
         if (a) {
           goto L0;
         }
-        b = idqx._2;
-        c = idqx._1;
-        a = iirh.a(iiri, c._1);
+        b = binders._2;
+        c = binders._1;
+        a = equal.a(name, c._1);
         if (a) {
           break;
         }
-        idqx = b;
+        binders = b;
       }
-      idqx = kc(iiri, iirh, b);
-      return new Tuple2_f(c, idqx);
+      binders = FilterBinders(name, equal, b);
+      return new Tuple2_f(c, binders);
       L0: ;
       return null;
     }
@@ -3778,23 +3778,23 @@ namespace q {
     /// is true. It stops when either list runs out, so the result always ends with a separator. An
     /// empty list on either side gives "".
     /// </summary>
-    internal static string kd(Tuple2_w idsz, Tuple2_b idsy) {
-      bool a = idsz==null;
+    internal static string JoinArrows(Tuple2_w flags, Tuple2_b texts) {
+      bool a = flags==null;
       if (!a) {
-        a = idsy==null;
+        a = texts==null;
         if (!a) {
-          Tuple2_w b = idsz._2;
-          string c = idsy._1;
-          idsy = idsy._2;
+          Tuple2_w b = flags._2;
+          string c = texts._1;
+          texts = texts._2;
           string d;
-          if (!idsz._1) {
+          if (!flags._1) {
             c = c+" -> ";
-            d = kd(b, idsy);
+            d = JoinArrows(b, texts);
             c = c+d;
             return c;
           }
           c = c+" ";
-          d = kd(b, idsy);
+          d = JoinArrows(b, texts);
           c = c+d;
           return c;
         }
@@ -3807,18 +3807,18 @@ namespace q {
     /// so the subscript is always written before the prime. Everything else is rendered in order
     /// with no separator.
     /// </summary>
-    internal static Tuple2_b ke(bool iirk, Tuple2_f iirj, bool iech, Tuple2_b iecg, bool iecf, Tuple2_e iece) {
+    internal static Tuple2_b RenderInline(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Tuple2_e nodes) {
       bool a;
       Data b;
       Con2_a c;
       Tuple2_e d;
       Tuple2_b e;
       while (true) {
-        a = iece==null;
+        a = nodes==null;
         if (a) {
           goto L2;
         }
-        b = iece._1;
+        b = nodes._1;
         if (b.con!=0) {
           goto L1;
         }
@@ -3826,16 +3826,16 @@ namespace q {
         d = c._2;
         a = c._1.Equals((object)"rprime");
         if (!a) {
-          e = hw(iirk, iirj, iech, iecg, iecf, b);
-          iecg = ke(iirk, iirj, iech, iecg, iecf, iece._2);
-          return hz(e, iecg);
+          e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
+          indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes._2);
+          return Append(e, indent);
         }
-        iece = iece._2;
-        a = iece==null;
+        nodes = nodes._2;
+        a = nodes==null;
         if (a) {
           goto L0;
         }
-        Data f = iece._1;
+        Data f = nodes._1;
         if (f.con!=0) {
           break;
         }
@@ -3843,31 +3843,31 @@ namespace q {
         Tuple2_e g = c._2;
         a = c._1.Equals((object)"rsub");
         if (!a) {
-          e = hw(iirk, iirj, iech, iecg, iecf, b);
-          iecg = ke(iirk, iirj, iech, iecg, iecf, iece);
-          return hz(e, iecg);
+          e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
+          indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes);
+          return Append(e, indent);
         }
         // After the swap the loop restarts on the rebuilt list: the rsub is rendered next and the
         // rprime follows it.
-        bool h = iech;
-        Tuple2_b i = iecg;
-        bool j = iecf;
-        iece = new Tuple2_e(new Con2_a("rsub", g, 0), new Tuple2_e(new Con2_a("rprime", d, 0), iece._2));
-        iecf = j;
-        iecg = i;
-        iech = h;
+        bool h = inDefinition;
+        Tuple2_b i = indent;
+        bool j = arrowHyps;
+        nodes = new Tuple2_e(new Con2_a("rsub", g, 0), new Tuple2_e(new Con2_a("rprime", d, 0), nodes._2));
+        arrowHyps = j;
+        indent = i;
+        inDefinition = h;
       }
-      e = hw(iirk, iirj, iech, iecg, iecf, b);
-      iecg = ke(iirk, iirj, iech, iecg, iecf, iece);
-      return hz(e, iecg);
+      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
+      indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes);
+      return Append(e, indent);
       L0: ;
-      e = hw(iirk, iirj, iech, iecg, iecf, b);
-      iecg = ke(iirk, iirj, iech, iecg, iecf, null);
-      return hz(e, iecg);
+      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
+      indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, null);
+      return Append(e, indent);
       L1: ;
-      e = hw(iirk, iirj, iech, iecg, iecf, b);
-      iecg = ke(iirk, iirj, iech, iecg, iecf, iece._2);
-      return hz(e, iecg);
+      e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
+      indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes._2);
+      return Append(e, indent);
       L2: ;
       return null;
     }
@@ -3875,13 +3875,13 @@ namespace q {
     /// Writes each node after a single space: [a, b] gives " a b". An empty list gives null,
     /// meaning nothing.
     /// </summary>
-    internal static Tuple2_b kf(bool iiyu, Tuple2_f iiyt, bool ifek, Tuple2_b ifej, bool ifei, Tuple2_e ifeh) {
-      bool a = ifeh==null;
+    internal static Tuple2_b RenderSpaced(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Tuple2_e nodes) {
+      bool a = nodes==null;
       if (!a) {
-        Tuple2_b b = hw(iiyu, iiyt, ifek, ifej, ifei, ifeh._1);
-        ifej = kf(iiyu, iiyt, ifek, ifej, ifei, ifeh._2);
-        ifej = hz(b, ifej);
-        return hz(dr, ifej);
+        Tuple2_b b = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, nodes._1);
+        indent = RenderSpaced(annotate, binders, inDefinition, indent, arrowHyps, nodes._2);
+        indent = Append(b, indent);
+        return Append(Space, indent);
       }
       return null;
     }
@@ -3889,95 +3889,95 @@ namespace q {
     /// Flattens pieces to one line: "\t" pieces are dropped and each "\n" piece becomes a space.
     /// Example: ["\n", "\t", "a", " ", "b"] gives " a b".
     /// </summary>
-    internal static string kg(Tuple2_b ifdr) {
+    internal static string FlattenLine(Tuple2_b pieces) {
       while (true) {
-        bool a = ifdr==null;
+        bool a = pieces==null;
         if (a) {
           break;
         }
-        string b = ifdr._1;
+        string b = pieces._1;
         a = b.Equals((object)"\t");
         if (!a) {
           a = b.Equals((object)"\n");
           if (!a) {
-            string c = kg(ifdr._2);
+            string c = FlattenLine(pieces._2);
             b = b+c;
             return b;
           }
-          b = kg(ifdr._2);
+          b = FlattenLine(pieces._2);
           b = string.Concat(" ", b);
           return b;
         }
-        ifdr = ifdr._2;
+        pieces = pieces._2;
       }
       return "";
     }
     /// <summary>
-    /// Keeps, in order, only the elements for which dg.j is false.
+    /// Keeps, in order, only the elements for which WildcardTest.j is false.
     /// </summary>
-    internal static Tuple2_e kh(Tuple2_e ieyd) {
+    internal static Tuple2_e DropWildcards(Tuple2_e nodes) {
       bool c = true;
       while (true) {
-        bool a = ieyd!=null;
+        bool a = nodes!=null;
         if (!a) {
           break;
         }
-        Data b = ieyd._1;
-        a = dg.j(b);
+        Data b = nodes._1;
+        a = WildcardTest.j(b);
         if (a==c) {
           a = false;
         }
         else {
           a = true;
         }
-        ieyd = ieyd._2;
+        nodes = nodes._2;
         if (!a) {
           continue;
         }
-        ieyd = kh(ieyd);
-        return new Tuple2_e(b, ieyd);
+        nodes = DropWildcards(nodes);
+        return new Tuple2_e(b, nodes);
       }
       return null;
     }
     /// <summary>
-    /// The binder entry of a top-level meta-bind: its three children, each rendered by gx.m and
-    /// joined, give the name and the two positions read by jd. Any other node gives null; a
-    /// meta-bind of another shape, or a position that is not a number, throws gy.
+    /// The binder entry of a top-level meta-bind: its three children, each rendered by PlainRenderer.m and
+    /// joined, give the name and the two positions read by ParseInt. Any other node gives null; a
+    /// meta-bind of another shape, or a position that is not a number, throws BindError.
     /// </summary>
-    internal static Tuple2_f ki(Data iffa) {
-      if (iffa.con!=0) {
+    internal static Tuple2_f BinderOf(Data node) {
+      if (node.con!=0) {
         return null;
       }
-      Con2_a a = (object)iffa as Con2_a;
-      bool b = hq(a._1).Equals((object)"meta-bind");
+      Con2_a a = (object)node as Con2_a;
+      bool b = BaseName(a._1).Equals((object)"meta-bind");
       if (!b) {
         return null;
       }
       Tuple2_e c = a._2;
       b = c!=null && c._2!=null && c._2._2!=null && c._2._2._2==null;
       if (b) {
-        string d = ji(gx.m(c._1));
-        Tuple1_c e = jd(ji(gx.m(c._2._1)));
-        Tuple1_c f = jd(ji(gx.m(c._2._2._1)));
+        string d = ConcatTexts(PlainRenderer.m(c._1));
+        Tuple1_c e = ParseInt(ConcatTexts(PlainRenderer.m(c._2._1)));
+        Tuple1_c f = ParseInt(ConcatTexts(PlainRenderer.m(c._2._2._1)));
         if (e!=null && f!=null) {
           return new Tuple2_f(new Tuple2_g(d, new Tuple2_h(e._1, f._1)), null);
         }
       }
-      cc = " at Globals.ki";
-      throw gy;
+      Location = " at Globals.BinderOf";
+      throw BindError;
     }
     /// <summary>
-    /// Concatenates the ki result for every element, in order.
+    /// Concatenates the BinderOf result for every element, in order.
     /// </summary>
-    internal static Tuple2_f kj(Tuple2_e iffc) {
-      Tuple2_v a = kk(iffc);
-      return il(a);
+    internal static Tuple2_f CollectBinders(Tuple2_e nodes) {
+      Tuple2_v a = BinderLists(nodes);
+      return ConcatBinders(a);
     }
-    internal static Tuple2_v kk(Tuple2_e ifff) {
-      bool a = ifff==null;
+    internal static Tuple2_v BinderLists(Tuple2_e nodes) {
+      bool a = nodes==null;
       if (!a) {
-        Tuple2_f b = ki(ifff._1);
-        Tuple2_v c = kk(ifff._2);
+        Tuple2_f b = BinderOf(nodes._1);
+        Tuple2_v c = BinderLists(nodes._2);
         return new Tuple2_v(b, c);
       }
       return null;
@@ -3985,17 +3985,17 @@ namespace q {
     /// <summary>
     /// Pairs option strings: ["-o", "out", "-v"] gives [("-o", "out"), ("-v", null)]. A dash
     /// followed by another dash-string gets no value. A list that starts with a non-dash string
-    /// ends through iiyz.n(). Every string must be non-empty, because its first character is read.
+    /// ends through usage.n(). Every string must be non-empty, because its first character is read.
     /// </summary>
-    internal static Tuple2_i km(Fun iiyz, Tuple2_b ifky) {
-      bool a = ifky==null;
+    internal static Tuple2_i ParseOptions(Fun usage, Tuple2_b args) {
+      bool a = args==null;
       if (!a) {
-        Tuple2_b b = ifky._2;
+        Tuple2_b b = args._2;
         a = b==null;
         string c;
         char d;
         if (!a) {
-          c = ifky._1;
+          c = args._1;
           d = c[0];
           a = d=='-';
           if ((a ? 1 : 0)==1) {
@@ -4006,24 +4006,24 @@ namespace q {
           }
           if (!a) {
             string e = b._1;
-            ifky = b._2;
+            args = b._2;
             d = e[0];
             a = d=='-';
             Tuple2_i f;
             if (!a) {
-              f = km(iiyz, ifky);
+              f = ParseOptions(usage, args);
               return new Tuple2_i(new Tuple2_j(c, e), f);
             }
-            f = km(iiyz, new Tuple2_b(e, ifky));
+            f = ParseOptions(usage, new Tuple2_b(e, args));
             return new Tuple2_i(new Tuple2_j(c, null), f);
           }
-          return iiyz.n();
+          return usage.n();
         }
-        c = ifky._1;
+        c = args._1;
         d = c[0];
         a = d=='-';
         if (!a) {
-          return iiyz.n();
+          return usage.n();
         }
         return new Tuple2_i(new Tuple2_j(c, null), null);
       }
@@ -4033,10 +4033,10 @@ namespace q {
     /// Splits strings by first character code, with "" counting as 0, into (matching, rest), both
     /// in input order. Example: code 'a' on ["ab", "c", "ax"] gives (["ab", "ax"], ["c"]).
     /// </summary>
-    internal static Tuple2_m kn(int iiza, Tuple2_b ifpc) {
-      bool a = ifpc==null;
+    internal static Tuple2_m PartitionByCode(int code, Tuple2_b texts) {
+      bool a = texts==null;
       if (!a) {
-        string b = ifpc._1;
+        string b = texts._1;
         a = b.Equals((object)"");
         int c;
         Tuple2_m d;
@@ -4048,34 +4048,34 @@ namespace q {
         else {
           c = 0;
         }
-        a = c==iiza;
-        d = kn(iiza, ifpc._2);
-        ifpc = d._2;
+        a = c==code;
+        d = PartitionByCode(code, texts._2);
+        texts = d._2;
         e = d._1;
         if (!a) {
-          return new Tuple2_m(e, new Tuple2_b(b, ifpc));
+          return new Tuple2_m(e, new Tuple2_b(b, texts));
         }
-        return new Tuple2_m(new Tuple2_b(b, e), ifpc);
+        return new Tuple2_m(new Tuple2_b(b, e), texts);
       }
       return new Tuple2_m(null, null);
     }
     /// <summary>
-    /// Pairs consecutive fields through the two closures; an odd last field goes through ifqx
+    /// Pairs consecutive fields through the two closures; an odd last field goes through outside
     /// alone.
     /// </summary>
-    internal static Tuple2_e ko(Fun ifqx, Fun ifqw, Tuple2_n ifqv) {
-      bool a = ifqv==null;
+    internal static Tuple2_e PairFields(Fun outside, Fun inside, Tuple2_n fields) {
+      bool a = fields==null;
       if (!a) {
-        Tuple2_n b = ifqv._2;
+        Tuple2_n b = fields._2;
         a = b==null;
         Data c;
         if (!a) {
-          c = ifqx.o(ifqv._1);
-          Data d = ifqw.o(b._1);
-          Tuple2_e e = ko(ifqx, ifqw, b._2);
+          c = outside.o(fields._1);
+          Data d = inside.o(b._1);
+          Tuple2_e e = PairFields(outside, inside, b._2);
           return new Tuple2_e(c, new Tuple2_e(d, e));
         }
-        c = ifqx.o(ifqv._1);
+        c = outside.o(fields._1);
         return new Tuple2_e(c, null);
       }
       return null;
@@ -4083,18 +4083,18 @@ namespace q {
     /// <summary>
     /// Splits every raw text token (con 5) of a line into tokens; all other tokens pass through
     /// unchanged. Kinds produced: symbol Con1_b con 2, word Con1_b con 7, integer Con1_c con 4,
-    /// real Con1_d con 6, space hc, tab hd, and escaped raw text Con3_a con 5. iizc is the symbol
-    /// table that jq consults.
+    /// real Con1_d con 6, space SpaceToken, tab TabToken, and escaped raw text Con3_a con 5. table is the symbol
+    /// table that IsSymbol consults.
     /// </summary>
-    internal static Tuple2_e kp(Tuple2_b[] iizc, Tuple2_e ifrr) {
+    internal static Tuple2_e SplitTokens(Tuple2_b[] table, Tuple2_e tokens) {
       bool mn = true;
       double mo = 0d;
-      bool a = ifrr==null;
+      bool a = tokens==null;
       if (!a) {
-        Data b = ifrr._1;
+        Data b = tokens._1;
         if (b.con==5) {
           Con3_a c = (object)b as Con3_a;
-          ifrr = ifrr._2;
+          tokens = tokens._2;
           Tuple2_e d;
           Tuple3_a e = new Tuple3_a(c._1, c._2, c._3);
           d = null;
@@ -4119,7 +4119,7 @@ namespace q {
           int ll;
           char lm;
           while (true) {
-            f = ck.e(e);
+            f = NextChar.e(e);
             a = f==null;
             if (a) {
               goto L12;
@@ -4133,7 +4133,7 @@ namespace q {
               a = false;
             }
             else {
-              f = ck.e(g);
+              f = NextChar.e(g);
               a = f==null;
               if (!a) {
                 lm = f._1;
@@ -4188,7 +4188,7 @@ namespace q {
             // Letters start words. Printable ASCII that is neither whitespace nor a letter or
             // digit starts a symbol. Everything else becomes a space, a tab or escaped text.
             if (!a) {
-              a = id(h);
+              a = IsLetter(h);
               if (!a) {
                 a = '!'>h;
                 if (!a) {
@@ -4219,7 +4219,7 @@ namespace q {
                   a = false;
                 }
                 else {
-                  a = ie(h);
+                  a = IsSpace(h);
                   if (a==mn) {
                     a = false;
                   }
@@ -4231,7 +4231,7 @@ namespace q {
                   a = false;
                 }
                 else {
-                  a = hx(h);
+                  a = IsAlphaNumeric(h);
                   if (a==mn) {
                     a = false;
                   }
@@ -4289,30 +4289,30 @@ namespace q {
                             i = char.ToString(h);
                           }
                           else {
-                            i = jc(h);
+                            i = IntToString(h);
                             i = string.Concat("\\", i);
                           }
                         }
                         else {
                           j = h+64;
-                          h = ig(j);
+                          h = ToChar(j);
                           i = char.ToString(h);
                           i = string.Concat("\\^", i);
                         }
                       }
-                      e = je(i, 0, null);
+                      e = MakeSlice(i, 0, null);
                       Tuple2_e lp = new Tuple2_e(new Con3_a(e._1, e._2, e._3, 5), d);
                       e = g;
                       d = lp;
                     }
                     else {
-                      Tuple2_e lq = new Tuple2_e(hd, d);
+                      Tuple2_e lq = new Tuple2_e(TabToken, d);
                       e = g;
                       d = lq;
                     }
                   }
                   else {
-                    Tuple2_e lr = new Tuple2_e(hc, d);
+                    Tuple2_e lr = new Tuple2_e(SpaceToken, d);
                     e = g;
                     d = lr;
                   }
@@ -4327,7 +4327,7 @@ namespace q {
                   e = g;
                   i = ls;
                   while (true) {
-                    f = ck.e(e);
+                    f = NextChar.e(e);
                     a = f==null;
                     if (a) {
                       goto L0;
@@ -4336,7 +4336,7 @@ namespace q {
                     h = f._1;
                     // While the text is not yet an entry, the next character is taken whatever it
                     // is, even a letter or a space.
-                    a = jq(iizc, i);
+                    a = IsSymbol(table, i);
                     if (!a) {
                       l = char.ToString(h);
                       i = i+l;
@@ -4347,7 +4347,7 @@ namespace q {
                     else {
                       l = char.ToString(h);
                       l = string.Concat(i, l);
-                      a = jq(iizc, l);
+                      a = IsSymbol(table, l);
                       if (a!=mn) {
                         break;
                       }
@@ -4365,9 +4365,9 @@ namespace q {
                   L0: ;
                   // At the end of the text, an accumulated string that never became a table entry
                   // is kept as raw text instead of a symbol.
-                  a = jq(iizc, i);
+                  a = IsSymbol(table, i);
                   if (!a) {
-                    g = je(i, 0, null);
+                    g = MakeSlice(i, 0, null);
                     k = new Tuple2_z(new Con3_a(g._1, g._2, g._3, 5), e);
                   }
                   else {
@@ -4380,13 +4380,13 @@ namespace q {
                 }
               }
               else {
-                // The word runs for as long as cz.f holds. A word that is itself a table entry
+                // The word runs for as long as IdentifierChar.f holds. A word that is itself a table entry
                 // becomes a symbol token rather than a word.
-                m = jf(cz, e);
+                m = SplitWhile(IdentifierChar, e);
                 e = m._1;
                 g = m._2;
                 i = e._1.Substring(e._2, e._3);
-                a = jq(iizc, i);
+                a = IsSymbol(table, i);
                 if (!a) {
                   Tuple2_e lw = new Tuple2_e(new Con1_b(i, 7), d);
                   e = g;
@@ -4400,10 +4400,10 @@ namespace q {
               }
             }
             else {
-              // Same integer reader as jd, written out over ck.e: whitespace skipped, then an
+              // Same integer reader as ParseInt, written out over NextChar.e: whitespace skipped, then an
               // optional '+', '~' or '-', then decimal digits.
               Tuple3_a mp = e;
-              @is = ck;
+              @is = NextChar;
               while (true) {
                 f = @is.e(e);
                 a = f==null;
@@ -4424,7 +4424,7 @@ namespace q {
                   n = new Tuple2_aa(true, f._2);
                   goto L2;
                 }
-                a = ie(h);
+                a = IsSpace(h);
                 if (!a) {
                   n = new Tuple2_aa(false, e);
                   goto L2;
@@ -4435,21 +4435,21 @@ namespace q {
               }
               n = new Tuple2_aa(false, e);
               L2: ;
-              f = ck.e(n._2);
+              f = NextChar.e(n._2);
               a = f==null;
               if (!a) {
-                j = jb(f._1, 0);
+                j = DigitValue(f._1, 0);
                 a = j<0;
                 if (!a) {
                   e = f._2;
                   if (!n._1) {
                     while (true) {
-                      f = ck.e(e);
+                      f = NextChar.e(e);
                       a = f==null;
                       if (a) {
                         goto L4;
                       }
-                      @do = jb(f._1, 0);
+                      @do = DigitValue(f._1, 0);
                       a = @do<0;
                       if (a) {
                         goto L3;
@@ -4467,24 +4467,24 @@ namespace q {
                       e = f._2;
                       j = ma;
                     }
-                    cc = " at Utils_:350.28-50";
-                    throw ci;
+                    Location = " at Utils_:350.28-50";
+                    throw OverflowError;
                     L3: ;
                     a = j<0;
                     if (!a) {
                       o = new Tuple2_ab(j, e);
                       goto L7;
                     }
-                    cc = " at Utils_:336.53-75";
-                    throw ci;
+                    Location = " at Utils_:336.53-75";
+                    throw OverflowError;
                     L4: ;
                     a = j<0;
                     if (!a) {
                       o = new Tuple2_ab(j, e);
                     }
                     else {
-                      cc = " at Utils_:336.53-75";
-                      throw ci;
+                      Location = " at Utils_:336.53-75";
+                      throw OverflowError;
                     }
                   }
                   else {
@@ -4492,12 +4492,12 @@ namespace q {
                     // wraps positive and the j>0 checks throw.
                     j = -j;
                     while (true) {
-                      f = ck.e(e);
+                      f = NextChar.e(e);
                       a = f==null;
                       if (a) {
                         goto L6;
                       }
-                      @do = jb(f._1, 0);
+                      @do = DigitValue(f._1, 0);
                       a = @do<0;
                       if (a) {
                         goto L5;
@@ -4512,24 +4512,24 @@ namespace q {
                       e = f._2;
                       j = mb;
                     }
-                    cc = " at Utils_:375.28-50";
-                    throw ci;
+                    Location = " at Utils_:375.28-50";
+                    throw OverflowError;
                     L5: ;
                     a = j>0;
                     if (!a) {
                       o = new Tuple2_ab(j, e);
                       goto L7;
                     }
-                    cc = " at Utils_:361.53-75";
-                    throw ci;
+                    Location = " at Utils_:361.53-75";
+                    throw OverflowError;
                     L6: ;
                     a = j>0;
                     if (!a) {
                       o = new Tuple2_ab(j, e);
                     }
                     else {
-                      cc = " at Utils_:361.53-75";
-                      throw ci;
+                      Location = " at Utils_:361.53-75";
+                      throw OverflowError;
                     }
                   }
                 }
@@ -4541,7 +4541,7 @@ namespace q {
                 o = null;
               }
               L7: ;
-              // A null result here leaves the outer loop and throws ha ("Incorrect number").
+              // A null result here leaves the outer loop and throws NumberError ("Incorrect number").
               a = o==null;
               if (a) {
                 break;
@@ -4555,12 +4555,12 @@ namespace q {
               i = mc;
               while (true) {
                 g = new Tuple3_a(i, @do, ll);
-                f = ck.e(g);
+                f = NextChar.e(g);
                 a = f==null;
                 if (a) {
                   break;
                 }
-                a = ie(f._1);
+                a = IsSpace(f._1);
                 if (!a) {
                   break;
                 }
@@ -4571,30 +4571,30 @@ namespace q {
                 @do = mf;
                 i = me;
               }
-              // kq reads the sign. "infinity" is tried before "inf" so that the longer spelling is
+              // ReadSign reads the sign. "infinity" is tried before "inf" so that the longer spelling is
               // consumed whole; in the other order "infinity" would match "inf" and leave "inity".
-              // kr folds only uppercase ASCII, so these words must stay lowercase.
-              s = kq(ck, mp);
+              // MatchWord folds only uppercase ASCII, so these words must stay lowercase.
+              s = ReadSign(NextChar, mp);
               g = s._2;
               @as = s._1;
-              by = je("infinity", 0, null);
-              by = kr(by._1, by._2, by._3, ck, g);
+              by = MakeSlice("infinity", 0, null);
+              by = MatchWord(by._1, by._2, by._3, NextChar, g);
               a = by==null;
               if (!a) {
                 @as = @as*double.PositiveInfinity;
                 s = new Tuple2_ac(@as, by);
               }
               else {
-                by = je("inf", 0, null);
-                by = kr(by._1, by._2, by._3, ck, g);
+                by = MakeSlice("inf", 0, null);
+                by = MatchWord(by._1, by._2, by._3, NextChar, g);
                 a = by==null;
                 if (!a) {
                   @as = @as*double.PositiveInfinity;
                   s = new Tuple2_ac(@as, by);
                 }
                 else {
-                  by = je("nan", 0, null);
-                  by = kr(by._1, by._2, by._3, ck, g);
+                  by = MakeSlice("nan", 0, null);
+                  by = MatchWord(by._1, by._2, by._3, NextChar, g);
                   a = by==null;
                   if (!a) {
                     // mo is 0, and 0 × positive infinity is NaN, so "nan" yields a NaN whatever
@@ -4603,14 +4603,14 @@ namespace q {
                     s = new Tuple2_ac(@as, by);
                   }
                   else {
-                    f = ck.e(g);
+                    f = NextChar.e(g);
                     a = f==null;
                     if (!a) {
                       h = f._1;
                       // A leading '.' reads a fraction with no integer part; a leading digit reads
                       // digits up to an optional '.' fraction.
                       if (h=='.') {
-                        s = ks(ck, f._2);
+                        s = ReadFraction(NextChar, f._2);
                       }
                       else {
                         a = '0'>h;
@@ -4635,7 +4635,7 @@ namespace q {
                             s = null;
                           }
                           else {
-                            Fun mg = ck;
+                            Fun mg = NextChar;
                             Tuple3_a mh = g;
                             @in = 0d;
                             g = mh;
@@ -4648,7 +4648,7 @@ namespace q {
                               }
                               h = f._1;
                               if (h=='.') {
-                                s = ks(@is, f._2);
+                                s = ReadFraction(@is, f._2);
                                 a = s==null;
                                 if (!a) {
                                   @in = @in+s._1;
@@ -4704,17 +4704,17 @@ namespace q {
                     a = s==null;
                     if (!a) {
                       g = s._2;
-                      f = ck.e(g);
+                      f = NextChar.e(g);
                       a = f==null;
                       if (!a) {
                         char mj = f._1;
-                        // An exponent needs 'e' or 'E' followed by a signed digit run. When kt
+                        // An exponent needs 'e' or 'E' followed by a signed digit run. When ReadExponent
                         // returns null the letter is not consumed and no exponent applies.
                         if (mj=='e') {
-                          @if = kt(ck, f._2);
+                          @if = ReadExponent(NextChar, f._2);
                         }
                         else if (mj=='E') {
-                          @if = kt(ck, f._2);
+                          @if = ReadExponent(NextChar, f._2);
                         }
                         else {
                           @if = null;
@@ -4727,15 +4727,15 @@ namespace q {
                       a = @if==null;
                       if (!a) {
                         // The mantissa is classed as negative, zero or positive; a NaN fits none
-                        // of these and throws hb.
+                        // of these and throws UnorderedError.
                         a = @in<0d;
                         if (!a) {
                           a = @in==0d;
                           if (!a) {
                             a = @in>0d;
                             if (!a) {
-                              cc = " at Real:262.15-39";
-                              throw hb;
+                              Location = " at Real:262.15-39";
+                              throw UnorderedError;
                             }
                             @do = 2;
                           }
@@ -4811,8 +4811,8 @@ namespace q {
               }
             }
           }
-          cc = " at Util:139.20-34";
-          throw ha;
+          Location = " at Util:139.20-34";
+          throw NumberError;
           L12: ;
           // Tokens were collected newest first. Reversing restores text order before the lexed
           // rest of the line is appended.
@@ -4829,11 +4829,11 @@ namespace q {
             d = mm;
           }
           // Non-raw tokens are kept in place, so the token order matches the input.
-          ifrr = kp(iizc, ifrr);
-          return ii(ln, ifrr);
+          tokens = SplitTokens(table, tokens);
+          return AppendNodes(ln, tokens);
         }
-        ifrr = kp(iizc, ifrr._2);
-        return new Tuple2_e(b, ifrr);
+        tokens = SplitTokens(table, tokens._2);
+        return new Tuple2_e(b, tokens);
       }
       return null;
     }
@@ -4841,8 +4841,8 @@ namespace q {
     /// Reads a sign without requiring one. '-' and '~' give -1 and '+' gives 1, each consuming the
     /// character. Anything else gives 1 and consumes nothing.
     /// </summary>
-    internal static Tuple2_ac kq(Fun ifwc, Tuple3_a ifwb) {
-      Tuple2_d a = ifwc.e(ifwb);
+    internal static Tuple2_ac ReadSign(Fun getc, Tuple3_a slice) {
+      Tuple2_d a = getc.e(slice);
       bool b = a==null;
       if (!b) {
         char d = a._1;
@@ -4858,22 +4858,22 @@ namespace q {
           c = 0d-1d;
           return new Tuple2_ac(c, a._2);
         }
-        return new Tuple2_ac(1d, ifwb);
+        return new Tuple2_ac(1d, slice);
       }
-      return new Tuple2_ac(1d, ifwb);
+      return new Tuple2_ac(1d, slice);
     }
     /// <summary>
     /// Case-insensitive prefix match: only uppercase ASCII input is folded, so the word must be
     /// lowercase. It returns the slice after the match, or null on a mismatch or when the input
     /// ends first.
     /// </summary>
-    internal static Tuple3_a kr(string ifwq, int ifwp, int ifwo, Fun ifwn, Tuple3_a ifwm) {
+    internal static Tuple3_a MatchWord(string word, int start, int length, Fun getc, Tuple3_a slice) {
       while (true) {
-        bool a = ifwo==0;
+        bool a = length==0;
         if (a) {
           goto L1;
         }
-        Tuple2_d b = ifwn.e(ifwm);
+        Tuple2_d b = getc.e(slice);
         a = b==null;
         if (a) {
           goto L0;
@@ -4905,7 +4905,7 @@ namespace q {
           d = c+32;
           c = (char)d;
         }
-        a = 0<ifwo;
+        a = 0<length;
         if (!a) {
           a = true;
         }
@@ -4915,40 +4915,40 @@ namespace q {
         if (a) {
           break;
         }
-        d = 0+ifwp;
-        char e = ifwq[d];
+        d = 0+start;
+        char e = word[d];
         a = c==e;
         if (!a) {
           return null;
         }
-        ifwm = b._2;
-        a = 1>ifwo;
+        slice = b._2;
+        a = 1>length;
         if (!a) {
-          ifwp = ifwp + 1;
-          ifwo = ifwo - 1;
+          start = start + 1;
+          length = length - 1;
         }
         else {
-          ifwp = ifwp + ifwo;
-          string f = ifwq;
-          int g = ifwp;
-          ifwo = 0;
-          ifwp = g;
-          ifwq = f;
+          start = start + length;
+          string f = word;
+          int g = start;
+          length = 0;
+          start = g;
+          word = f;
         }
       }
-      cc = " at Substring_:247.31-46";
-      throw cj;
+      Location = " at Substring_:247.31-46";
+      throw SubscriptError;
       L0: ;
       return null;
       L1: ;
-      return ifwm;
+      return slice;
     }
     /// <summary>
     /// Fraction digits after '.': at least one digit is required, otherwise null. Each digit is
     /// scaled by a further factor of 0.1, so ".25" gives 0.2 + 0.05 = 0.25.
     /// </summary>
-    internal static Tuple2_ac ks(Fun ifxy, Tuple3_a ifxx) {
-      Tuple2_d a = ifxy.e(ifxx);
+    internal static Tuple2_ac ReadFraction(Fun getc, Tuple3_a slice) {
+      Tuple2_d a = getc.e(slice);
       bool b = a==null;
       if (!b) {
         char c = a._1;
@@ -4972,17 +4972,17 @@ namespace q {
         if (!b) {
           return null;
         }
-        Fun i = ifxy;
-        Tuple3_a j = ifxx;
+        Fun i = getc;
+        Tuple3_a j = slice;
         double k = 0d;
         Tuple2_ac d;
         double e;
         double f = 0.1;
         e = k;
-        ifxx = j;
-        ifxy = i;
+        slice = j;
+        getc = i;
         while (true) {
-          a = ifxy.e(ifxx);
+          a = getc.e(slice);
           b = a==null;
           if (b) {
             break;
@@ -5008,7 +5008,7 @@ namespace q {
             }
           }
           if (!b) {
-            d = new Tuple2_ac(e, ifxx);
+            d = new Tuple2_ac(e, slice);
             goto L0;
           }
           double g = c;
@@ -5017,11 +5017,11 @@ namespace q {
           g = f * g;
           e = e+g;
           f = f/10d;
-          Fun l = ifxy;
-          ifxx = a._2;
-          ifxy = l;
+          Fun l = getc;
+          slice = a._2;
+          getc = l;
         }
-        d = new Tuple2_ac(e, ifxx);
+        d = new Tuple2_ac(e, slice);
         L0: ;
         return d;
       }
@@ -5031,10 +5031,10 @@ namespace q {
     /// Exponent digits after an optional sign; at least one digit is required, otherwise null.
     /// Example: "-3" gives -3.
     /// </summary>
-    internal static Tuple2_ac kt(Fun ifzk, Tuple3_a ifzj) {
-      Tuple2_ac a = kq(ifzk, ifzj);
-      ifzj = a._2;
-      Tuple2_d b = ifzk.e(ifzj);
+    internal static Tuple2_ac ReadExponent(Fun getc, Tuple3_a slice) {
+      Tuple2_ac a = ReadSign(getc, slice);
+      slice = a._2;
+      Tuple2_d b = getc.e(slice);
       bool c = b==null;
       if (!c) {
         char d = b._1;
@@ -5060,14 +5060,14 @@ namespace q {
         if (!c) {
           return null;
         }
-        Fun i = ifzk;
-        Tuple3_a j = ifzj;
+        Fun i = getc;
+        Tuple3_a j = slice;
         Tuple2_ac e;
         double f = 0d;
-        ifzj = j;
-        ifzk = i;
+        slice = j;
+        getc = i;
         while (true) {
-          b = ifzk.e(ifzj);
+          b = getc.e(slice);
           c = b==null;
           if (c) {
             break;
@@ -5093,7 +5093,7 @@ namespace q {
             }
           }
           if (!c) {
-            e = new Tuple2_ac(f, ifzj);
+            e = new Tuple2_ac(f, slice);
             goto L0;
           }
           f = 10d*f;
@@ -5101,11 +5101,11 @@ namespace q {
           double h = 48;
           g = g-h;
           f = f+g;
-          Fun k = ifzk;
-          ifzj = b._2;
-          ifzk = k;
+          Fun k = getc;
+          slice = b._2;
+          getc = k;
         }
-        e = new Tuple2_ac(f, ifzj);
+        e = new Tuple2_ac(f, slice);
         L0: ;
         f = a._1*e._1;
         return new Tuple2_ac(f, e._2);
@@ -5115,31 +5115,31 @@ namespace q {
     /// <summary>
     /// Turns each string into a whole-string slice with one space appended.
     /// </summary>
-    internal static Tuple2_n ku(Tuple2_b igkf) {
-      bool a = igkf==null;
+    internal static Tuple2_n AppendSpaces(Tuple2_b lines) {
+      bool a = lines==null;
       if (!a) {
-        string b = igkf._1+" ";
-        Tuple3_a c = je(b, 0, null);
-        Tuple2_n d = ku(igkf._2);
+        string b = lines._1+" ";
+        Tuple3_a c = MakeSlice(b, 0, null);
+        Tuple2_n d = AppendSpaces(lines._2);
         return new Tuple2_n(c, d);
       }
       return null;
     }
     /// <summary>
-    /// Turns each text chunk of iglj into line-tagged tokens: split with jh, parity check, ko, kp,
-    /// then kw with the chunk's line number. After the last chunk, one end token he is appended,
-    /// carrying the number of entries in iizd.
+    /// Turns each text chunk of lines into line-tagged tokens: split with SplitFields, parity check, PairFields, SplitTokens,
+    /// then WithLine with the chunk's line number. After the last chunk, one end token EndToken is appended,
+    /// carrying the number of entries in allLines.
     /// </summary>
-    internal static Tuple2_q kv(Tuple2_b[] iize, Tuple2_o iizd, Tuple2_o iglj) {
-      bool a = iglj==null;
+    internal static Tuple2_q Lex(Tuple2_b[] table, Tuple2_o allLines, Tuple2_o lines) {
+      bool a = lines==null;
       Tuple2_p b;
       int c;
       if (!a) {
-        b = iglj._1;
+        b = lines._1;
         c = b._2;
-        iglj = iglj._2;
+        lines = lines._2;
         Clos_ak d = new Clos_ak();
-        Tuple2_n e = jh(d, b._1);
+        Tuple2_n e = SplitFields(d, b._1);
         Tuple1_c f = new Tuple1_c(c);
         Tuple2_n o = e;
         Tuple2_n g;
@@ -5161,7 +5161,7 @@ namespace q {
         else {
           i = -1;
         }
-        // The field count from jh is one more than the number of stop characters. An odd count
+        // The field count from SplitFields is one more than the number of stop characters. An odd count
         // means the stop characters pair up: 3 fields are accepted and 2 fields report "unclosed
         // string" for this line.
         a = i==1;
@@ -5181,65 +5181,65 @@ namespace q {
           Clos_g n = new Clos_g();
           // Fields alternate between the two closures: positions 0, 2, 4 go through Clos_a.o and
           // positions 1, 3, 5 through Clos_g.o.
-          j = ko(m, n, e);
+          j = PairFields(m, n, e);
         }
         else {
-          j = jr("unclosed string", f);
+          j = ErrorExit("unclosed string", f);
         }
-        j = kp(iize, j);
-        k = kw(c, j);
-        l = kv(iize, iizd, iglj);
-        return ih(k, l);
+        j = SplitTokens(table, j);
+        k = WithLine(c, j);
+        l = Lex(table, allLines, lines);
+        return AppendTokens(k, l);
       }
-      Tuple2_o s = iizd;
+      Tuple2_o s = allLines;
       c = 0;
-      iizd = s;
+      allLines = s;
       while (true) {
-        a = iizd==null;
+        a = allLines==null;
         if (a) {
           break;
         }
         c = c + 1;
-        iizd = iizd._2;
+        allLines = allLines._2;
       }
-      return new Tuple2_q(new Tuple2_r(he, c), null);
+      return new Tuple2_q(new Tuple2_r(EndToken, c), null);
     }
     /// <summary>
     /// Tags every token with the same line number.
     /// </summary>
-    internal static Tuple2_q kw(int iizg, Tuple2_e igmm) {
-      bool a = igmm==null;
+    internal static Tuple2_q WithLine(int line, Tuple2_e tokens) {
+      bool a = tokens==null;
       if (!a) {
-        Tuple2_q b = kw(iizg, igmm._2);
-        return new Tuple2_q(new Tuple2_r(igmm._1, iizg), b);
+        Tuple2_q b = WithLine(line, tokens._2);
+        return new Tuple2_q(new Tuple2_r(tokens._1, line), b);
       }
       return null;
     }
     /// <summary>
     /// Drops tab and space tokens (con 0 and 1) and keeps everything else in order.
     /// </summary>
-    internal static Tuple2_q kx(Tuple2_q igny) {
+    internal static Tuple2_q DropSpaces(Tuple2_q tokens) {
       bool a;
       Tuple2_r b;
       while (true) {
-        a = igny==null;
+        a = tokens==null;
         if (a) {
           goto L0;
         }
-        b = igny._1;
+        b = tokens._1;
         int c = b._1.con;
         if (c==1) {
-          igny = igny._2;
+          tokens = tokens._2;
         }
         else {
           if (c!=0) {
             break;
           }
-          igny = igny._2;
+          tokens = tokens._2;
         }
       }
-      igny = kx(igny._2);
-      return new Tuple2_q(b, igny);
+      tokens = DropSpaces(tokens._2);
+      return new Tuple2_q(b, tokens);
       L0: ;
       return null;
     }
@@ -5248,13 +5248,13 @@ namespace q {
     /// unread. Example: tokens "meta", "-", "decl" then "|" give "meta-decl". The end of input
     /// exits with "EOF while parsing a tag".
     /// </summary>
-    internal static Tuple2_ad ky(Tuple2_q igpp) {
-      bool a = igpp==null;
+    internal static Tuple2_ad ParseTagName(Tuple2_q tokens) {
+      bool a = tokens==null;
       Data b;
       Con1_b c;
       string d;
       if (!a) {
-        b = igpp._1._1;
+        b = tokens._1._1;
         Tuple2_ad e;
         if (b.con==2) {
           c = (object)b as Con1_b;
@@ -5263,44 +5263,44 @@ namespace q {
           if (!a) {
             a = d.Equals((object)">");
             if (!a) {
-              e = ky(igpp._2);
-              d = ju(b);
+              e = ParseTagName(tokens._2);
+              d = TokenText(b);
               d = d+e._1;
               return new Tuple2_ad(d, e._2);
             }
-            return new Tuple2_ad("", igpp);
+            return new Tuple2_ad("", tokens);
           }
-          return new Tuple2_ad("", igpp);
+          return new Tuple2_ad("", tokens);
         }
-        e = ky(igpp._2);
-        d = ju(b);
+        e = ParseTagName(tokens._2);
+        d = TokenText(b);
         d = d+e._1;
         return new Tuple2_ad(d, e._2);
       }
       d = string.Concat("Error : ", "EOF while parsing a tag");
-      hr(cq, d);
-      hr(cq, cr);
-      a = cy._1;
+      Print(StdErr, d);
+      Print(StdErr, Newline);
+      a = Exiting._1;
       if (!a) {
-        cy._1 = true;
+        Exiting._1 = true;
         Clos_ak f = new Clos_ak();
-        Tuple2_a g = cx._1;
-        hv(f, g);
+        Tuple2_a g = AtExit._1;
+        RunEach(f, g);
         System.Environment.Exit(1);
         while (true) {
         }
       }
-      cc = " at OS:552.22-55";
-      throw da;
+      Location = " at OS:552.22-55";
+      throw ExitError;
     }
     /// <summary>
-    /// Reads "| child | child ... &gt;". Each child is a group read by la, and the "&gt;" is
+    /// Reads "| child | child ... &gt;". Each child is a group read by ParseGroup, and the "&gt;" is
     /// consumed. Any other token reports "parseSimple" with that token's line.
     /// </summary>
-    internal static Tuple2_t kz(Tuple2_q ihdo) {
-      bool a = ihdo==null;
+    internal static Tuple2_t ParseChildren(Tuple2_q tokens) {
+      bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = ihdo._1;
+        Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
           Con1_b d = (object)c as Con1_b;
@@ -5309,38 +5309,38 @@ namespace q {
           if (!a) {
             a = e.Equals((object)"|");
             if (!a) {
-              return jt("parseSimple", new Tuple1_c(b._2));
+              return ErrorExitParse("parseSimple", new Tuple1_c(b._2));
             }
-            Tuple2_ae f = la(ihdo._2);
-            Tuple2_t g = kz(f._2);
+            Tuple2_ae f = ParseGroup(tokens._2);
+            Tuple2_t g = ParseChildren(f._2);
             return new Tuple2_t(new Tuple2_e(f._1, g._1), g._2);
           }
-          return new Tuple2_t(null, ihdo._2);
+          return new Tuple2_t(null, tokens._2);
         }
-        return jt("parseSimple", new Tuple1_c(b._2));
+        return ErrorExitParse("parseSimple", new Tuple1_c(b._2));
       }
-      return jt("EOF in parseSimple", null);
+      return ErrorExitParse("EOF in parseSimple", null);
     }
     /// <summary>
     /// Wraps a node sequence as a group (Con1_a, con 2); every tag child is such a group.
     /// </summary>
-    internal static Tuple2_ae la(Tuple2_q igse) {
-      Tuple2_t a = ld(igse);
+    internal static Tuple2_ae ParseGroup(Tuple2_q tokens) {
+      Tuple2_t a = ParseNodes(tokens);
       return new Tuple2_ae(new Con1_a(a._1, 2), a._2);
     }
     /// <summary>
     /// Reads one node. "&lt;name|a|b&gt;" becomes Con2_a with group children. "&lt;\name ... &gt;"
-    /// opens a complex node, closed by lc. "\&lt;word\&gt;" sequences become escape leaves. "-"
+    /// opens a complex node, closed by ParseComplex. "\&lt;word\&gt;" sequences become escape leaves. "-"
     /// followed by "\&lt;gtr\&gt;" becomes "-&gt;". Every other token becomes a text leaf holding
-    /// its ju text. The end of input exits with "EOF while expecting a node".
+    /// its TokenText text. The end of input exits with "EOF while expecting a node".
     /// </summary>
-    internal static Tuple2_ae lb(Tuple2_q igta) {
-      bool a = igta==null;
+    internal static Tuple2_ae ParseNode(Tuple2_q tokens) {
+      bool a = tokens==null;
       Data b;
       Con1_b c;
       string d;
       if (!a) {
-        b = igta._1._1;
+        b = tokens._1._1;
         if (b.con==2) {
           c = (object)b as Con1_b;
           d = c._1;
@@ -5357,35 +5357,35 @@ namespace q {
             if (!a) {
               a = d.Equals((object)"-");
               if (!a) {
-                // Complex node: simple children, then the group that follows, then whatever lc
+                // Complex node: simple children, then the group that follows, then whatever ParseComplex
                 // collects. The children are in that order.
                 a = d.Equals((object)"<\\");
                 if (!a) {
-                  d = ju(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), igta._2);
+                  d = TokenText(b);
+                  return new Tuple2_ae(new Con1_b(d, 1), tokens._2);
                 }
-                e = ky(igta._2);
-                f = kz(e._2);
-                g = la(f._2);
-                h = lc(g._2);
-                i = ii(new Tuple2_e(g._1, null), h._1);
-                i = ii(f._1, i);
+                e = ParseTagName(tokens._2);
+                f = ParseChildren(e._2);
+                g = ParseGroup(f._2);
+                h = ParseComplex(g._2);
+                i = AppendNodes(new Tuple2_e(g._1, null), h._1);
+                i = AppendNodes(f._1, i);
                 return new Tuple2_ae(new Con2_a(e._1, i, 0), h._2);
               }
-              // Only the full "-" "\<" "gtr" "\>" sequence gives the "->" leaf (hm); anything
+              // Only the full "-" "\<" "gtr" "\>" sequence gives the "->" leaf (ArrowLeaf); anything
               // shorter leaves a plain "-".
-              igta = igta._2;
-              a = igta==null;
+              tokens = tokens._2;
+              a = tokens==null;
               if (!a) {
-                j = igta._1._1;
+                j = tokens._1._1;
                 if (j.con==2) {
                   c = (object)j as Con1_b;
                   a = c._1.Equals((object)"\\<");
                   if (!a) {
-                    d = ju(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                    d = TokenText(b);
+                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                   }
-                  k = igta._2;
+                  k = tokens._2;
                   a = k==null;
                   if (!a) {
                     j = k._1._1;
@@ -5393,8 +5393,8 @@ namespace q {
                       c = (object)j as Con1_b;
                       a = c._1.Equals((object)"gtr");
                       if (!a) {
-                        d = ju(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                        d = TokenText(b);
+                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                       }
                       k = k._2;
                       a = k==null;
@@ -5404,36 +5404,36 @@ namespace q {
                           c = (object)j as Con1_b;
                           a = c._1.Equals((object)"\\>");
                           if (!a) {
-                            d = ju(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), igta);
+                            d = TokenText(b);
+                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
                           }
-                          return new Tuple2_ae(hm, k._2);
+                          return new Tuple2_ae(ArrowLeaf, k._2);
                         }
-                        d = ju(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                        d = TokenText(b);
+                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                       }
-                      d = ju(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), igta);
+                      d = TokenText(b);
+                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
                     }
-                    d = ju(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                    d = TokenText(b);
+                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                   }
-                  d = ju(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                  d = TokenText(b);
+                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                 }
-                d = ju(b);
-                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                d = TokenText(b);
+                return new Tuple2_ae(new Con1_b(d, 1), tokens);
               }
-              d = ju(b);
+              d = TokenText(b);
               return new Tuple2_ae(new Con1_b(d, 1), null);
             }
             // An escape that does not match its expected shape falls back to the "\<" token's own
             // text. Only that token is consumed, so the following tokens are read again as
             // ordinary nodes.
-            igta = igta._2;
-            a = igta==null;
+            tokens = tokens._2;
+            a = tokens==null;
             if (!a) {
-              j = igta._1._1;
+              j = tokens._1._1;
               if (j.con==7) {
                 c = (object)j as Con1_b;
                 d = c._1;
@@ -5450,7 +5450,7 @@ namespace q {
                           a = d.Equals((object)"cal");
                           if (!a) {
                             // Any other word w in "\<w\>" gives the leaf w itself.
-                            k = igta._2;
+                            k = tokens._2;
                             a = k==null;
                             if (!a) {
                               j = k._1._1;
@@ -5458,18 +5458,18 @@ namespace q {
                                 c = (object)j as Con1_b;
                                 a = c._1.Equals((object)"\\>");
                                 if (!a) {
-                                  d = ju(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                  d = TokenText(b);
+                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                 }
                                 return new Tuple2_ae(new Con1_b(d, 1), k._2);
                               }
-                              d = ju(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), igta);
+                              d = TokenText(b);
+                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
                             }
-                            d = ju(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), igta);
+                            d = TokenText(b);
+                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
                           }
-                          k = igta._2;
+                          k = tokens._2;
                           a = k==null;
                           if (!a) {
                             j = k._1._1;
@@ -5480,10 +5480,10 @@ namespace q {
                               if (!a) {
                                 a = d.Equals((object)"\\>");
                                 if (!a) {
-                                  d = ju(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                  d = TokenText(b);
+                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                 }
-                                return new Tuple2_ae(hl, k._2);
+                                return new Tuple2_ae(CalLeaf, k._2);
                               }
                               k = k._2;
                               a = k==null;
@@ -5500,33 +5500,33 @@ namespace q {
                                       c = (object)j as Con1_b;
                                       a = c._1.Equals((object)"\\>");
                                       if (!a) {
-                                        d = ju(b);
-                                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                        d = TokenText(b);
+                                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                       }
                                       d = string.Concat("Cal_", d);
                                       return new Tuple2_ae(new Con1_b(d, 1), k._2);
                                     }
-                                    d = ju(b);
-                                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                    d = TokenText(b);
+                                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                   }
-                                  d = ju(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                  d = TokenText(b);
+                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                 }
-                                d = ju(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                d = TokenText(b);
+                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
                               }
-                              d = ju(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), igta);
+                              d = TokenText(b);
+                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
                             }
-                            d = ju(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), igta);
+                            d = TokenText(b);
+                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
                           }
-                          d = ju(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), igta);
+                          d = TokenText(b);
+                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
                         }
                         // For bbb, b and cal, "\<x\>" gives a fixed leaf, while "\<x-word\>" gives
                         // "BBB_word", "B_word" or "Cal_word".
-                        k = igta._2;
+                        k = tokens._2;
                         a = k==null;
                         if (!a) {
                           j = k._1._1;
@@ -5537,10 +5537,10 @@ namespace q {
                             if (!a) {
                               a = d.Equals((object)"\\>");
                               if (!a) {
-                                d = ju(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                d = TokenText(b);
+                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
                               }
-                              return new Tuple2_ae(hk, k._2);
+                              return new Tuple2_ae(BoldLeaf, k._2);
                             }
                             k = k._2;
                             a = k==null;
@@ -5557,31 +5557,31 @@ namespace q {
                                     c = (object)j as Con1_b;
                                     a = c._1.Equals((object)"\\>");
                                     if (!a) {
-                                      d = ju(b);
-                                      return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                      d = TokenText(b);
+                                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                     }
                                     d = string.Concat("B_", d);
                                     return new Tuple2_ae(new Con1_b(d, 1), k._2);
                                   }
-                                  d = ju(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                  d = TokenText(b);
+                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                 }
-                                d = ju(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                d = TokenText(b);
+                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
                               }
-                              d = ju(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), igta);
+                              d = TokenText(b);
+                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
                             }
-                            d = ju(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), igta);
+                            d = TokenText(b);
+                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
                           }
-                          d = ju(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), igta);
+                          d = TokenText(b);
+                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
                         }
-                        d = ju(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                        d = TokenText(b);
+                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                       }
-                      k = igta._2;
+                      k = tokens._2;
                       a = k==null;
                       if (!a) {
                         j = k._1._1;
@@ -5592,10 +5592,10 @@ namespace q {
                           if (!a) {
                             a = d.Equals((object)"\\>");
                             if (!a) {
-                              d = ju(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), igta);
+                              d = TokenText(b);
+                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
                             }
-                            return new Tuple2_ae(hj, k._2);
+                            return new Tuple2_ae(BbbLeaf, k._2);
                           }
                           k = k._2;
                           a = k==null;
@@ -5612,31 +5612,31 @@ namespace q {
                                   c = (object)j as Con1_b;
                                   a = c._1.Equals((object)"\\>");
                                   if (!a) {
-                                    d = ju(b);
-                                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                    d = TokenText(b);
+                                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                                   }
                                   d = string.Concat("BBB_", d);
                                   return new Tuple2_ae(new Con1_b(d, 1), k._2);
                                 }
-                                d = ju(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                                d = TokenText(b);
+                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
                               }
-                              d = ju(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), igta);
+                              d = TokenText(b);
+                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
                             }
-                            d = ju(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), igta);
+                            d = TokenText(b);
+                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
                           }
-                          d = ju(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), igta);
+                          d = TokenText(b);
+                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
                         }
-                        d = ju(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                        d = TokenText(b);
+                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                       }
-                      d = ju(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), igta);
+                      d = TokenText(b);
+                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
                     }
-                    k = igta._2;
+                    k = tokens._2;
                     a = k==null;
                     if (!a) {
                       j = k._1._1;
@@ -5644,18 +5644,18 @@ namespace q {
                         c = (object)j as Con1_b;
                         a = c._1.Equals((object)"\\>");
                         if (!a) {
-                          d = ju(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), igta);
+                          d = TokenText(b);
+                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
                         }
-                        return new Tuple2_ae(hi, k._2);
+                        return new Tuple2_ae(StarLeaf, k._2);
                       }
-                      d = ju(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), igta);
+                      d = TokenText(b);
+                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
                     }
-                    d = ju(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                    d = TokenText(b);
+                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                   }
-                  k = igta._2;
+                  k = tokens._2;
                   a = k==null;
                   if (!a) {
                     j = k._1._1;
@@ -5663,20 +5663,20 @@ namespace q {
                       c = (object)j as Con1_b;
                       a = c._1.Equals((object)"\\>");
                       if (!a) {
-                        d = ju(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), igta);
+                        d = TokenText(b);
+                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
                       }
-                      return new Tuple2_ae(hh, k._2);
+                      return new Tuple2_ae(MinusLeaf, k._2);
                     }
-                    d = ju(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), igta);
+                    d = TokenText(b);
+                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
                   }
-                  d = ju(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                  d = TokenText(b);
+                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                 }
                 // "\<less\>" gives the leaf "less", or "<-" when a "-" symbol directly follows, in
                 // which case the "-" is consumed too.
-                k = igta._2;
+                k = tokens._2;
                 a = k==null;
                 if (!a) {
                   j = k._1._1;
@@ -5684,69 +5684,69 @@ namespace q {
                     c = (object)j as Con1_b;
                     a = c._1.Equals((object)"\\>");
                     if (!a) {
-                      d = ju(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), igta);
+                      d = TokenText(b);
+                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
                     }
-                    igta = k._2;
-                    a = igta==null;
+                    tokens = k._2;
+                    a = tokens==null;
                     if (!a) {
-                      b = igta._1._1;
+                      b = tokens._1._1;
                       if (b.con==2) {
                         c = (object)b as Con1_b;
                         a = c._1.Equals((object)"-");
                         if (!a) {
-                          return new Tuple2_ae(hf, igta);
+                          return new Tuple2_ae(LessLeaf, tokens);
                         }
-                        return new Tuple2_ae(hg, igta._2);
+                        return new Tuple2_ae(LeftArrowLeaf, tokens._2);
                       }
-                      return new Tuple2_ae(hf, igta);
+                      return new Tuple2_ae(LessLeaf, tokens);
                     }
-                    return new Tuple2_ae(hf, null);
+                    return new Tuple2_ae(LessLeaf, null);
                   }
-                  d = ju(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), igta);
+                  d = TokenText(b);
+                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
                 }
-                d = ju(b);
-                return new Tuple2_ae(new Con1_b(d, 1), igta);
+                d = TokenText(b);
+                return new Tuple2_ae(new Con1_b(d, 1), tokens);
               }
-              d = ju(b);
-              return new Tuple2_ae(new Con1_b(d, 1), igta);
+              d = TokenText(b);
+              return new Tuple2_ae(new Con1_b(d, 1), tokens);
             }
-            d = ju(b);
+            d = TokenText(b);
             return new Tuple2_ae(new Con1_b(d, 1), null);
           }
-          e = ky(igta._2);
-          f = kz(e._2);
+          e = ParseTagName(tokens._2);
+          f = ParseChildren(e._2);
           return new Tuple2_ae(new Con2_a(e._1, f._1, 0), f._2);
         }
-        d = ju(b);
-        return new Tuple2_ae(new Con1_b(d, 1), igta._2);
+        d = TokenText(b);
+        return new Tuple2_ae(new Con1_b(d, 1), tokens._2);
       }
       d = string.Concat("Error : ", "EOF while expecting a node");
-      hr(cq, d);
-      hr(cq, cr);
-      a = cy._1;
+      Print(StdErr, d);
+      Print(StdErr, Newline);
+      a = Exiting._1;
       if (!a) {
-        cy._1 = true;
+        Exiting._1 = true;
         Clos_al l = new Clos_al();
-        Tuple2_a m = cx._1;
-        hv(l, m);
+        Tuple2_a m = AtExit._1;
+        RunEach(l, m);
         System.Environment.Exit(1);
         while (true) {
         }
       }
-      cc = " at OS:552.22-55";
-      throw da;
+      Location = " at OS:552.22-55";
+      throw ExitError;
     }
     /// <summary>
     /// Continues a complex node. "&lt;|name|...&gt;" adds its simple children and a following group
     /// and then recurses. "&lt;/name ... &gt;" ends the node. The name after either marker is read
-    /// by ky and not compared with the opening name.
+    /// by ParseTagName and not compared with the opening name.
     /// </summary>
-    internal static Tuple2_t lc(Tuple2_q igrb) {
-      bool a = igrb==null;
+    internal static Tuple2_t ParseComplex(Tuple2_q tokens) {
+      bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = igrb._1;
+        Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
           Con1_b d = (object)c as Con1_b;
@@ -5756,33 +5756,33 @@ namespace q {
           if (!a) {
             a = e.Equals((object)"<|");
             if (!a) {
-              return jt("parseComplex", new Tuple1_c(b._2));
+              return ErrorExitParse("parseComplex", new Tuple1_c(b._2));
             }
-            f = ky(igrb._2);
-            Tuple2_t g = kz(f._2);
-            Tuple2_ae h = la(g._2);
-            Tuple2_t i = lc(h._2);
-            Tuple2_e j = ii(new Tuple2_e(h._1, null), i._1);
-            j = ii(g._1, j);
+            f = ParseTagName(tokens._2);
+            Tuple2_t g = ParseChildren(f._2);
+            Tuple2_ae h = ParseGroup(g._2);
+            Tuple2_t i = ParseComplex(h._2);
+            Tuple2_e j = AppendNodes(new Tuple2_e(h._1, null), i._1);
+            j = AppendNodes(g._1, j);
             return new Tuple2_t(j, i._2);
           }
-          f = ky(igrb._2);
-          return kz(f._2);
+          f = ParseTagName(tokens._2);
+          return ParseChildren(f._2);
         }
-        return jt("parseComplex", new Tuple1_c(b._2));
+        return ErrorExitParse("parseComplex", new Tuple1_c(b._2));
       }
-      return jt("EOF in parseComplex", null);
+      return ErrorExitParse("EOF in parseComplex", null);
     }
     /// <summary>
     /// Collects nodes up to "|", "&lt;|", "&lt;/" or "&gt;", which are left unread for the caller.
     /// The end of input returns an empty list and a null rest, not an error.
     /// </summary>
-    internal static Tuple2_t ld(Tuple2_q igsj) {
+    internal static Tuple2_t ParseNodes(Tuple2_q tokens) {
       Tuple2_ae a;
       Tuple2_t b;
-      bool c = igsj==null;
+      bool c = tokens==null;
       if (!c) {
-        Data d = igsj._1._1;
+        Data d = tokens._1._1;
         if (d.con==2) {
           Con1_b e = (object)d as Con1_b;
           string f = e._1;
@@ -5796,18 +5796,18 @@ namespace q {
                 if (!c) {
                   goto L0;
                 }
-                return new Tuple2_t(null, igsj);
+                return new Tuple2_t(null, tokens);
               }
               else {
-                return new Tuple2_t(null, igsj);
+                return new Tuple2_t(null, tokens);
               }
             }
             else {
-              return new Tuple2_t(null, igsj);
+              return new Tuple2_t(null, tokens);
             }
           }
           else {
-            return new Tuple2_t(null, igsj);
+            return new Tuple2_t(null, tokens);
           }
         }
       }
@@ -5815,33 +5815,33 @@ namespace q {
         return new Tuple2_t(null, null);
       }
       L0: ;
-      a = lb(igsj);
-      b = ld(a._2);
+      a = ParseNode(tokens);
+      b = ParseNodes(a._2);
       return new Tuple2_t(new Tuple2_e(a._1, b._1), b._2);
     }
     /// <summary>
     /// Discards tokens until the sequence "&lt;" "meta" "-" "begin" "&gt;", then hands the rest to
-    /// lh. Only text between begin and end markers is translated, and a missing begin marker gives
+    /// CopyToMetaEnd. Only text between begin and end markers is translated, and a missing begin marker gives
     /// null with no error.
     /// </summary>
-    internal static Tuple2_q lg(Tuple2_q ihln) {
+    internal static Tuple2_q SkipToMetaBegin(Tuple2_q tokens) {
       while (true) {
-        bool a = ihln==null;
+        bool a = tokens==null;
         if (a) {
           break;
         }
-        Data b = ihln._1._1;
+        Data b = tokens._1._1;
         if (b.con==2) {
           Con1_b c = (object)b as Con1_b;
           a = c._1.Equals((object)"<");
           if (!a) {
-            ihln = ihln._2;
+            tokens = tokens._2;
           }
           else {
-            ihln = ihln._2;
-            a = ihln==null;
+            tokens = tokens._2;
+            a = tokens==null;
             if (!a) {
-              b = ihln._1._1;
+              b = tokens._1._1;
               if (b.con==7) {
                 c = (object)b as Con1_b;
                 a = c._1.Equals((object)"meta");
@@ -5850,7 +5850,7 @@ namespace q {
                   // match can still start the real marker.
                   continue;
                 }
-                Tuple2_q d = ihln._2;
+                Tuple2_q d = tokens._2;
                 a = d==null;
                 if (!a) {
                   b = d._1._1;
@@ -5880,7 +5880,7 @@ namespace q {
                             if (!a) {
                               continue;
                             }
-                            return lh(d._2);
+                            return CopyToMetaEnd(d._2);
                           }
                         } else {
                           continue;
@@ -5897,47 +5897,47 @@ namespace q {
             }
             else {
               // A "<" as the very last token ends the search.
-              ihln = null;
+              tokens = null;
             }
           }
         }
         else {
-          ihln = ihln._2;
+          tokens = tokens._2;
         }
       }
       return null;
     }
     /// <summary>
     /// Copies tokens up to the sequence "&lt;" "meta" "-" "end" "&gt;", drops the marker, and
-    /// resumes lg for the next block. The end of input inside a block exits through js with "EOF
+    /// resumes SkipToMetaBegin for the next block. The end of input inside a block exits through ErrorExitTokens with "EOF
     /// while looking for &lt;meta-end&gt;".
     /// </summary>
-    internal static Tuple2_q lh(Tuple2_q ihje) {
-      bool a = ihje==null;
+    internal static Tuple2_q CopyToMetaEnd(Tuple2_q tokens) {
+      bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = ihje._1;
+        Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
           Con1_b d = (object)c as Con1_b;
           a = d._1.Equals((object)"<");
           if (!a) {
-            ihje = lh(ihje._2);
-            return new Tuple2_q(b, ihje);
+            tokens = CopyToMetaEnd(tokens._2);
+            return new Tuple2_q(b, tokens);
           }
-          ihje = ihje._2;
-          a = ihje==null;
+          tokens = tokens._2;
+          a = tokens==null;
           if (!a) {
-            c = ihje._1._1;
+            c = tokens._1._1;
             if (c.con==7) {
               d = (object)c as Con1_b;
               a = d._1.Equals((object)"meta");
               if (!a) {
-                ihje = lh(ihje);
+                tokens = CopyToMetaEnd(tokens);
                 // On a partial match the "<" is kept and scanning resumes at the token after it,
                 // so nothing inside the block is lost.
-                return new Tuple2_q(b, ihje);
+                return new Tuple2_q(b, tokens);
               }
-              Tuple2_q e = ihje._2;
+              Tuple2_q e = tokens._2;
               a = e==null;
               if (!a) {
                 c = e._1._1;
@@ -5945,8 +5945,8 @@ namespace q {
                   d = (object)c as Con1_b;
                   a = d._1.Equals((object)"-");
                   if (!a) {
-                    ihje = lh(ihje);
-                    return new Tuple2_q(b, ihje);
+                    tokens = CopyToMetaEnd(tokens);
+                    return new Tuple2_q(b, tokens);
                   }
                   e = e._2;
                   a = e==null;
@@ -5956,8 +5956,8 @@ namespace q {
                       d = (object)c as Con1_b;
                       a = d._1.Equals((object)"end");
                       if (!a) {
-                        ihje = lh(ihje);
-                        return new Tuple2_q(b, ihje);
+                        tokens = CopyToMetaEnd(tokens);
+                        return new Tuple2_q(b, tokens);
                       }
                       e = e._2;
                       a = e==null;
@@ -5967,56 +5967,56 @@ namespace q {
                           d = (object)c as Con1_b;
                           a = d._1.Equals((object)">");
                           if (!a) {
-                            ihje = lh(ihje);
-                            return new Tuple2_q(b, ihje);
+                            tokens = CopyToMetaEnd(tokens);
+                            return new Tuple2_q(b, tokens);
                           }
-                          return lg(e._2);
+                          return SkipToMetaBegin(e._2);
                         }
-                        ihje = lh(ihje);
-                        return new Tuple2_q(b, ihje);
+                        tokens = CopyToMetaEnd(tokens);
+                        return new Tuple2_q(b, tokens);
                       }
-                      ihje = lh(ihje);
-                      return new Tuple2_q(b, ihje);
+                      tokens = CopyToMetaEnd(tokens);
+                      return new Tuple2_q(b, tokens);
                     }
-                    ihje = lh(ihje);
-                    return new Tuple2_q(b, ihje);
+                    tokens = CopyToMetaEnd(tokens);
+                    return new Tuple2_q(b, tokens);
                   }
-                  ihje = lh(ihje);
-                  return new Tuple2_q(b, ihje);
+                  tokens = CopyToMetaEnd(tokens);
+                  return new Tuple2_q(b, tokens);
                 }
-                ihje = lh(ihje);
-                return new Tuple2_q(b, ihje);
+                tokens = CopyToMetaEnd(tokens);
+                return new Tuple2_q(b, tokens);
               }
-              ihje = lh(ihje);
-              return new Tuple2_q(b, ihje);
+              tokens = CopyToMetaEnd(tokens);
+              return new Tuple2_q(b, tokens);
             }
-            ihje = lh(ihje);
-            return new Tuple2_q(b, ihje);
+            tokens = CopyToMetaEnd(tokens);
+            return new Tuple2_q(b, tokens);
           }
-          ihje = lh(null);
-          return new Tuple2_q(b, ihje);
+          tokens = CopyToMetaEnd(null);
+          return new Tuple2_q(b, tokens);
         }
-        ihje = lh(ihje._2);
-        return new Tuple2_q(b, ihje);
+        tokens = CopyToMetaEnd(tokens._2);
+        return new Tuple2_q(b, tokens);
       }
-      return js("EOF while looking for <meta-end>", null);
+      return ErrorExitTokens("EOF while looking for <meta-end>", null);
     }
     /// <summary>
     /// Drops one trailing separator: "a/b/" becomes "a/b". The string must be non-empty, because
     /// its last character is read.
     /// </summary>
-    internal static string li(string ihss) {
-      int a = ihss.Length;
+    internal static string TrimSeparator(string path) {
+      int a = path.Length;
       a = a - 1;
-      char b = ihss[a];
-      bool c = b==cs;
+      char b = path[a];
+      bool c = b==Separator;
       if (!c) {
-        return ihss;
+        return path;
       }
-      a = ihss.Length;
+      a = path.Length;
       a = a - 1;
-      ihss = ihss.Substring(0, a);
-      return ihss;
+      path = path.Substring(0, a);
+      return path;
     }
   }
 }

@@ -5,7 +5,7 @@ namespace Tm2elf.Tests
 {
 	/// <summary>
 	/// The rules the jobs rest on: the lexer's numbers, the error line of a Class_a and the platform
-	/// newline of hr.
+	/// newline of Print.
 	/// </summary>
 	public class RuleTests
 	{
@@ -25,25 +25,25 @@ namespace Tm2elf.Tests
 		}
 
 		[Fact]
-		public void HrWritesTheRecordedNewline()
+		public void PrintWritesTheRecordedNewline()
 		{
-			int shape = q.Globals.cm, first = q.Globals.co, second = q.Globals.cn;
+			int shape = q.Globals.NewlineShape, first = q.Globals.NewlineFirst, second = q.Globals.NewlineSecond;
 			try
 			{
 				var text = new StringWriter();
-				q.Globals.cm = 2;
-				q.Globals.co = '\r';
-				q.Globals.cn = '\n';
-				q.Globals.hr(text, "a\nb\n");
-				q.Globals.cm = 1;
-				q.Globals.hr(text, "c\n");
+				q.Globals.NewlineShape = 2;
+				q.Globals.NewlineFirst = '\r';
+				q.Globals.NewlineSecond = '\n';
+				q.Globals.Print(text, "a\nb\n");
+				q.Globals.NewlineShape = 1;
+				q.Globals.Print(text, "c\n");
 				Assert.Equal("a\r\nb\r\nc\r", text.ToString());
 			}
 			finally
 			{
-				q.Globals.cm = shape;
-				q.Globals.co = first;
-				q.Globals.cn = second;
+				q.Globals.NewlineShape = shape;
+				q.Globals.NewlineFirst = first;
+				q.Globals.NewlineSecond = second;
 			}
 		}
 	}
