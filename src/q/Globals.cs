@@ -77,7 +77,7 @@ namespace q {
     internal static Tuple2_b CloseBrace;
     internal static Tuple2_b MetaBracesName;
     internal static Tuple2_b MetaParenName;
-    internal static Tuple2_b Equals;
+    internal static Tuple2_b EqualsSign;
     internal static Tuple2_b DotLine;
     internal static Tuple2_b BindClose;
     internal static Tuple2_b MetaConstantName;
@@ -353,7 +353,7 @@ namespace q {
           case 1: goto L11;
           case 2: goto L12;
         }
-        a = (object)node as Con2_a;
+        a = node as Con2_a;
         b = a._1;
         c = a._2;
         // These four list tests use the name before BaseName is applied, so the lists must hold full tag
@@ -377,138 +377,138 @@ namespace q {
         // From here on the name is BaseName(b): SliceText.b of its first field, or the name itself when it has
         // no field.
         b = BaseName(b);
-        d = b.Equals((object)"space");
+        d = b.Equals("space");
         if (d) {
           goto L5;
         }
         // rule-hyps with exactly two children, rule-def with exactly three and par with exactly
         // one write an inline "unsupported" marker. Other nonzero counts use the generic form, and
         // no children writes the bare name.
-        d = b.Equals((object)"rule-hyps");
+        d = b.Equals("rule-hyps");
         if (d) {
           goto L4;
         }
-        d = b.Equals((object)"rule-def");
+        d = b.Equals("rule-def");
         if (d) {
           goto L3;
         }
-        d = b.Equals((object)"par");
+        d = b.Equals("par");
         if (d) {
           goto L2;
         }
-        d = b.Equals((object)"meta-inst");
+        d = b.Equals("meta-inst");
         if (d) {
           goto L1;
         }
-        d = b.Equals((object)"braces");
+        d = b.Equals("braces");
         if (!d) {
-          d = b.Equals((object)"paren");
+          d = b.Equals("paren");
           if (!d) {
-            d = b.Equals((object)"to");
+            d = b.Equals("to");
             if (!d) {
-              d = b.Equals((object)"rule");
+              d = b.Equals("rule");
               if (!d) {
-                d = b.Equals((object)"abbrev");
+                d = b.Equals("abbrev");
                 if (!d) {
-                  d = b.Equals((object)"decl");
+                  d = b.Equals("decl");
                   if (!d) {
-                    d = b.Equals((object)"meta-brackets");
+                    d = b.Equals("meta-brackets");
                     if (!d) {
-                      d = b.Equals((object)"meta-braces");
+                      d = b.Equals("meta-braces");
                       if (!d) {
-                        d = b.Equals((object)"meta-paren");
+                        d = b.Equals("meta-paren");
                         if (!d) {
-                          d = b.Equals((object)"meta-constant");
+                          d = b.Equals("meta-constant");
                           if (!d) {
-                            d = b.Equals((object)"meta-abbrev");
+                            d = b.Equals("meta-abbrev");
                             if (!d) {
-                              d = b.Equals((object)"meta-define");
+                              d = b.Equals("meta-define");
                               if (!d) {
-                                d = b.Equals((object)"meta-decl");
+                                d = b.Equals("meta-decl");
                                 if (!d) {
-                                  d = b.Equals((object)"meta-imp");
+                                  d = b.Equals("meta-imp");
                                   if (!d) {
-                                    d = b.Equals((object)"meta-all");
+                                    d = b.Equals("meta-all");
                                     if (!d) {
-                                      d = b.Equals((object)"meta-abs");
+                                      d = b.Equals("meta-abs");
                                       if (!d) {
-                                        d = b.Equals((object)"meta-app");
+                                        d = b.Equals("meta-app");
                                         if (!d) {
-                                          d = b.Equals((object)"meta-hyps");
+                                          d = b.Equals("meta-hyps");
                                           if (!d) {
-                                            d = b.Equals((object)"meta-term");
+                                            d = b.Equals("meta-term");
                                             if (!d) {
-                                              d = b.Equals((object)"meta-typed-var");
+                                              d = b.Equals("meta-typed-var");
                                               if (!d) {
-                                                d = b.Equals((object)"meta-rule");
+                                                d = b.Equals("meta-rule");
                                                 if (!d) {
-                                                  d = b.Equals((object)"meta-defn");
+                                                  d = b.Equals("meta-defn");
                                                   if (!d) {
-                                                    d = b.Equals((object)"meta-sum");
+                                                    d = b.Equals("meta-sum");
                                                     if (!d) {
-                                                      d = b.Equals((object)"meta-some");
+                                                      d = b.Equals("meta-some");
                                                       if (!d) {
-                                                        d = b.Equals((object)"meta-block");
+                                                        d = b.Equals("meta-block");
                                                         if (!d) {
-                                                          d = b.Equals((object)"meta-block-defn");
+                                                          d = b.Equals("meta-block-defn");
                                                           if (!d) {
-                                                            d = b.Equals((object)"meta-block-decl");
+                                                            d = b.Equals("meta-block-decl");
                                                             if (!d) {
-                                                              d = b.Equals((object)"meta-query");
+                                                              d = b.Equals("meta-query");
                                                               if (!d) {
-                                                                d = b.Equals((object)"meta-solve");
+                                                                d = b.Equals("meta-solve");
                                                                 if (!d) {
-                                                                  d = b.Equals((object)"meta-terminates");
+                                                                  d = b.Equals("meta-terminates");
                                                                   if (!d) {
-                                                                    d = b.Equals((object)"meta-covers");
+                                                                    d = b.Equals("meta-covers");
                                                                     if (!d) {
-                                                                      d = b.Equals((object)"meta-total");
+                                                                      d = b.Equals("meta-total");
                                                                       if (!d) {
-                                                                        d = b.Equals((object)"meta-unique");
+                                                                        d = b.Equals("meta-unique");
                                                                         if (!d) {
-                                                                          d = b.Equals((object)"meta-worlds");
+                                                                          d = b.Equals("meta-worlds");
                                                                           if (!d) {
-                                                                            d = b.Equals((object)"meta-mode");
+                                                                            d = b.Equals("meta-mode");
                                                                             if (!d) {
-                                                                              d = b.Equals((object)"meta-thaw");
+                                                                              d = b.Equals("meta-thaw");
                                                                               if (!d) {
-                                                                                d = b.Equals((object)"meta-prove");
+                                                                                d = b.Equals("meta-prove");
                                                                                 if (!d) {
-                                                                                  d = b.Equals((object)"meta-theorem");
+                                                                                  d = b.Equals("meta-theorem");
                                                                                   if (!d) {
-                                                                                    d = b.Equals((object)"meta-exists");
+                                                                                    d = b.Equals("meta-exists");
                                                                                     if (!d) {
-                                                                                      d = b.Equals((object)"meta-forall");
+                                                                                      d = b.Equals("meta-forall");
                                                                                       if (!d) {
-                                                                                        d = b.Equals((object)"meta-forall*");
+                                                                                        d = b.Equals("meta-forall*");
                                                                                         if (!d) {
-                                                                                          d = b.Equals((object)"meta-forallG");
+                                                                                          d = b.Equals("meta-forallG");
                                                                                           if (!d) {
-                                                                                            d = b.Equals((object)"meta-pi");
+                                                                                            d = b.Equals("meta-pi");
                                                                                             if (!d) {
-                                                                                              d = b.Equals((object)"meta-trustme");
+                                                                                              d = b.Equals("meta-trustme");
                                                                                               if (!d) {
-                                                                                                d = b.Equals((object)"meta-name");
+                                                                                                d = b.Equals("meta-name");
                                                                                                 if (!d) {
-                                                                                                  d = b.Equals((object)"meta-wildcard");
+                                                                                                  d = b.Equals("meta-wildcard");
                                                                                                   if (!d) {
-                                                                                                    d = b.Equals((object)"meta-type");
+                                                                                                    d = b.Equals("meta-type");
                                                                                                     if (!d) {
-                                                                                                      d = b.Equals((object)"meta-number");
+                                                                                                      d = b.Equals("meta-number");
                                                                                                       if (!d) {
-                                                                                                        d = b.Equals((object)"meta-ident");
+                                                                                                        d = b.Equals("meta-ident");
                                                                                                         if (!d) {
-                                                                                                          d = b.Equals((object)"meta-bind");
+                                                                                                          d = b.Equals("meta-bind");
                                                                                                           if (!d) {
-                                                                                                            d = b.Equals((object)"rsup");
+                                                                                                            d = b.Equals("rsup");
                                                                                                             if (!d) {
-                                                                                                              d = b.Equals((object)"rsub");
+                                                                                                              d = b.Equals("rsub");
                                                                                                               if (!d) {
-                                                                                                                d = b.Equals((object)"rprime");
+                                                                                                                d = b.Equals("rprime");
                                                                                                                 if (!d) {
-                                                                                                                  d = b.Equals((object)"verbatim");
+                                                                                                                  d = b.Equals("verbatim");
                                                                                                                   if (!d) {
-                                                                                                                    d = b.Equals((object)"next-line");
+                                                                                                                    d = b.Equals("next-line");
                                                                                                                     if (!d) {
                                                                                                                       // Unknown name. With no children the normalized name
                                                                                                                       // is written as text; with children it takes the
@@ -578,18 +578,14 @@ namespace q {
                                                                                                     // the generic form under their own name.
                                                                                                     d = c==null;
                                                                                                     if (!d) {
-                                                                                                      Tuple2_e mg = c;
                                                                                                       b = "meta-type";
-                                                                                                      c = mg;
                                                                                                       goto L6;
                                                                                                     }
                                                                                                     return TypeKeyword;
                                                                                                   }
                                                                                                   d = c==null;
                                                                                                   if (!d) {
-                                                                                                    Tuple2_e mh = c;
                                                                                                     b = "meta-wildcard";
-                                                                                                    c = mh;
                                                                                                     goto L6;
                                                                                                   }
                                                                                                   return Underscore;
@@ -606,9 +602,7 @@ namespace q {
                                                                                                   if (!d) {
                                                                                                     d = by._2==null;
                                                                                                     if (!d) {
-                                                                                                      Tuple2_e mi = c;
                                                                                                       b = "meta-name";
-                                                                                                      c = mi;
                                                                                                       goto L6;
                                                                                                     }
                                                                                                     // Here the first child is rendered with the current
@@ -622,18 +616,14 @@ namespace q {
                                                                                                     indent = Append(e, indent);
                                                                                                     return Append(NameDirective, indent);
                                                                                                   }
-                                                                                                  Tuple2_e mj = c;
                                                                                                   b = "meta-name";
-                                                                                                  c = mj;
                                                                                                   goto L6;
                                                                                                 }
                                                                                                 return MetaNameName;
                                                                                               }
                                                                                               d = c==null;
                                                                                               if (!d) {
-                                                                                                Tuple2_e mk = c;
                                                                                                 b = "meta-trustme";
-                                                                                                c = mk;
                                                                                                 goto L6;
                                                                                               }
                                                                                               return TrustmeDirective;
@@ -681,9 +671,7 @@ namespace q {
                                                                                     if (!d) {
                                                                                       d = by._2==null;
                                                                                       if (!d) {
-                                                                                        Tuple2_e ml = c;
                                                                                         b = "meta-theorem";
-                                                                                        c = ml;
                                                                                         goto L6;
                                                                                       }
                                                                                       e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -693,9 +681,7 @@ namespace q {
                                                                                       indent = Append(e, indent);
                                                                                       return Append(TheoremDirective, indent);
                                                                                     }
-                                                                                    Tuple2_e mm = c;
                                                                                     b = "meta-theorem";
-                                                                                    c = mm;
                                                                                     goto L6;
                                                                                   }
                                                                                   return MetaTheoremName;
@@ -799,9 +785,7 @@ namespace q {
                                                                   if (!d) {
                                                                     d = ls._2==null;
                                                                     if (!d) {
-                                                                      Tuple2_e mn = c;
                                                                       b = "meta-query";
-                                                                      c = mn;
                                                                       goto L6;
                                                                     }
                                                                     // All three parts share one pushed indent level.
@@ -816,14 +800,10 @@ namespace q {
                                                                     indent = Append(e, indent);
                                                                     return Append(QueryDirective, indent);
                                                                   }
-                                                                  Tuple2_e mo = c;
                                                                   b = "meta-query";
-                                                                  c = mo;
                                                                   goto L6;
                                                                 }
-                                                                Tuple2_e mp = c;
                                                                 b = "meta-query";
-                                                                c = mp;
                                                                 goto L6;
                                                               }
                                                               return MetaQueryName;
@@ -853,7 +833,7 @@ namespace q {
                                                             l = MapNodes(j, c._2);
                                                             indent = Concat(l);
                                                             indent = Append(indent, DotLine);
-                                                            indent = Append(Equals, indent);
+                                                            indent = Append(EqualsSign, indent);
                                                             indent = Append(e, indent);
                                                             return Append(BlockDirective, indent);
                                                           }
@@ -881,9 +861,7 @@ namespace q {
                                                       if (!d) {
                                                         d = by._2==null;
                                                         if (!d) {
-                                                          Tuple2_e mq = c;
                                                           b = "meta-sum";
-                                                          c = mq;
                                                           goto L6;
                                                         }
                                                         e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -891,9 +869,7 @@ namespace q {
                                                         indent = Append(Bar, indent);
                                                         return Append(e, indent);
                                                       }
-                                                      Tuple2_e mr = c;
                                                       b = "meta-sum";
-                                                      c = mr;
                                                       goto L6;
                                                     }
                                                     return MetaSumName;
@@ -913,9 +889,7 @@ namespace q {
                                                     if (!d) {
                                                       d = ls._2==null;
                                                       if (!d) {
-                                                        Tuple2_e ms = c;
                                                         b = "meta-rule";
-                                                        c = ms;
                                                         goto L6;
                                                       }
                                                       // Only exactly three children reach here; two or
@@ -939,25 +913,25 @@ namespace q {
                                                         // with a null list). A second child that is not a
                                                         // group at all always counts as present.
                                                         if (!annotate) {
-                                                          inDefinition = false;
+                                                          d = false;
                                                         } else if (lx.con==2) {
-                                                          lz = (object)lx as Con1_a;
-                                                          inDefinition = lz._1==null;
-                                                          if (!inDefinition) {
-                                                            inDefinition = true;
+                                                          lz = lx as Con1_a;
+                                                          d = lz._1==null;
+                                                          if (!d) {
+                                                            d = true;
                                                           } else {
-                                                            inDefinition = false;
+                                                            d = false;
                                                           }
                                                         } else {
-                                                          inDefinition = true;
+                                                          d = true;
                                                         }
-                                                        if (!inDefinition) {
+                                                        if (!d) {
                                                           e = null;
                                                         } else {
                                                           e = OpenParen;
                                                         }
                                                         // Both the third and first children are rendered
-                                                        // with inDefinition and arrowHyps cleared. A meta-rule or
+                                                        // with d and arrowHyps cleared. A meta-rule or
                                                         // meta-hyps nested in them therefore uses the
                                                         // application and space-joined forms, whatever the
                                                         // caller passed.
@@ -969,19 +943,19 @@ namespace q {
                                                         // both decisions must come from the same test or the
                                                         // parentheses stop balancing.
                                                         if (!annotate) {
-                                                          inDefinition = false;
+                                                          d = false;
                                                         } else if (lx.con==2) {
-                                                          lz = (object)lx as Con1_a;
-                                                          inDefinition = lz._1==null;
-                                                          if (!inDefinition) {
-                                                            inDefinition = true;
+                                                          lz = lx as Con1_a;
+                                                          d = lz._1==null;
+                                                          if (!d) {
+                                                            d = true;
                                                           } else {
-                                                            inDefinition = false;
+                                                            d = false;
                                                           }
                                                         } else {
-                                                          inDefinition = true;
+                                                          d = true;
                                                         }
-                                                        if (!inDefinition) {
+                                                        if (!d) {
                                                           indent = null;
                                                         } else {
                                                           indent = RenderNode(annotate, binders, false, indent, false, lx);
@@ -1007,17 +981,17 @@ namespace q {
                                                       // hypotheses. g stays null, the arrow disappears,
                                                       // and the line reads "\n" third " : " second ".\n".
                                                       if (node.con==2) {
-                                                        lz = (object)node as Con1_a;
-                                                        inDefinition = lz._1==null;
-                                                        if (!inDefinition) {
-                                                          inDefinition = false;
+                                                        lz = node as Con1_a;
+                                                        d = lz._1==null;
+                                                        if (!d) {
+                                                          d = false;
                                                         } else {
-                                                          inDefinition = true;
+                                                          d = true;
                                                         }
                                                       } else {
-                                                        inDefinition = false;
+                                                        d = false;
                                                       }
-                                                      if (!inDefinition) {
+                                                      if (!d) {
                                                         g = RenderNode(annotate, binders, false, indent, true, node);
                                                         g = Append(g, Arrow);
                                                       } else {
@@ -1030,14 +1004,10 @@ namespace q {
                                                       indent = Append(e, indent);
                                                       return Append(NewlinePiece, indent);
                                                     }
-                                                    Tuple2_e mt = c;
                                                     b = "meta-rule";
-                                                    c = mt;
                                                     goto L6;
                                                   }
-                                                  Tuple2_e mu = c;
                                                   b = "meta-rule";
-                                                  c = mu;
                                                   goto L6;
                                                 }
                                                 return MetaRuleName;
@@ -1051,9 +1021,7 @@ namespace q {
                                                 if (!d) {
                                                   d = by._2==null;
                                                   if (!d) {
-                                                    Tuple2_e mv = c;
                                                     b = "meta-typed-var";
-                                                    c = mv;
                                                     goto L6;
                                                   }
                                                   e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -1061,9 +1029,7 @@ namespace q {
                                                   indent = Append(Colon, indent);
                                                   return Append(e, indent);
                                                 }
-                                                Tuple2_e mw = c;
                                                 b = "meta-typed-var";
-                                                c = mw;
                                                 goto L6;
                                               }
                                               return MetaTypedVarName;
@@ -1079,9 +1045,7 @@ namespace q {
                                               if (!d) {
                                                 d = by._2==null;
                                                 if (!d) {
-                                                  Tuple2_e mx = c;
                                                   b = "meta-term";
-                                                  c = mx;
                                                   goto L6;
                                                 }
                                                 if (!annotate) {
@@ -1100,9 +1064,7 @@ namespace q {
                                                 indent = Append(g, indent);
                                                 return Append(e, indent);
                                               }
-                                              Tuple2_e my = c;
                                               b = "meta-term";
-                                              c = my;
                                               goto L6;
                                             }
                                             return MetaTermName;
@@ -1119,9 +1081,7 @@ namespace q {
                                             if (!d) {
                                               d = by._2==null;
                                               if (!d) {
-                                                Tuple2_e mz = c;
                                                 b = "meta-hyps";
-                                                c = mz;
                                                 goto L6;
                                               }
                                               node = by._1;
@@ -1140,9 +1100,7 @@ namespace q {
                                               indent = Append(Arrow, indent);
                                               return Append(e, indent);
                                             }
-                                            Tuple2_e na = c;
                                             b = "meta-hyps";
-                                            c = na;
                                             goto L6;
                                           }
                                           return MetaHypsName;
@@ -1192,9 +1150,7 @@ namespace q {
                                     if (!d) {
                                       d = by._2==null;
                                       if (!d) {
-                                        Tuple2_e nb = c;
                                         b = "meta-imp";
-                                        c = nb;
                                         goto L6;
                                       }
                                       e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -1204,9 +1160,7 @@ namespace q {
                                       indent = Append(e, indent);
                                       return Append(OpenParen, indent);
                                     }
-                                    Tuple2_e nc = c;
                                     b = "meta-imp";
-                                    c = nc;
                                     goto L6;
                                   }
                                   return MetaImpName;
@@ -1224,20 +1178,18 @@ namespace q {
                                   if (!d) {
                                     d = by._2==null;
                                     if (!d) {
-                                      Tuple2_e nd = c;
                                       b = "meta-decl";
-                                      c = nd;
                                       goto L6;
                                     }
                                     node = c._1;
                                     if (node.con==2) {
-                                      lz = (object)node as Con1_a;
+                                      lz = node as Con1_a;
                                       c = lz._1;
                                       d = c==null;
                                       if (!d) {
                                         lx = c._1;
                                         if (lx.con==0) {
-                                          a = (object)lx as Con2_a;
+                                          a = lx as Con2_a;
                                           b = a._1;
                                           ls = a._2;
                                           // A group with more than one item is rejected even when
@@ -1315,9 +1267,7 @@ namespace q {
                                     indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
                                     return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
                                   }
-                                  Tuple2_e ne = c;
                                   b = "meta-decl";
-                                  c = ne;
                                   goto L6;
                                 }
                                 return MetaDeclName;
@@ -1331,21 +1281,17 @@ namespace q {
                                 if (!d) {
                                   d = by._2==null;
                                   if (!d) {
-                                    Tuple2_e nf = c;
                                     b = "meta-define";
-                                    c = nf;
                                     goto L6;
                                   }
                                   e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
                                   indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, by._1);
                                   indent = Append(indent, NewlinePiece);
-                                  indent = Append(Equals, indent);
+                                  indent = Append(EqualsSign, indent);
                                   indent = Append(e, indent);
                                   return Append(DefineKeyword, indent);
                                 }
-                                Tuple2_e ng = c;
                                 b = "meta-define";
-                                c = ng;
                                 goto L6;
                               }
                               return MetaDefineName;
@@ -1357,9 +1303,7 @@ namespace q {
                               if (!d) {
                                 d = by._2==null;
                                 if (!d) {
-                                  Tuple2_e nh = c;
                                   b = "meta-abbrev";
-                                  c = nh;
                                   goto L6;
                                 }
                                 // Rendered as meta-constant with AbbrevKeyword in front. That rendering
@@ -1368,9 +1312,7 @@ namespace q {
                                 indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0));
                                 return Append(AbbrevKeyword, indent);
                               }
-                              Tuple2_e ni = c;
                               b = "meta-abbrev";
-                              c = ni;
                               goto L6;
                             }
                             return MetaAbbrevName;
@@ -1386,21 +1328,19 @@ namespace q {
                             if (!d) {
                               d = by._2==null;
                               if (!d) {
-                                Tuple2_e nj = c;
                                 b = "meta-constant";
-                                c = nj;
                                 goto L6;
                               }
                               node = by._1;
                               lx = c._1;
                               if (lx.con==2) {
-                                lz = (object)lx as Con1_a;
+                                lz = lx as Con1_a;
                                 c = lz._1;
                                 d = c==null;
                                 if (!d) {
                                   ly = c._1;
                                   if (ly.con==0) {
-                                    a = (object)ly as Con2_a;
+                                    a = ly as Con2_a;
                                     b = a._1;
                                     by = a._2;
                                     d = c._2==null;
@@ -1434,7 +1374,7 @@ namespace q {
                                     e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
                                     indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, node);
                                     indent = Append(indent, DotLine);
-                                    indent = Append(Equals, indent);
+                                    indent = Append(EqualsSign, indent);
                                     indent = Append(e, indent);
                                     return Append(NewlinePiece, indent);
                                   }
@@ -1458,13 +1398,11 @@ namespace q {
                               e = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, c);
                               indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
                               indent = Append(indent, DotLine);
-                              indent = Append(Equals, indent);
+                              indent = Append(EqualsSign, indent);
                               indent = Append(e, indent);
                               return Append(NewlinePiece, indent);
                             }
-                            Tuple2_e nk = c;
                             b = "meta-constant";
-                            c = nk;
                             goto L6;
                           }
                           return MetaConstantName;
@@ -1476,9 +1414,7 @@ namespace q {
                         if (!d) {
                           d = c._2==null;
                           if (!d) {
-                            Tuple2_e nl = c;
                             b = "meta-paren";
-                            c = nl;
                             goto L6;
                           }
                           indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -1491,9 +1427,7 @@ namespace q {
                       if (!d) {
                         d = c._2==null;
                         if (!d) {
-                          Tuple2_e nm = c;
                           b = "meta-braces";
-                          c = nm;
                           goto L6;
                         }
                         indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -1506,9 +1440,7 @@ namespace q {
                     if (!d) {
                       d = c._2==null;
                       if (!d) {
-                        Tuple2_e nn = c;
                         b = "meta-brackets";
-                        c = nn;
                         goto L6;
                       }
                       indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
@@ -1524,30 +1456,20 @@ namespace q {
                     if (!d) {
                       d = by._2==null;
                       if (!d) {
-                        Tuple2_e no = c;
                         b = "decl";
-                        c = no;
                         goto L6;
                       }
                       // Deprecation notices go through Print with StdErr, which holds Console.Error, so
                       // they never mix into the translated text. Only the exact arity is
                       // rewritten; other child counts fall to the generic form without a notice.
                       Print(StdErr, "decl is deprecated\n");
-                      bool np = inDefinition;
-                      Tuple2_b nq = indent;
-                      bool nr = arrowHyps;
                       node = new Con2_a("meta-decl", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
-                      arrowHyps = nr;
-                      indent = nq;
-                      inDefinition = np;
                       // continue restarts the dispatch with the rewritten node. The new name is
                       // checked again against DroppedTags, WideTags, InlineTags and CommentTags, and then against BaseName. The saved
                       // and restored parameters keep their values.
                       continue;
                     }
-                    Tuple2_e ns = c;
                     b = "decl";
-                    c = ns;
                     goto L6;
                   }
                   return DeclName;
@@ -1559,26 +1481,16 @@ namespace q {
                   if (!d) {
                     d = by._2==null;
                     if (!d) {
-                      Tuple2_e nt = c;
                       b = "abbrev";
-                      c = nt;
                       goto L6;
                     }
                     Print(StdErr, "abbrev is deprecated\n");
-                    bool nu = inDefinition;
-                    Tuple2_b nv = indent;
-                    bool nw = arrowHyps;
                     // The deprecated abbrev tag is rewritten to meta-constant, not meta-abbrev, so
                     // its output carries no %abbrev line.
                     node = new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
-                    arrowHyps = nw;
-                    indent = nv;
-                    inDefinition = nu;
                     continue;
                   }
-                  Tuple2_e nx = c;
                   b = "abbrev";
-                  c = nx;
                   goto L6;
                 }
                 return AbbrevName;
@@ -1593,29 +1505,17 @@ namespace q {
                   if (!d) {
                     d = ls._2==null;
                     if (!d) {
-                      Tuple2_e ny = c;
                       b = "rule";
-                      c = ny;
                       goto L6;
                     }
                     Print(StdErr, "rule is deprecated\n");
-                    bool nz = inDefinition;
-                    Tuple2_b oa = indent;
-                    bool ob = arrowHyps;
                     node = new Con2_a("meta-rule", new Tuple2_e(c._1, new Tuple2_e(by._1, new Tuple2_e(ls._1, null))), 0);
-                    arrowHyps = ob;
-                    indent = oa;
-                    inDefinition = nz;
                     continue;
                   }
-                  Tuple2_e oc = c;
                   b = "rule";
-                  c = oc;
                   goto L6;
                 }
-                Tuple2_e od = c;
                 b = "rule";
-                c = od;
                 goto L6;
               }
               return RuleName;
@@ -1627,9 +1527,7 @@ namespace q {
               if (!d) {
                 d = by._2==null;
                 if (!d) {
-                  Tuple2_e oe = c;
                   b = "to";
-                  c = oe;
                   goto L6;
                 }
                 // Unlike the other deprecated tags, to is not rewritten to a meta tag. It writes
@@ -1640,9 +1538,7 @@ namespace q {
                 indent = Append(Arrow, indent);
                 return Append(e, indent);
               }
-              Tuple2_e of = c;
               b = "to";
-              c = of;
               goto L6;
             }
             return ToName;
@@ -1651,19 +1547,11 @@ namespace q {
           if (!d) {
             d = c._2==null;
             if (!d) {
-              Tuple2_e og = c;
               b = "paren";
-              c = og;
               goto L6;
             }
             Print(StdErr, "paren is deprecated\n");
-            bool oh = inDefinition;
-            Tuple2_b oi = indent;
-            bool oj = arrowHyps;
             node = new Con2_a("meta-paren", new Tuple2_e(c._1, null), 0);
-            arrowHyps = oj;
-            indent = oi;
-            inDefinition = oh;
             continue;
           }
           return ParenName;
@@ -1676,19 +1564,11 @@ namespace q {
         }
         d = c._2==null;
         if (!d) {
-          Tuple2_e ok = c;
           b = "braces";
-          c = ok;
           goto L6;
         }
         Print(StdErr, "braces is deprecated\n");
-        bool ol = inDefinition;
-        Tuple2_b om = indent;
-        bool on = arrowHyps;
         node = new Con2_a("meta-braces", new Tuple2_e(c._1, null), 0);
-        arrowHyps = on;
-        indent = om;
-        inDefinition = ol;
       }
       return BracesName;
       L1: ;
@@ -1701,9 +1581,7 @@ namespace q {
       if (!d) {
         d = c._2==null;
         if (!d) {
-          Tuple2_e oo = c;
           b = "par";
-          c = oo;
           goto L6;
         }
         return ErrorMarker(ParUnsupported);
@@ -1720,21 +1598,15 @@ namespace q {
           if (!d) {
             d = by._2==null;
             if (!d) {
-              Tuple2_e op = c;
               b = "rule-def";
-              c = op;
               goto L6;
             }
             return ErrorMarker(RuleDefUnsupported);
           }
-          Tuple2_e oq = c;
           b = "rule-def";
-          c = oq;
           goto L6;
         }
-        Tuple2_e @or = c;
         b = "rule-def";
-        c = @or;
         goto L6;
       }
       return RuleDefName;
@@ -1746,16 +1618,12 @@ namespace q {
         if (!d) {
           d = by._2==null;
           if (!d) {
-            Tuple2_e os = c;
             b = "rule-hyps";
-            c = os;
             goto L6;
           }
           return ErrorMarker(RuleHypsUnsupported);
         }
-        Tuple2_e ot = c;
         b = "rule-hyps";
-        c = ot;
         goto L6;
       }
       return RuleHypsName;
@@ -1815,12 +1683,12 @@ namespace q {
       // Text leaves: "\;" writes two newlines, "\" a single space, and any other text goes through
       // VariableName.
       L11: ;
-      Con1_b mf = (object)node as Con1_b;
+      Con1_b mf = node as Con1_b;
       b = mf._1;
-      annotate = b.Equals((object)"\\;");
-      if (!annotate) {
-        annotate = b.Equals((object)"\\");
-        if (!annotate) {
+      d = b.Equals("\\;");
+      if (!d) {
+        d = b.Equals("\\");
+        if (!d) {
           b = VariableName(b);
           return new Tuple2_b(b, null);
         }
@@ -1829,7 +1697,7 @@ namespace q {
       return BlankLine;
       // A group renders its items inline through RenderInline.
       L12: ;
-      lz = (object)node as Con1_a;
+      lz = node as Con1_a;
       return RenderInline(annotate, binders, inDefinition, indent, arrowHyps, lz._1);
     }
     /// <summary>
@@ -2045,7 +1913,7 @@ namespace q {
         CloseBrace = new Tuple2_b("}", null);
         MetaBracesName = new Tuple2_b("meta-braces", null);
         MetaParenName = new Tuple2_b("meta-paren", null);
-        Equals = new Tuple2_b(" = ", null);
+        EqualsSign = new Tuple2_b(" = ", null);
         DotLine = new Tuple2_b(".", NewlinePiece);
         BindClose = new Tuple2_b("] ", null);
         MetaConstantName = new Tuple2_b("meta-constant", null);
@@ -3238,7 +3106,7 @@ namespace q {
       Tuple2_b b;
       string c;
       if (!HasVolumes) {
-        a = volume.Equals((object)"");
+        a = volume.Equals("");
       }
       else {
         int d = volume.Length;
@@ -3252,13 +3120,13 @@ namespace q {
           a = IsLetter(e);
         }
         if (!a) {
-          a = volume.Equals((object)"");
+          a = volume.Equals("");
         }
         else {
           e = volume[1];
           a = e==':';
           if (!a) {
-            a = volume.Equals((object)"");
+            a = volume.Equals("");
           }
           else {
             a = true;
@@ -3295,7 +3163,7 @@ namespace q {
       isAbsolute = parts==null;
       if (!isAbsolute) {
         c = parts._1;
-        isAbsolute = c.Equals((object)"");
+        isAbsolute = c.Equals("");
         if (!isAbsolute) {
           parts = PushParts(parts._2, new Tuple2_b(c, null));
           Tuple2_b h = parts;
@@ -3339,7 +3207,7 @@ namespace q {
     /// </summary>
     internal static bool IsSymbol(Tuple2_b[] table, string text) {
       int a, b;
-      bool c = text.Equals((object)"");
+      bool c = text.Equals("");
       Tuple2_b d;
       Clos_f e;
       Fun f;
@@ -3478,22 +3346,22 @@ namespace q {
       L0: ;
       return " ";
       L1: ;
-      Con1_b a = (object)token as Con1_b;
+      Con1_b a = token as Con1_b;
       return a._1;
       L2: ;
       return "";
       L3: ;
-      Con1_c b = (object)token as Con1_c;
+      Con1_c b = token as Con1_c;
       string c = IntToString(b._1);
       // IntToString writes negatives with '~', and TildeToMinus turns that into '-': -5 becomes "-5".
       return TildeToMinus(c);
       L4: ;
-      Con3_a d = (object)token as Con3_a;
+      Con3_a d = token as Con3_a;
       c = d._1.Substring(d._2, d._3);
       c = string.Concat("Raw string:", c);
       return c;
       L5: ;
-      Con1_d e = (object)token as Con1_d;
+      Con1_d e = token as Con1_d;
       System.Globalization.NumberFormatInfo f = new System.Globalization.NumberFormatInfo();
       f.NegativeSign = "~";
       f.PositiveSign = "";
@@ -3561,10 +3429,10 @@ namespace q {
       Location = " at Option:14.23-35";
       throw OptionError;
       L7: ;
-      a = (object)token as Con1_b;
+      a = token as Con1_b;
       return a._1;
       L8: ;
-      a = (object)token as Con1_b;
+      a = token as Con1_b;
       return a._1;
     }
     /// <summary>
@@ -3692,7 +3560,7 @@ namespace q {
               string c = b._1;
               string d = texts._1;
               texts = b._2;
-              a = d.Equals((object)"_");
+              a = d.Equals("_");
               if (!a) {
                 string e = string.Concat("(","[");
                 d = string.Concat(e, d);
@@ -3822,9 +3690,9 @@ namespace q {
         if (b.con!=0) {
           goto L1;
         }
-        c = (object)b as Con2_a;
+        c = b as Con2_a;
         d = c._2;
-        a = c._1.Equals((object)"rprime");
+        a = c._1.Equals("rprime");
         if (!a) {
           e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
           indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes._2);
@@ -3839,9 +3707,9 @@ namespace q {
         if (f.con!=0) {
           break;
         }
-        c = (object)f as Con2_a;
+        c = f as Con2_a;
         Tuple2_e g = c._2;
-        a = c._1.Equals((object)"rsub");
+        a = c._1.Equals("rsub");
         if (!a) {
           e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
           indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes);
@@ -3849,13 +3717,7 @@ namespace q {
         }
         // After the swap the loop restarts on the rebuilt list: the rsub is rendered next and the
         // rprime follows it.
-        bool h = inDefinition;
-        Tuple2_b i = indent;
-        bool j = arrowHyps;
         nodes = new Tuple2_e(new Con2_a("rsub", g, 0), new Tuple2_e(new Con2_a("rprime", d, 0), nodes._2));
-        arrowHyps = j;
-        indent = i;
-        inDefinition = h;
       }
       e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
       indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes);
@@ -3896,9 +3758,9 @@ namespace q {
           break;
         }
         string b = pieces._1;
-        a = b.Equals((object)"\t");
+        a = b.Equals("\t");
         if (!a) {
-          a = b.Equals((object)"\n");
+          a = b.Equals("\n");
           if (!a) {
             string c = FlattenLine(pieces._2);
             b = b+c;
@@ -3948,8 +3810,8 @@ namespace q {
       if (node.con!=0) {
         return null;
       }
-      Con2_a a = (object)node as Con2_a;
-      bool b = BaseName(a._1).Equals((object)"meta-bind");
+      Con2_a a = node as Con2_a;
+      bool b = BaseName(a._1).Equals("meta-bind");
       if (!b) {
         return null;
       }
@@ -3963,7 +3825,7 @@ namespace q {
           return new Tuple2_f(new Tuple2_g(d, new Tuple2_h(e._1, f._1)), null);
         }
       }
-      Location = " at Globals.BinderOf";
+      Location = " at Globals.ki";
       throw BindError;
     }
     /// <summary>
@@ -4037,7 +3899,7 @@ namespace q {
       bool a = texts==null;
       if (!a) {
         string b = texts._1;
-        a = b.Equals((object)"");
+        a = b.Equals("");
         int c;
         Tuple2_m d;
         Tuple2_b e;
@@ -4093,7 +3955,7 @@ namespace q {
       if (!a) {
         Data b = tokens._1;
         if (b.con==5) {
-          Con3_a c = (object)b as Con3_a;
+          Con3_a c = b as Con3_a;
           tokens = tokens._2;
           Tuple2_e d;
           Tuple3_a e = new Tuple3_a(c._1, c._2, c._3);
@@ -5257,11 +5119,11 @@ namespace q {
         b = tokens._1._1;
         Tuple2_ad e;
         if (b.con==2) {
-          c = (object)b as Con1_b;
+          c = b as Con1_b;
           d = c._1;
-          a = d.Equals((object)"|");
+          a = d.Equals("|");
           if (!a) {
-            a = d.Equals((object)">");
+            a = d.Equals(">");
             if (!a) {
               e = ParseTagName(tokens._2);
               d = TokenText(b);
@@ -5303,11 +5165,11 @@ namespace q {
         Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = (object)c as Con1_b;
+          Con1_b d = c as Con1_b;
           string e = d._1;
-          a = e.Equals((object)">");
+          a = e.Equals(">");
           if (!a) {
-            a = e.Equals((object)"|");
+            a = e.Equals("|");
             if (!a) {
               return ErrorExitParse("parseSimple", new Tuple1_c(b._2));
             }
@@ -5342,24 +5204,24 @@ namespace q {
       if (!a) {
         b = tokens._1._1;
         if (b.con==2) {
-          c = (object)b as Con1_b;
+          c = b as Con1_b;
           d = c._1;
-          a = d.Equals((object)"<");
+          a = d.Equals("<");
           Tuple2_ad e;
           Tuple2_t f;
           if (!a) {
-            a = d.Equals((object)"\\<");
+            a = d.Equals("\\<");
             Tuple2_ae g;
             Tuple2_t h;
             Tuple2_e i;
             Data j;
             Tuple2_q k;
             if (!a) {
-              a = d.Equals((object)"-");
+              a = d.Equals("-");
               if (!a) {
                 // Complex node: simple children, then the group that follows, then whatever ParseComplex
                 // collects. The children are in that order.
-                a = d.Equals((object)"<\\");
+                a = d.Equals("<\\");
                 if (!a) {
                   d = TokenText(b);
                   return new Tuple2_ae(new Con1_b(d, 1), tokens._2);
@@ -5379,8 +5241,8 @@ namespace q {
               if (!a) {
                 j = tokens._1._1;
                 if (j.con==2) {
-                  c = (object)j as Con1_b;
-                  a = c._1.Equals((object)"\\<");
+                  c = j as Con1_b;
+                  a = c._1.Equals("\\<");
                   if (!a) {
                     d = TokenText(b);
                     return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5390,8 +5252,8 @@ namespace q {
                   if (!a) {
                     j = k._1._1;
                     if (j.con==7) {
-                      c = (object)j as Con1_b;
-                      a = c._1.Equals((object)"gtr");
+                      c = j as Con1_b;
+                      a = c._1.Equals("gtr");
                       if (!a) {
                         d = TokenText(b);
                         return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5401,8 +5263,8 @@ namespace q {
                       if (!a) {
                         j = k._1._1;
                         if (j.con==2) {
-                          c = (object)j as Con1_b;
-                          a = c._1.Equals((object)"\\>");
+                          c = j as Con1_b;
+                          a = c._1.Equals("\\>");
                           if (!a) {
                             d = TokenText(b);
                             return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5435,19 +5297,19 @@ namespace q {
             if (!a) {
               j = tokens._1._1;
               if (j.con==7) {
-                c = (object)j as Con1_b;
+                c = j as Con1_b;
                 d = c._1;
-                a = d.Equals((object)"less");
+                a = d.Equals("less");
                 if (!a) {
-                  a = d.Equals((object)"cdummy");
+                  a = d.Equals("cdummy");
                   if (!a) {
-                    a = d.Equals((object)"ast");
+                    a = d.Equals("ast");
                     if (!a) {
-                      a = d.Equals((object)"bbb");
+                      a = d.Equals("bbb");
                       if (!a) {
-                        a = d.Equals((object)"b");
+                        a = d.Equals("b");
                         if (!a) {
-                          a = d.Equals((object)"cal");
+                          a = d.Equals("cal");
                           if (!a) {
                             // Any other word w in "\<w\>" gives the leaf w itself.
                             k = tokens._2;
@@ -5455,8 +5317,8 @@ namespace q {
                             if (!a) {
                               j = k._1._1;
                               if (j.con==2) {
-                                c = (object)j as Con1_b;
-                                a = c._1.Equals((object)"\\>");
+                                c = j as Con1_b;
+                                a = c._1.Equals("\\>");
                                 if (!a) {
                                   d = TokenText(b);
                                   return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5474,11 +5336,11 @@ namespace q {
                           if (!a) {
                             j = k._1._1;
                             if (j.con==2) {
-                              c = (object)j as Con1_b;
+                              c = j as Con1_b;
                               d = c._1;
-                              a = d.Equals((object)"-");
+                              a = d.Equals("-");
                               if (!a) {
-                                a = d.Equals((object)"\\>");
+                                a = d.Equals("\\>");
                                 if (!a) {
                                   d = TokenText(b);
                                   return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5490,15 +5352,15 @@ namespace q {
                               if (!a) {
                                 j = k._1._1;
                                 if (j.con==7) {
-                                  c = (object)j as Con1_b;
+                                  c = j as Con1_b;
                                   d = c._1;
                                   k = k._2;
                                   a = k==null;
                                   if (!a) {
                                     j = k._1._1;
                                     if (j.con==2) {
-                                      c = (object)j as Con1_b;
-                                      a = c._1.Equals((object)"\\>");
+                                      c = j as Con1_b;
+                                      a = c._1.Equals("\\>");
                                       if (!a) {
                                         d = TokenText(b);
                                         return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5531,11 +5393,11 @@ namespace q {
                         if (!a) {
                           j = k._1._1;
                           if (j.con==2) {
-                            c = (object)j as Con1_b;
+                            c = j as Con1_b;
                             d = c._1;
-                            a = d.Equals((object)"-");
+                            a = d.Equals("-");
                             if (!a) {
-                              a = d.Equals((object)"\\>");
+                              a = d.Equals("\\>");
                               if (!a) {
                                 d = TokenText(b);
                                 return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5547,15 +5409,15 @@ namespace q {
                             if (!a) {
                               j = k._1._1;
                               if (j.con==7) {
-                                c = (object)j as Con1_b;
+                                c = j as Con1_b;
                                 d = c._1;
                                 k = k._2;
                                 a = k==null;
                                 if (!a) {
                                   j = k._1._1;
                                   if (j.con==2) {
-                                    c = (object)j as Con1_b;
-                                    a = c._1.Equals((object)"\\>");
+                                    c = j as Con1_b;
+                                    a = c._1.Equals("\\>");
                                     if (!a) {
                                       d = TokenText(b);
                                       return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5586,11 +5448,11 @@ namespace q {
                       if (!a) {
                         j = k._1._1;
                         if (j.con==2) {
-                          c = (object)j as Con1_b;
+                          c = j as Con1_b;
                           d = c._1;
-                          a = d.Equals((object)"-");
+                          a = d.Equals("-");
                           if (!a) {
-                            a = d.Equals((object)"\\>");
+                            a = d.Equals("\\>");
                             if (!a) {
                               d = TokenText(b);
                               return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5602,15 +5464,15 @@ namespace q {
                           if (!a) {
                             j = k._1._1;
                             if (j.con==7) {
-                              c = (object)j as Con1_b;
+                              c = j as Con1_b;
                               d = c._1;
                               k = k._2;
                               a = k==null;
                               if (!a) {
                                 j = k._1._1;
                                 if (j.con==2) {
-                                  c = (object)j as Con1_b;
-                                  a = c._1.Equals((object)"\\>");
+                                  c = j as Con1_b;
+                                  a = c._1.Equals("\\>");
                                   if (!a) {
                                     d = TokenText(b);
                                     return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5641,8 +5503,8 @@ namespace q {
                     if (!a) {
                       j = k._1._1;
                       if (j.con==2) {
-                        c = (object)j as Con1_b;
-                        a = c._1.Equals((object)"\\>");
+                        c = j as Con1_b;
+                        a = c._1.Equals("\\>");
                         if (!a) {
                           d = TokenText(b);
                           return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5660,8 +5522,8 @@ namespace q {
                   if (!a) {
                     j = k._1._1;
                     if (j.con==2) {
-                      c = (object)j as Con1_b;
-                      a = c._1.Equals((object)"\\>");
+                      c = j as Con1_b;
+                      a = c._1.Equals("\\>");
                       if (!a) {
                         d = TokenText(b);
                         return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5681,8 +5543,8 @@ namespace q {
                 if (!a) {
                   j = k._1._1;
                   if (j.con==2) {
-                    c = (object)j as Con1_b;
-                    a = c._1.Equals((object)"\\>");
+                    c = j as Con1_b;
+                    a = c._1.Equals("\\>");
                     if (!a) {
                       d = TokenText(b);
                       return new Tuple2_ae(new Con1_b(d, 1), tokens);
@@ -5692,8 +5554,8 @@ namespace q {
                     if (!a) {
                       b = tokens._1._1;
                       if (b.con==2) {
-                        c = (object)b as Con1_b;
-                        a = c._1.Equals((object)"-");
+                        c = b as Con1_b;
+                        a = c._1.Equals("-");
                         if (!a) {
                           return new Tuple2_ae(LessLeaf, tokens);
                         }
@@ -5749,12 +5611,12 @@ namespace q {
         Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = (object)c as Con1_b;
+          Con1_b d = c as Con1_b;
           string e = d._1;
-          a = e.Equals((object)"</");
+          a = e.Equals("</");
           Tuple2_ad f;
           if (!a) {
-            a = e.Equals((object)"<|");
+            a = e.Equals("<|");
             if (!a) {
               return ErrorExitParse("parseComplex", new Tuple1_c(b._2));
             }
@@ -5784,15 +5646,15 @@ namespace q {
       if (!c) {
         Data d = tokens._1._1;
         if (d.con==2) {
-          Con1_b e = (object)d as Con1_b;
+          Con1_b e = d as Con1_b;
           string f = e._1;
-          c = f.Equals((object)"|");
+          c = f.Equals("|");
           if (!c) {
-            c = f.Equals((object)"<|");
+            c = f.Equals("<|");
             if (!c) {
-              c = f.Equals((object)"</");
+              c = f.Equals("</");
               if (!c) {
-                c = f.Equals((object)">");
+                c = f.Equals(">");
                 if (!c) {
                   goto L0;
                 }
@@ -5832,8 +5694,8 @@ namespace q {
         }
         Data b = tokens._1._1;
         if (b.con==2) {
-          Con1_b c = (object)b as Con1_b;
-          a = c._1.Equals((object)"<");
+          Con1_b c = b as Con1_b;
+          a = c._1.Equals("<");
           if (!a) {
             tokens = tokens._2;
           }
@@ -5843,8 +5705,8 @@ namespace q {
             if (!a) {
               b = tokens._1._1;
               if (b.con==7) {
-                c = (object)b as Con1_b;
-                a = c._1.Equals((object)"meta");
+                c = b as Con1_b;
+                a = c._1.Equals("meta");
                 if (!a) {
                   // A partial match continues from the token after "<", so a "<" inside a failed
                   // match can still start the real marker.
@@ -5855,8 +5717,8 @@ namespace q {
                 if (!a) {
                   b = d._1._1;
                   if (b.con==2) {
-                    c = (object)b as Con1_b;
-                    a = c._1.Equals((object)"-");
+                    c = b as Con1_b;
+                    a = c._1.Equals("-");
                     if (!a) {
                       continue;
                     }
@@ -5865,8 +5727,8 @@ namespace q {
                     if (!a) {
                       b = d._1._1;
                       if (b.con==7) {
-                        c = (object)b as Con1_b;
-                        a = c._1.Equals((object)"begin");
+                        c = b as Con1_b;
+                        a = c._1.Equals("begin");
                         if (!a) {
                           continue;
                         }
@@ -5875,8 +5737,8 @@ namespace q {
                         if (!a) {
                           b = d._1._1;
                           if (b.con==2) {
-                            c = (object)b as Con1_b;
-                            a = c._1.Equals((object)">");
+                            c = b as Con1_b;
+                            a = c._1.Equals(">");
                             if (!a) {
                               continue;
                             }
@@ -5918,8 +5780,8 @@ namespace q {
         Tuple2_r b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = (object)c as Con1_b;
-          a = d._1.Equals((object)"<");
+          Con1_b d = c as Con1_b;
+          a = d._1.Equals("<");
           if (!a) {
             tokens = CopyToMetaEnd(tokens._2);
             return new Tuple2_q(b, tokens);
@@ -5929,8 +5791,8 @@ namespace q {
           if (!a) {
             c = tokens._1._1;
             if (c.con==7) {
-              d = (object)c as Con1_b;
-              a = d._1.Equals((object)"meta");
+              d = c as Con1_b;
+              a = d._1.Equals("meta");
               if (!a) {
                 tokens = CopyToMetaEnd(tokens);
                 // On a partial match the "<" is kept and scanning resumes at the token after it,
@@ -5942,8 +5804,8 @@ namespace q {
               if (!a) {
                 c = e._1._1;
                 if (c.con==2) {
-                  d = (object)c as Con1_b;
-                  a = d._1.Equals((object)"-");
+                  d = c as Con1_b;
+                  a = d._1.Equals("-");
                   if (!a) {
                     tokens = CopyToMetaEnd(tokens);
                     return new Tuple2_q(b, tokens);
@@ -5953,8 +5815,8 @@ namespace q {
                   if (!a) {
                     c = e._1._1;
                     if (c.con==7) {
-                      d = (object)c as Con1_b;
-                      a = d._1.Equals((object)"end");
+                      d = c as Con1_b;
+                      a = d._1.Equals("end");
                       if (!a) {
                         tokens = CopyToMetaEnd(tokens);
                         return new Tuple2_q(b, tokens);
@@ -5964,8 +5826,8 @@ namespace q {
                       if (!a) {
                         c = e._1._1;
                         if (c.con==2) {
-                          d = (object)c as Con1_b;
-                          a = d._1.Equals((object)">");
+                          d = c as Con1_b;
+                          a = d._1.Equals(">");
                           if (!a) {
                             tokens = CopyToMetaEnd(tokens);
                             return new Tuple2_q(b, tokens);
