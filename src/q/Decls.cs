@@ -3,12 +3,12 @@ using System;
 namespace q
 {
 	/// <summary>
-	/// Holds a single reference to a Tuple2_a list head; a null field stands for an empty list.
+	/// Holds a single reference to a FunList list head; a null field stands for an empty list.
 	/// </summary>
-	internal sealed class Tuple1_a
+	internal sealed class FunListCell
 	{
-		internal Tuple2_a _1;
-		internal Tuple1_a(Tuple2_a _1)
+		internal FunList _1;
+		internal FunListCell(FunList _1)
 		{
 			this._1 = _1;
 		}
@@ -17,10 +17,10 @@ namespace q
 	/// <summary>
 	/// Wraps one bool in a reference type so it can be shared and changed through the reference.
 	/// </summary>
-	internal sealed class Tuple1_b
+	internal sealed class BoolCell
 	{
 		internal bool _1;
-		internal Tuple1_b(bool _1)
+		internal BoolCell(bool _1)
 		{
 			this._1 = _1;
 		}
@@ -29,22 +29,22 @@ namespace q
 	/// <summary>
 	/// Wraps one int in a reference type; every holder of the same instance sees an update to _1.
 	/// </summary>
-	internal sealed class Tuple1_c
+	internal sealed class IntCell
 	{
 		internal int _1;
-		internal Tuple1_c(int _1)
+		internal IntCell(int _1)
 		{
 			this._1 = _1;
 		}
 	}
 
 	/// <summary>
-	/// Second level of wrapping: _1 itself can be swapped for another Tuple1_c.
+	/// Second level of wrapping: _1 itself can be swapped for another IntCell.
 	/// </summary>
-	internal sealed class Tuple1_d
+	internal sealed class IntCellCell
 	{
-		internal Tuple1_c _1;
-		internal Tuple1_d(Tuple1_c _1)
+		internal IntCell _1;
+		internal IntCellCell(IntCell _1)
 		{
 			this._1 = _1;
 		}
@@ -53,66 +53,66 @@ namespace q
 	/// <summary>
 	/// Singly linked list node of Fun values; _2 is the next node and null ends the list.
 	/// </summary>
-	internal sealed class Tuple2_a
+	internal sealed class FunList
 	{
 		internal Fun _1;
-		internal Tuple2_a _2;
-		internal Tuple2_a(Fun _1, Tuple2_a _2)
+		internal FunList _2;
+		internal FunList(Fun _1, FunList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_aa
+	internal sealed class SignAndSlice
 	{
 		internal bool _1;
-		internal Tuple3_a _2;
-		internal Tuple2_aa(bool _1, Tuple3_a _2)
+		internal Slice _2;
+		internal SignAndSlice(bool _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_ab
+	internal sealed class IntAndSlice
 	{
 		internal int _1;
-		internal Tuple3_a _2;
-		internal Tuple2_ab(int _1, Tuple3_a _2)
+		internal Slice _2;
+		internal IntAndSlice(int _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_ac
+	internal sealed class RealAndSlice
 	{
 		internal double _1;
-		internal Tuple3_a _2;
-		internal Tuple2_ac(double _1, Tuple3_a _2)
+		internal Slice _2;
+		internal RealAndSlice(double _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_ad
+	internal sealed class NameAndTokens
 	{
 		internal string _1;
-		internal Tuple2_q _2;
-		internal Tuple2_ad(string _1, Tuple2_q _2)
+		internal TokenList _2;
+		internal NameAndTokens(string _1, TokenList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_ae
+	internal sealed class DataAndTokens
 	{
 		internal Data _1;
-		internal Tuple2_q _2;
-		internal Tuple2_ae(Data _1, Tuple2_q _2)
+		internal TokenList _2;
+		internal DataAndTokens(Data _1, TokenList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -123,11 +123,11 @@ namespace q
 	/// Linked list of strings; a null reference is the empty list, so a length-zero list has no
 	/// node.
 	/// </summary>
-	internal sealed class Tuple2_b
+	internal sealed class StringList
 	{
 		internal string _1;
-		internal Tuple2_b _2;
-		internal Tuple2_b(string _1, Tuple2_b _2)
+		internal StringList _2;
+		internal StringList(string _1, StringList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -137,22 +137,22 @@ namespace q
 	/// <summary>
 	/// Linked list of chars, one node per character, ended by a null _2.
 	/// </summary>
-	internal sealed class Tuple2_c
+	internal sealed class CharList
 	{
 		internal char _1;
-		internal Tuple2_c _2;
-		internal Tuple2_c(char _1, Tuple2_c _2)
+		internal CharList _2;
+		internal CharList(char _1, CharList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_d
+	internal sealed class CharAndSlice
 	{
 		internal char _1;
-		internal Tuple3_a _2;
-		internal Tuple2_d(char _1, Tuple3_a _2)
+		internal Slice _2;
+		internal CharAndSlice(char _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -162,11 +162,11 @@ namespace q
 	/// <summary>
 	/// Linked list of Data values terminated by a null _2.
 	/// </summary>
-	internal sealed class Tuple2_e
+	internal sealed class DataList
 	{
 		internal Data _1;
-		internal Tuple2_e _2;
-		internal Tuple2_e(Data _1, Tuple2_e _2)
+		internal DataList _2;
+		internal DataList(Data _1, DataList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -174,35 +174,35 @@ namespace q
 	}
 
 	/// <summary>
-	/// Linked list of Tuple2_g entries, each pairing a string with two ints.
+	/// Linked list of Binder entries, each pairing a string with two ints.
 	/// </summary>
-	internal sealed class Tuple2_f
+	internal sealed class BinderList
 	{
-		internal Tuple2_g _1;
-		internal Tuple2_f _2;
-		internal Tuple2_f(Tuple2_g _1, Tuple2_f _2)
+		internal Binder _1;
+		internal BinderList _2;
+		internal BinderList(Binder _1, BinderList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_g
+	internal sealed class Binder
 	{
 		internal string _1;
-		internal Tuple2_h _2;
-		internal Tuple2_g(string _1, Tuple2_h _2)
+		internal IntPair _2;
+		internal Binder(string _1, IntPair _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_h
+	internal sealed class IntPair
 	{
 		internal int _1;
 		internal int _2;
-		internal Tuple2_h(int _1, int _2)
+		internal IntPair(int _1, int _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -210,35 +210,35 @@ namespace q
 	}
 
 	/// <summary>
-	/// Linked list of string pairs held as Tuple2_j nodes.
+	/// Linked list of string pairs held as StringPair nodes.
 	/// </summary>
-	internal sealed class Tuple2_i
+	internal sealed class OptionList
 	{
-		internal Tuple2_j _1;
-		internal Tuple2_i _2;
-		internal Tuple2_i(Tuple2_j _1, Tuple2_i _2)
+		internal StringPair _1;
+		internal OptionList _2;
+		internal OptionList(StringPair _1, OptionList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_j
+	internal sealed class StringPair
 	{
 		internal string _1;
 		internal string _2;
-		internal Tuple2_j(string _1, string _2)
+		internal StringPair(string _1, string _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_k
+	internal sealed class CharAndPosition
 	{
 		internal char _1;
 		internal int _2;
-		internal Tuple2_k(char _1, int _2)
+		internal CharAndPosition(char _1, int _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -246,57 +246,57 @@ namespace q
 	}
 
 	/// <summary>
-	/// List of string lists: each node's _1 is itself a Tuple2_b chain.
+	/// List of string lists: each node's _1 is itself a StringList chain.
 	/// </summary>
-	internal sealed class Tuple2_l
+	internal sealed class StringListList
 	{
-		internal Tuple2_b _1;
-		internal Tuple2_l _2;
-		internal Tuple2_l(Tuple2_b _1, Tuple2_l _2)
+		internal StringList _1;
+		internal StringListList _2;
+		internal StringListList(StringList _1, StringListList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_m
+	internal sealed class StringListPair
 	{
-		internal Tuple2_b _1;
-		internal Tuple2_b _2;
-		internal Tuple2_m(Tuple2_b _1, Tuple2_b _2)
+		internal StringList _1;
+		internal StringList _2;
+		internal StringListPair(StringList _1, StringList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_n
+	internal sealed class SliceList
 	{
-		internal Tuple3_a _1;
-		internal Tuple2_n _2;
-		internal Tuple2_n(Tuple3_a _1, Tuple2_n _2)
+		internal Slice _1;
+		internal SliceList _2;
+		internal SliceList(Slice _1, SliceList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_o
+	internal sealed class LineList
 	{
-		internal Tuple2_p _1;
-		internal Tuple2_o _2;
-		internal Tuple2_o(Tuple2_p _1, Tuple2_o _2)
+		internal NumberedLine _1;
+		internal LineList _2;
+		internal LineList(NumberedLine _1, LineList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_p
+	internal sealed class NumberedLine
 	{
-		internal Tuple3_a _1;
+		internal Slice _1;
 		internal int _2;
-		internal Tuple2_p(Tuple3_a _1, int _2)
+		internal NumberedLine(Slice _1, int _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -306,22 +306,22 @@ namespace q
 	/// <summary>
 	/// Linked list of Data and int pairs; nothing here prevents the same Data appearing twice.
 	/// </summary>
-	internal sealed class Tuple2_q
+	internal sealed class TokenList
 	{
-		internal Tuple2_r _1;
-		internal Tuple2_q _2;
-		internal Tuple2_q(Tuple2_r _1, Tuple2_q _2)
+		internal LineToken _1;
+		internal TokenList _2;
+		internal TokenList(LineToken _1, TokenList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_r
+	internal sealed class LineToken
 	{
 		internal Data _1;
 		internal int _2;
-		internal Tuple2_r(Data _1, int _2)
+		internal LineToken(Data _1, int _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -331,33 +331,33 @@ namespace q
 	/// <summary>
 	/// Linked list of ints ended by a null _2.
 	/// </summary>
-	internal sealed class Tuple2_s
+	internal sealed class IntList
 	{
 		internal int _1;
-		internal Tuple2_s _2;
-		internal Tuple2_s(int _1, Tuple2_s _2)
+		internal IntList _2;
+		internal IntList(int _1, IntList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_t
+	internal sealed class DataListAndTokens
 	{
-		internal Tuple2_e _1;
-		internal Tuple2_q _2;
-		internal Tuple2_t(Tuple2_e _1, Tuple2_q _2)
+		internal DataList _1;
+		internal TokenList _2;
+		internal DataListAndTokens(DataList _1, TokenList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_u
+	internal sealed class StringAndOptions
 	{
 		internal string _1;
-		internal Tuple2_i _2;
-		internal Tuple2_u(string _1, Tuple2_i _2)
+		internal OptionList _2;
+		internal StringAndOptions(string _1, OptionList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -365,13 +365,13 @@ namespace q
 	}
 
 	/// <summary>
-	/// List of Tuple2_f lists, giving two levels of linked nesting.
+	/// List of BinderList lists, giving two levels of linked nesting.
 	/// </summary>
-	internal sealed class Tuple2_v
+	internal sealed class BinderListList
 	{
-		internal Tuple2_f _1;
-		internal Tuple2_v _2;
-		internal Tuple2_v(Tuple2_f _1, Tuple2_v _2)
+		internal BinderList _1;
+		internal BinderListList _2;
+		internal BinderListList(BinderList _1, BinderListList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -381,44 +381,44 @@ namespace q
 	/// <summary>
 	/// Linked list of bools ended by a null _2.
 	/// </summary>
-	internal sealed class Tuple2_w
+	internal sealed class BoolList
 	{
 		internal bool _1;
-		internal Tuple2_w _2;
-		internal Tuple2_w(bool _1, Tuple2_w _2)
+		internal BoolList _2;
+		internal BoolList(bool _1, BoolList _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_x
+	internal sealed class SignAndPosition
 	{
 		internal bool _1;
 		internal int _2;
-		internal Tuple2_x(bool _1, int _2)
+		internal SignAndPosition(bool _1, int _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_y
+	internal sealed class SlicePair
 	{
-		internal Tuple3_a _1;
-		internal Tuple3_a _2;
-		internal Tuple2_y(Tuple3_a _1, Tuple3_a _2)
+		internal Slice _1;
+		internal Slice _2;
+		internal SlicePair(Slice _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
 		}
 	}
 
-	internal sealed class Tuple2_z
+	internal sealed class DataAndSlice
 	{
 		internal Data _1;
-		internal Tuple3_a _2;
-		internal Tuple2_z(Data _1, Tuple3_a _2)
+		internal Slice _2;
+		internal DataAndSlice(Data _1, Slice _2)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -429,12 +429,12 @@ namespace q
 	/// Triple of a string and two ints; the constructor stores the arguments as given without
 	/// checking them.
 	/// </summary>
-	internal sealed class Tuple3_a
+	internal sealed class Slice
 	{
 		internal string _1;
 		internal int _2;
 		internal int _3;
-		internal Tuple3_a(string _1, int _2, int _3)
+		internal Slice(string _1, int _2, int _3)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -445,12 +445,12 @@ namespace q
 	/// <summary>
 	/// The Exception field may be null; the constructor does not check it.
 	/// </summary>
-	internal sealed class Tuple3_b
+	internal sealed class IoInfo
 	{
 		internal string _1;
 		internal Exception _2;
 		internal string _3;
-		internal Tuple3_b(string _1, Exception _2, string _3)
+		internal IoInfo(string _1, Exception _2, string _3)
 		{
 			this._1 = _1;
 			this._2 = _2;
@@ -458,12 +458,12 @@ namespace q
 		}
 	}
 
-	internal sealed class Tuple3_c
+	internal sealed class PathParts
 	{
 		internal bool _1;
 		internal string _2;
 		internal string _3;
-		internal Tuple3_c(bool _1, string _2, string _3)
+		internal PathParts(bool _1, string _2, string _3)
 		{
 			this._1 = _1;
 			this._2 = _2;

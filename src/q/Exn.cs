@@ -3,9 +3,9 @@ namespace q {
   /// Base of every runtime error. ToString prints the name from ExnName, then ": " and the message,
   /// then the suffix held in Globals.Location when that suffix is not null.
   /// </summary>
-  internal abstract class Class_a : System.Exception {
+  internal abstract class RuntimeError : System.Exception {
     private readonly string text;
-    public Class_a(string message) : base(message) {
+    public RuntimeError(string message) : base(message) {
       this.text = message;
     }
     public override string ToString() {
@@ -41,7 +41,7 @@ namespace q {
 }
 namespace p.General {
   using q;
-  internal sealed class Fail : Class_a {
+  internal sealed class Fail : RuntimeError {
     internal Fail(string message) : base(message) {}
     public override string ExnName() {
       return "General.Fail";
@@ -50,7 +50,7 @@ namespace p.General {
 }
 namespace p.IEEEReal {
   using q;
-  internal sealed class Unordered : Class_a {
+  internal sealed class Unordered : RuntimeError {
     internal Unordered() : base(null) {}
     public override string ExnName() {
       return "IEEEReal.Unordered";
@@ -63,9 +63,9 @@ namespace p.IO {
   /// Carries a three-field record. ToString shows only the name, so a caller that wants the
   /// record's contents has to read _1 directly.
   /// </summary>
-  internal sealed class Io : Class_a {
-    internal Tuple3_b _1;
-    internal Io(Tuple3_b info) : base(null) {
+  internal sealed class Io : RuntimeError {
+    internal IoInfo _1;
+    internal Io(IoInfo info) : base(null) {
       this._1 = info;
     }
     public override string ExnName() {
@@ -75,7 +75,7 @@ namespace p.IO {
 }
 namespace p.List {
   using q;
-  internal sealed class Empty : Class_a {
+  internal sealed class Empty : RuntimeError {
     internal Empty() : base(null) {}
     public override string ExnName() {
       return "List.Empty";
@@ -84,7 +84,7 @@ namespace p.List {
 }
 namespace p.Option {
   using q;
-  internal sealed class Option : Class_a {
+  internal sealed class Option : RuntimeError {
     internal Option() : base(null) {}
     public override string ExnName() {
       return "Option.Option";
@@ -93,7 +93,7 @@ namespace p.Option {
 }
 namespace p.OS.Path {
   using q;
-  internal sealed class Path : Class_a {
+  internal sealed class Path : RuntimeError {
     internal Path() : base(null) {}
     public override string ExnName() {
       return "OS.Path.Path";
@@ -102,7 +102,7 @@ namespace p.OS.Path {
 }
 namespace p.PrimUtils_.Char {
   using q;
-  internal sealed class Chr : Class_a {
+  internal sealed class Chr : RuntimeError {
     internal Chr() : base(null) {}
     public override string ExnName() {
       return "PrimUtils_.Char.Chr";

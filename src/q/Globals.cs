@@ -32,109 +32,109 @@ namespace q {
     /// Exiting._1 is set by the first error exit; AtExit._1 holds the entries that exit passes to RunEach before
     /// calling Environment.Exit.
     /// </summary>
-    internal static Tuple1_a AtExit;
-    internal static Tuple1_b Exiting;
+    internal static FunListCell AtExit;
+    internal static BoolCell Exiting;
     internal static Fun IdentifierChar;
     internal static System.Exception ExitError;
-    internal static Tuple2_b Symbols;
+    internal static StringList Symbols;
     internal static System.Exception OptionError;
-    internal static Tuple2_b ErrorOpen;
-    internal static Tuple2_b NewlinePiece;
-    internal static Tuple2_b ErrorClose;
+    internal static StringList ErrorOpen;
+    internal static StringList NewlinePiece;
+    internal static StringList ErrorClose;
     internal static Fun WildcardTest;
     internal static Fun BracesTest;
     internal static Fun StripUnderscore;
-    internal static Tuple2_b HoasError;
-    internal static Tuple2_b BinderError;
-    internal static Tuple2_b DroppedTags;
-    internal static Tuple2_b InlineTags;
-    internal static Tuple2_b CommentTags;
-    internal static Tuple2_b WideTags;
-    internal static Tuple2_b BlankLine;
-    internal static Tuple2_b Space;
-    internal static Tuple2_b CommentOpen;
-    internal static Tuple2_b CommentClose;
-    internal static Tuple2_b CloseLine;
-    internal static Tuple2_b RuleHypsUnsupported;
-    internal static Tuple2_b RuleHypsName;
-    internal static Tuple2_b RuleDefUnsupported;
-    internal static Tuple2_b RuleDefName;
-    internal static Tuple2_b ParUnsupported;
-    internal static Tuple2_b ParName;
-    internal static Tuple2_b OpenParen;
-    internal static Tuple2_b CloseParen;
-    internal static Tuple2_b BracesName;
-    internal static Tuple2_b ParenName;
-    internal static Tuple2_b Arrow;
-    internal static Tuple2_b ToName;
-    internal static Tuple2_b RuleName;
-    internal static Tuple2_b AbbrevName;
-    internal static Tuple2_b DeclName;
-    internal static Tuple2_b OpenBracket;
-    internal static Tuple2_b CloseBracket;
-    internal static Tuple2_b MetaBracketsName;
-    internal static Tuple2_b OpenBrace;
-    internal static Tuple2_b CloseBrace;
-    internal static Tuple2_b MetaBracesName;
-    internal static Tuple2_b MetaParenName;
-    internal static Tuple2_b EqualsSign;
-    internal static Tuple2_b DotLine;
-    internal static Tuple2_b BindClose;
-    internal static Tuple2_b MetaConstantName;
-    internal static Tuple2_b AbbrevKeyword;
-    internal static Tuple2_b MetaAbbrevName;
-    internal static Tuple2_b DefineKeyword;
-    internal static Tuple2_b MetaDefineName;
-    internal static Tuple2_b Colon;
-    internal static Tuple2_b MetaDeclName;
-    internal static Tuple2_b MetaImpName;
-    internal static Tuple2_b OpenAll;
-    internal static Tuple2_b MetaAllName;
-    internal static Tuple2_b OpenAbs;
-    internal static Tuple2_b MetaAbsName;
-    internal static Tuple2_b MetaHypsName;
-    internal static Tuple2_b MetaTermName;
-    internal static Tuple2_b MetaTypedVarName;
-    internal static Tuple2_b TypeColon;
-    internal static Tuple2_b MetaRuleName;
-    internal static Tuple2_b Bar;
-    internal static Tuple2_b MetaSumName;
-    internal static Tuple2_b SomeKeyword;
-    internal static Tuple2_b BlockKeyword;
-    internal static Tuple2_b BlockDirective;
-    internal static Tuple2_b MetaBlockDefnName;
-    internal static Tuple2_b MetaBlockDeclName;
-    internal static Tuple2_b QueryDirective;
-    internal static Tuple2_b MetaQueryName;
-    internal static Tuple2_b SolveAnyDirective;
-    internal static Tuple2_b SolveDirective;
-    internal static Tuple2_b SpacedColon;
-    internal static Tuple2_b MetaSolveName;
-    internal static Tuple2_b TerminatesDirective;
-    internal static Tuple2_b CoversDirective;
-    internal static Tuple2_b TotalDirective;
-    internal static Tuple2_b UniqueDirective;
-    internal static Tuple2_b WorldsDirective;
-    internal static Tuple2_b ModeDirective;
-    internal static Tuple2_b ThawDirective;
-    internal static Tuple2_b ProveDirective;
-    internal static Tuple2_b TheoremDirective;
-    internal static Tuple2_b TrueLine;
-    internal static Tuple2_b MetaTheoremName;
-    internal static Tuple2_b ExistsKeyword;
-    internal static Tuple2_b ForallKeyword;
-    internal static Tuple2_b ForallStarKeyword;
-    internal static Tuple2_b ForallGKeyword;
-    internal static Tuple2_b PiKeyword;
-    internal static Tuple2_b TrustmeDirective;
-    internal static Tuple2_b NameDirective;
-    internal static Tuple2_b MetaNameName;
-    internal static Tuple2_b Underscore;
-    internal static Tuple2_b TypeKeyword;
-    internal static Tuple2_b MetaNumberOpen;
-    internal static Tuple2_b MetaIdentOpen;
-    internal static Tuple2_b QuoteClose;
-    internal static Tuple2_b Caret;
+    internal static StringList HoasError;
+    internal static StringList BinderError;
+    internal static StringList DroppedTags;
+    internal static StringList InlineTags;
+    internal static StringList CommentTags;
+    internal static StringList WideTags;
+    internal static StringList BlankLine;
+    internal static StringList Space;
+    internal static StringList CommentOpen;
+    internal static StringList CommentClose;
+    internal static StringList CloseLine;
+    internal static StringList RuleHypsUnsupported;
+    internal static StringList RuleHypsName;
+    internal static StringList RuleDefUnsupported;
+    internal static StringList RuleDefName;
+    internal static StringList ParUnsupported;
+    internal static StringList ParName;
+    internal static StringList OpenParen;
+    internal static StringList CloseParen;
+    internal static StringList BracesName;
+    internal static StringList ParenName;
+    internal static StringList Arrow;
+    internal static StringList ToName;
+    internal static StringList RuleName;
+    internal static StringList AbbrevName;
+    internal static StringList DeclName;
+    internal static StringList OpenBracket;
+    internal static StringList CloseBracket;
+    internal static StringList MetaBracketsName;
+    internal static StringList OpenBrace;
+    internal static StringList CloseBrace;
+    internal static StringList MetaBracesName;
+    internal static StringList MetaParenName;
+    internal static StringList EqualsSign;
+    internal static StringList DotLine;
+    internal static StringList BindClose;
+    internal static StringList MetaConstantName;
+    internal static StringList AbbrevKeyword;
+    internal static StringList MetaAbbrevName;
+    internal static StringList DefineKeyword;
+    internal static StringList MetaDefineName;
+    internal static StringList Colon;
+    internal static StringList MetaDeclName;
+    internal static StringList MetaImpName;
+    internal static StringList OpenAll;
+    internal static StringList MetaAllName;
+    internal static StringList OpenAbs;
+    internal static StringList MetaAbsName;
+    internal static StringList MetaHypsName;
+    internal static StringList MetaTermName;
+    internal static StringList MetaTypedVarName;
+    internal static StringList TypeColon;
+    internal static StringList MetaRuleName;
+    internal static StringList Bar;
+    internal static StringList MetaSumName;
+    internal static StringList SomeKeyword;
+    internal static StringList BlockKeyword;
+    internal static StringList BlockDirective;
+    internal static StringList MetaBlockDefnName;
+    internal static StringList MetaBlockDeclName;
+    internal static StringList QueryDirective;
+    internal static StringList MetaQueryName;
+    internal static StringList SolveAnyDirective;
+    internal static StringList SolveDirective;
+    internal static StringList SpacedColon;
+    internal static StringList MetaSolveName;
+    internal static StringList TerminatesDirective;
+    internal static StringList CoversDirective;
+    internal static StringList TotalDirective;
+    internal static StringList UniqueDirective;
+    internal static StringList WorldsDirective;
+    internal static StringList ModeDirective;
+    internal static StringList ThawDirective;
+    internal static StringList ProveDirective;
+    internal static StringList TheoremDirective;
+    internal static StringList TrueLine;
+    internal static StringList MetaTheoremName;
+    internal static StringList ExistsKeyword;
+    internal static StringList ForallKeyword;
+    internal static StringList ForallStarKeyword;
+    internal static StringList ForallGKeyword;
+    internal static StringList PiKeyword;
+    internal static StringList TrustmeDirective;
+    internal static StringList NameDirective;
+    internal static StringList MetaNameName;
+    internal static StringList Underscore;
+    internal static StringList TypeKeyword;
+    internal static StringList MetaNumberOpen;
+    internal static StringList MetaIdentOpen;
+    internal static StringList QuoteClose;
+    internal static StringList Caret;
     internal static Fun PlainRenderer;
     internal static System.Exception BindError;
     internal static System.Exception EmptyError;
@@ -155,57 +155,57 @@ namespace q {
     internal static System.Exception AbortError;
     internal static System.Exception ReaderError;
     /// <summary>
-    /// Splits the name into fields: leading characters accepted by Clos_h.f are skipped, each field
-    /// runs while Clos_b.f holds, and runs of Clos_h characters separate fields. Every field goes
-    /// through SliceText.b, but only the first result is returned. A name with no field is returned
+    /// Splits the name into fields: leading characters accepted by IsHash.TestChar are skipped, each field
+    /// runs while IsNotHash.TestChar holds, and runs of IsHash characters separate fields. Every field goes
+    /// through SliceText.TextOf, but only the first result is returned. A name with no field is returned
     /// unchanged, so "" stays "".
     /// </summary>
     internal static string BaseName(string name) {
-      Clos_h a = new Clos_h();
+      IsHash a = new IsHash();
       Fun b = a;
       int c = name.Length;
-      Tuple3_a d = DropWhile(b, new Tuple3_a(name, 0, c));
+      Slice d = DropWhile(b, new Slice(name, 0, c));
       string m = d._1;
       int n = d._2;
       int o = d._3;
       string e;
       int f;
-      Tuple2_n g = null;
+      SliceList g = null;
       f = o;
       c = n;
       e = m;
       bool h;
-      Clos_b i;
-      Tuple2_y j;
+      IsNotHash i;
+      SlicePair j;
       while (true) {
         h = f==0;
         if (h) {
           break;
         }
-        i = new Clos_b();
-        j = SplitWhile(i, new Tuple3_a(e, c, f));
+        i = new IsNotHash();
+        j = SplitWhile(i, new Slice(e, c, f));
         d = DropWhile(b, j._2);
         string s = d._1;
         int @as = d._2;
         int by = d._3;
-        g = new Tuple2_n(j._1, g);
+        g = new SliceList(j._1, g);
         f = by;
         c = @as;
         e = s;
       }
-      Tuple2_n @do = g;
-      Tuple2_n k = null;
+      SliceList @do = g;
+      SliceList k = null;
       g = @do;
       while (true) {
         h = g==null;
         if (h) {
           break;
         }
-        Tuple2_n @if = g._2;
-        k = new Tuple2_n(g._1, k);
+        SliceList @if = g._2;
+        k = new SliceList(g._1, k);
         g = @if;
       }
-      Tuple2_b l = MapSlices(SliceText, k);
+      StringList l = MapSlices(SliceText, k);
       h = l==null;
       if (!h) {
         return l._1;
@@ -231,10 +231,10 @@ namespace q {
     /// Builds the list from the last character backwards so that it comes out in string order. ""
     /// gives null.
     /// </summary>
-    internal static Tuple2_c ToChars(string text) {
+    internal static CharList ToChars(string text) {
       int a = text.Length;
       int d = a;
-      Tuple2_c b = null;
+      CharList b = null;
       a = d;
       while (true) {
         if (a==0) {
@@ -243,14 +243,14 @@ namespace q {
         a--;
         char c = text[a];
         int e = a;
-        b = new Tuple2_c(c, b);
+        b = new CharList(c, b);
         a = e;
       }
     }
     /// <summary>
     /// Inverse of ToChars; null gives "" and a one-element list skips the builder.
     /// </summary>
-    internal static string FromChars(Tuple2_c chars) {
+    internal static string FromChars(CharList chars) {
       bool a = chars==null;
       if (!a) {
         a = chars._2==null;
@@ -277,19 +277,19 @@ namespace q {
     /// <summary>
     /// RenderInline with inDefinition, arrowHyps cleared and no indentation.
     /// </summary>
-    internal static Tuple2_b Render(Tuple2_f binders, bool annotate, Tuple2_e nodes) {
+    internal static StringList Render(BinderList binders, bool annotate, DataList nodes) {
       return RenderInline(annotate, binders, false, null, false, nodes);
     }
     /// <summary>
-    /// Calls action.i on each element in list order; an empty list does nothing.
+    /// Calls action.Run on each element in list order; an empty list does nothing.
     /// </summary>
-    internal static void RunEach(Fun action, Tuple2_a entries) {
+    internal static void RunEach(Fun action, FunList entries) {
       while (true) {
         bool a = entries==null;
         if (a) {
           break;
         }
-        action.i(entries._1);
+        action.Run(entries._1);
         Fun b = action;
         entries = entries._2;
         action = b;
@@ -302,24 +302,24 @@ namespace q {
     /// meta-hyps. binders supplies argument layouts keyed by name. A null result means no output, and
     /// Append accepts it as an empty list.
     /// </summary>
-    internal static Tuple2_b RenderNode(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Data node) {
-      Con2_a a;
+    internal static StringList RenderNode(bool annotate, BinderList binders, bool inDefinition, StringList indent, bool arrowHyps, Data node) {
+      TagData a;
       string b;
-      Tuple2_e c;
+      DataList c;
       bool d;
-      Tuple2_b e;
-      Tuple2_f f;
-      Tuple2_b g, h;
+      StringList e;
+      BinderList f;
+      StringList g, h;
       Clos_i i;
       Fun j;
       Clos_j k;
-      Tuple2_l l;
+      StringListList l;
       Clos_k m;
       Clos_l n;
       Clos_m o;
       Clos_n s;
       Clos_o @as;
-      Tuple2_e by;
+      DataList by;
       Clos_p @do;
       Clos_q @if;
       Clos_r @in;
@@ -333,27 +333,27 @@ namespace q {
       Clos_z lp;
       Clos_aa lq;
       Clos_ab lr;
-      Tuple2_e ls;
+      DataList ls;
       Clos_ac lt;
       Clos_ad lu;
       Clos_ae lv;
       Clos_af lw;
       Data lx, ly;
-      Con1_a lz;
+      GroupData lz;
       Clos_ag ma;
       Clos_ah mb;
-      Tuple2_w mc;
+      BoolList mc;
       string md;
       while (true) {
-        // con 0 is a tag node (Con2_a: name and child list), 1 a text leaf (Con1_b) and 2 a group
-        // (Con1_a). The loop repeats only when a deprecated tag has been rewritten.
+        // con 0 is a tag node (TagData: name and child list), 1 a text leaf (StringData) and 2 a group
+        // (GroupData). The loop repeats only when a deprecated tag has been rewritten.
         switch (node.con) {
           case 0:
             break;
           case 1: goto L11;
           case 2: goto L12;
         }
-        a = node as Con2_a;
+        a = node as TagData;
         b = a._1;
         c = a._2;
         // These four list tests use the name before BaseName is applied, so the lists must hold full tag
@@ -374,7 +374,7 @@ namespace q {
         if (d) {
           goto L7;
         }
-        // From here on the name is BaseName(b): SliceText.b of its first field, or the name itself when it has
+        // From here on the name is BaseName(b): SliceText.TextOf of its first field, or the name itself when it has
         // no field.
         b = BaseName(b);
         d = b.Equals("space");
@@ -517,13 +517,13 @@ namespace q {
                                                                                                                       if (!d) {
                                                                                                                         goto L6;
                                                                                                                       }
-                                                                                                                      return new Tuple2_b(b, null);
+                                                                                                                      return new StringList(b, null);
                                                                                                                     }
                                                                                                                     // next-line writes a single newline and ignores its
                                                                                                                     // children.
                                                                                                                     return NewlinePiece;
                                                                                                                   }
-                                                                                                                  // Each child text goes through StripUnderscore.k, and the results
+                                                                                                                  // Each child text goes through StripUnderscore.MapString, and the results
                                                                                                                   // are joined with single spaces.
                                                                                                                   k = new Clos_j(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                                   j = k;
@@ -531,7 +531,7 @@ namespace q {
                                                                                                                   indent = Concat(l);
                                                                                                                   indent = MapTexts(StripUnderscore, indent);
                                                                                                                   b = Join(" ", indent);
-                                                                                                                  return new Tuple2_b(b, null);
+                                                                                                                  return new StringList(b, null);
                                                                                                                 }
                                                                                                                 m = new Clos_k(annotate, binders, arrowHyps, indent, inDefinition);
                                                                                                                 j = m;
@@ -611,7 +611,7 @@ namespace q {
                                                                                                     e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
                                                                                                     b = RenderLine(annotate, binders, inDefinition, indent, arrowHyps, by._1);
                                                                                                     b = VariableName(b);
-                                                                                                    indent = Append(new Tuple2_b(b, null), DotLine);
+                                                                                                    indent = Append(new StringList(b, null), DotLine);
                                                                                                     indent = Append(Space, indent);
                                                                                                     indent = Append(e, indent);
                                                                                                     return Append(NameDirective, indent);
@@ -632,31 +632,31 @@ namespace q {
                                                                                             // and the keyword, then their children one level
                                                                                             // deeper, with no terminator. meta-theorem appends "
                                                                                             // true.\n" after its second child.
-                                                                                            i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                            i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                             j = i;
                                                                                             l = MapNodes(j, c);
                                                                                             indent = Concat(l);
                                                                                             return Append(PiKeyword, indent);
                                                                                           }
-                                                                                          @do = new Clos_p(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                          @do = new Clos_p(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                           j = @do;
                                                                                           l = MapNodes(j, c);
                                                                                           indent = Concat(l);
                                                                                           return Append(ForallGKeyword, indent);
                                                                                         }
-                                                                                        @if = new Clos_q(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                        @if = new Clos_q(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                         j = @if;
                                                                                         l = MapNodes(j, c);
                                                                                         indent = Concat(l);
                                                                                         return Append(ForallStarKeyword, indent);
                                                                                       }
-                                                                                      @in = new Clos_r(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                      @in = new Clos_r(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                       j = @in;
                                                                                       l = MapNodes(j, c);
                                                                                       indent = Concat(l);
                                                                                       return Append(ForallKeyword, indent);
                                                                                     }
-                                                                                    @is = new Clos_s(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                    @is = new Clos_s(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                     j = @is;
                                                                                     l = MapNodes(j, c);
                                                                                     indent = Concat(l);
@@ -689,56 +689,56 @@ namespace q {
                                                                                 // prove, thaw, mode, worlds, unique, total, covers
                                                                                 // and terminates all write "\n%keyword ", then their
                                                                                 // children one level deeper, then ".\n".
-                                                                                lj = new Clos_t(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                                lj = new Clos_t(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                                 j = lj;
                                                                                 l = MapNodes(j, c);
                                                                                 indent = Concat(l);
                                                                                 indent = Append(indent, DotLine);
                                                                                 return Append(ProveDirective, indent);
                                                                               }
-                                                                              lk = new Clos_u(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                              lk = new Clos_u(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                               j = lk;
                                                                               l = MapNodes(j, c);
                                                                               indent = Concat(l);
                                                                               indent = Append(indent, DotLine);
                                                                               return Append(ThawDirective, indent);
                                                                             }
-                                                                            ll = new Clos_v(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                            ll = new Clos_v(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                             j = ll;
                                                                             l = MapNodes(j, c);
                                                                             indent = Concat(l);
                                                                             indent = Append(indent, DotLine);
                                                                             return Append(ModeDirective, indent);
                                                                           }
-                                                                          lm = new Clos_w(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                          lm = new Clos_w(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                           j = lm;
                                                                           l = MapNodes(j, c);
                                                                           indent = Concat(l);
                                                                           indent = Append(indent, DotLine);
                                                                           return Append(WorldsDirective, indent);
                                                                         }
-                                                                        ln = new Clos_x(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                        ln = new Clos_x(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                         j = ln;
                                                                         l = MapNodes(j, c);
                                                                         indent = Concat(l);
                                                                         indent = Append(indent, DotLine);
                                                                         return Append(UniqueDirective, indent);
                                                                       }
-                                                                      lo = new Clos_y(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                      lo = new Clos_y(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                       j = lo;
                                                                       l = MapNodes(j, c);
                                                                       indent = Concat(l);
                                                                       indent = Append(indent, DotLine);
                                                                       return Append(TotalDirective, indent);
                                                                     }
-                                                                    lp = new Clos_z(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                    lp = new Clos_z(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                     j = lp;
                                                                     l = MapNodes(j, c);
                                                                     indent = Concat(l);
                                                                     indent = Append(indent, DotLine);
                                                                     return Append(CoversDirective, indent);
                                                                   }
-                                                                  lq = new Clos_aa(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+                                                                  lq = new Clos_aa(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
                                                                   j = lq;
                                                                   l = MapNodes(j, c);
                                                                   indent = Concat(l);
@@ -756,7 +756,7 @@ namespace q {
                                                                   if (!d) {
                                                                     // The deeper indent applies to the first child as
                                                                     // well as the rest.
-                                                                    indent = new Tuple2_b("\t", indent);
+                                                                    indent = new StringList("\t", indent);
                                                                     e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
                                                                     lr = new Clos_ab(annotate, binders, arrowHyps, inDefinition, indent);
                                                                     j = lr;
@@ -767,7 +767,7 @@ namespace q {
                                                                     indent = Append(e, indent);
                                                                     return Append(SolveDirective, indent);
                                                                   }
-                                                                  indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, c._1);
+                                                                  indent = RenderNode(annotate, binders, inDefinition, new StringList("\t", indent), arrowHyps, c._1);
                                                                   indent = Append(indent, DotLine);
                                                                   return Append(SolveAnyDirective, indent);
                                                                 }
@@ -789,7 +789,7 @@ namespace q {
                                                                       goto L6;
                                                                     }
                                                                     // All three parts share one pushed indent level.
-                                                                    indent = new Tuple2_b("\t", indent);
+                                                                    indent = new StringList("\t", indent);
                                                                     e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
                                                                     g = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, by._1);
                                                                     indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, ls._1);
@@ -877,7 +877,7 @@ namespace q {
                                                   // Children are rendered with inDefinition forced true, which
                                                   // switches any meta-rule inside them to the
                                                   // declaration form, and one indent level deeper.
-                                                  return RenderSpaced(annotate, binders, true, new Tuple2_b("\t", indent), arrowHyps, c);
+                                                  return RenderSpaced(annotate, binders, true, new StringList("\t", indent), arrowHyps, c);
                                                 }
                                                 d = c==null;
                                                 if (!d) {
@@ -909,13 +909,13 @@ namespace q {
                                                       // sits.
                                                       if (!inDefinition) {
                                                         // The annotation is written only when annotate is set
-                                                        // and the second child is not an empty group (Con1_a
+                                                        // and the second child is not an empty group (GroupData
                                                         // with a null list). A second child that is not a
                                                         // group at all always counts as present.
                                                         if (!annotate) {
                                                           d = false;
                                                         } else if (lx.con==2) {
-                                                          lz = lx as Con1_a;
+                                                          lz = lx as GroupData;
                                                           d = lz._1==null;
                                                           if (!d) {
                                                             d = true;
@@ -931,7 +931,7 @@ namespace q {
                                                           e = OpenParen;
                                                         }
                                                         // Both the third and first children are rendered
-                                                        // with d and arrowHyps cleared. A meta-rule or
+                                                        // with inDefinition and arrowHyps cleared. A meta-rule or
                                                         // meta-hyps nested in them therefore uses the
                                                         // application and space-joined forms, whatever the
                                                         // caller passed.
@@ -945,7 +945,7 @@ namespace q {
                                                         if (!annotate) {
                                                           d = false;
                                                         } else if (lx.con==2) {
-                                                          lz = lx as Con1_a;
+                                                          lz = lx as GroupData;
                                                           d = lz._1==null;
                                                           if (!d) {
                                                             d = true;
@@ -981,7 +981,7 @@ namespace q {
                                                       // hypotheses. g stays null, the arrow disappears,
                                                       // and the line reads "\n" third " : " second ".\n".
                                                       if (node.con==2) {
-                                                        lz = node as Con1_a;
+                                                        lz = node as GroupData;
                                                         d = lz._1==null;
                                                         if (!d) {
                                                           d = false;
@@ -1183,13 +1183,13 @@ namespace q {
                                     }
                                     node = c._1;
                                     if (node.con==2) {
-                                      lz = node as Con1_a;
+                                      lz = node as GroupData;
                                       c = lz._1;
                                       d = c==null;
                                       if (!d) {
                                         lx = c._1;
                                         if (lx.con==0) {
-                                          a = lx as Con2_a;
+                                          a = lx as TagData;
                                           b = a._1;
                                           ls = a._2;
                                           // A group with more than one item is rejected even when
@@ -1197,13 +1197,13 @@ namespace q {
                                           d = c._2==null;
                                           if (!d) {
                                             indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
-                                            return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
+                                            return ErrorMarker(new StringList("incorrect declaration ", indent));
                                           }
                                           lx = by._1;
                                           // Unlike meta-constant, the name is passed through BaseName
                                           // before it is written and before the binders lookup.
                                           b = BaseName(b);
-                                          // When every argument passes WildcardTest.j the tag is written as
+                                          // When every argument passes WildcardTest.TestNode the tag is written as
                                           // it stands, through the plain form after this block.
                                           // Otherwise each argument becomes one step of an arrow
                                           // chain built from its text.
@@ -1216,7 +1216,7 @@ namespace q {
                                             f = FindBinders(NameEquals, binders, b);
                                             d = f==null;
                                             if (!d) {
-                                              // mc holds BracesTest.j for each argument, in the same order
+                                              // mc holds BracesTest.TestNode for each argument, in the same order
                                               // as the texts. JoinArrows puts " -> " after a text whose
                                               // flag is false and a single space after one whose
                                               // flag is true, and stops at the shorter of the two
@@ -1232,20 +1232,20 @@ namespace q {
                                               // false] give "nat -> nat -> ", so the line becomes
                                               // "\nc : nat -> nat -> nat.\n".
                                               md = JoinArrows(mc, e);
-                                              e = new Tuple2_b(md, null);
+                                              e = new StringList(md, null);
                                             } else {
                                               mc = MapNodeFlags(BracesTest, ls);
                                               m = new Clos_k(annotate, binders, arrowHyps, indent, inDefinition);
                                               j = m;
                                               e = MapNodeTexts(j, ls);
                                               md = JoinArrows(mc, e);
-                                              e = new Tuple2_b(md, null);
+                                              e = new StringList(md, null);
                                             }
                                             indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
                                             indent = Append(indent, DotLine);
                                             indent = Append(e, indent);
                                             indent = Append(Colon, indent);
-                                            indent = Append(new Tuple2_b(b, null), indent);
+                                            indent = Append(new StringList(b, null), indent);
                                             return Append(NewlinePiece, indent);
                                           }
                                           // Plain form, "\n" first " : " second ".\n". Here the
@@ -1259,13 +1259,13 @@ namespace q {
                                         }
                                         // The group's single item is not a tag node.
                                         indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
-                                        return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
+                                        return ErrorMarker(new StringList("incorrect declaration ", indent));
                                       }
                                       indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
-                                      return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
+                                      return ErrorMarker(new StringList("incorrect declaration ", indent));
                                     }
                                     indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
-                                    return ErrorMarker(new Tuple2_b("incorrect declaration ", indent));
+                                    return ErrorMarker(new StringList("incorrect declaration ", indent));
                                   }
                                   b = "meta-decl";
                                   goto L6;
@@ -1285,7 +1285,7 @@ namespace q {
                                     goto L6;
                                   }
                                   e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, c._1);
-                                  indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, by._1);
+                                  indent = RenderNode(annotate, binders, inDefinition, new StringList("\t", indent), arrowHyps, by._1);
                                   indent = Append(indent, NewlinePiece);
                                   indent = Append(EqualsSign, indent);
                                   indent = Append(e, indent);
@@ -1309,7 +1309,7 @@ namespace q {
                                 // Rendered as meta-constant with AbbrevKeyword in front. That rendering
                                 // begins with its own newline, so "%abbrev " ends its line and the
                                 // constant starts on the next one.
-                                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0));
+                                indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, new TagData("meta-constant", new DataList(c._1, new DataList(by._1, null)), 0));
                                 return Append(AbbrevKeyword, indent);
                               }
                               b = "meta-abbrev";
@@ -1319,7 +1319,7 @@ namespace q {
                           }
                           // Exactly two children, a head and a body, normally written "\nhead =
                           // body.\n". A head group holding one tag whose arguments do not all pass
-                          // WildcardTest.j is written "\nname = [x] [y] body.\n" instead, one bracket pair
+                          // WildcardTest.TestNode is written "\nname = [x] [y] body.\n" instead, one bracket pair
                           // per kept argument.
                           d = c==null;
                           if (!d) {
@@ -1334,13 +1334,13 @@ namespace q {
                               node = by._1;
                               lx = c._1;
                               if (lx.con==2) {
-                                lz = lx as Con1_a;
+                                lz = lx as GroupData;
                                 c = lz._1;
                                 d = c==null;
                                 if (!d) {
                                   ly = c._1;
                                   if (ly.con==0) {
-                                    a = ly as Con2_a;
+                                    a = ly as TagData;
                                     b = a._1;
                                     by = a._2;
                                     d = c._2==null;
@@ -1349,7 +1349,7 @@ namespace q {
                                     }
                                     d = All(WildcardTest, by);
                                     if (!d) {
-                                      // DropWildcards keeps only the arguments for which WildcardTest.j is false, in
+                                      // DropWildcards keeps only the arguments for which WildcardTest.TestNode is false, in
                                       // their original order. The ones that pass are left out of
                                       // the bracket list.
                                       c = DropWildcards(by);
@@ -1360,19 +1360,19 @@ namespace q {
                                       // Together with " = [" and "] " this gives "\nf = [x] [y]
                                       // body.\n".
                                       md = Join("] [", e);
-                                      indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, node);
+                                      indent = RenderNode(annotate, binders, inDefinition, new StringList("\t", indent), arrowHyps, node);
                                       indent = Append(indent, DotLine);
-                                      indent = Append(new Tuple2_b(" = [", new Tuple2_b(md, BindClose)), indent);
+                                      indent = Append(new StringList(" = [", new StringList(md, BindClose)), indent);
                                       // The raw tag name is written here. meta-decl writes its BaseName
                                       // form instead, so the same head can be spelt differently in
                                       // the two directives.
-                                      indent = Append(new Tuple2_b(b, null), indent);
+                                      indent = Append(new StringList(b, null), indent);
                                       return Append(NewlinePiece, indent);
                                     }
-                                    // All arguments pass WildcardTest.j, so the head group is rendered whole
+                                    // All arguments pass WildcardTest.TestNode, so the head group is rendered whole
                                     // in front of " = ".
                                     e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
-                                    indent = RenderNode(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, node);
+                                    indent = RenderNode(annotate, binders, inDefinition, new StringList("\t", indent), arrowHyps, node);
                                     indent = Append(indent, DotLine);
                                     indent = Append(EqualsSign, indent);
                                     indent = Append(e, indent);
@@ -1389,7 +1389,7 @@ namespace q {
                                 // A head that is not a group is rejected with an inline marker,
                                 // and translation continues.
                                 indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, lx);
-                                return ErrorMarker(new Tuple2_b("incorrect constant definition ", indent));
+                                return ErrorMarker(new StringList("incorrect constant definition ", indent));
                               }
                               // Reached for a head group with several items, or one whose first
                               // item is not a tag. All items are rendered inline by RenderInline as the
@@ -1463,7 +1463,7 @@ namespace q {
                       // they never mix into the translated text. Only the exact arity is
                       // rewritten; other child counts fall to the generic form without a notice.
                       Print(StdErr, "decl is deprecated\n");
-                      node = new Con2_a("meta-decl", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
+                      node = new TagData("meta-decl", new DataList(c._1, new DataList(by._1, null)), 0);
                       // continue restarts the dispatch with the rewritten node. The new name is
                       // checked again against DroppedTags, WideTags, InlineTags and CommentTags, and then against BaseName. The saved
                       // and restored parameters keep their values.
@@ -1487,7 +1487,7 @@ namespace q {
                     Print(StdErr, "abbrev is deprecated\n");
                     // The deprecated abbrev tag is rewritten to meta-constant, not meta-abbrev, so
                     // its output carries no %abbrev line.
-                    node = new Con2_a("meta-constant", new Tuple2_e(c._1, new Tuple2_e(by._1, null)), 0);
+                    node = new TagData("meta-constant", new DataList(c._1, new DataList(by._1, null)), 0);
                     continue;
                   }
                   b = "abbrev";
@@ -1509,7 +1509,7 @@ namespace q {
                       goto L6;
                     }
                     Print(StdErr, "rule is deprecated\n");
-                    node = new Con2_a("meta-rule", new Tuple2_e(c._1, new Tuple2_e(by._1, new Tuple2_e(ls._1, null))), 0);
+                    node = new TagData("meta-rule", new DataList(c._1, new DataList(by._1, new DataList(ls._1, null))), 0);
                     continue;
                   }
                   b = "rule";
@@ -1551,7 +1551,7 @@ namespace q {
               goto L6;
             }
             Print(StdErr, "paren is deprecated\n");
-            node = new Con2_a("meta-paren", new Tuple2_e(c._1, null), 0);
+            node = new TagData("meta-paren", new DataList(c._1, null), 0);
             continue;
           }
           return ParenName;
@@ -1568,7 +1568,7 @@ namespace q {
           goto L6;
         }
         Print(StdErr, "braces is deprecated\n");
-        node = new Con2_a("meta-braces", new Tuple2_e(c._1, null), 0);
+        node = new TagData("meta-braces", new DataList(c._1, null), 0);
       }
       return BracesName;
       L1: ;
@@ -1631,37 +1631,37 @@ namespace q {
       return Space;
       // Generic form, used for names with no rule of their own or with the wrong number of
       // children. It writes "\n" indent "(" name args ")" "\n" indent. When every child passes
-      // WildcardTest.j only the bare name is written.
+      // WildcardTest.TestNode only the bare name is written.
       L6: ;
       d = All(WildcardTest, c);
       if (!d) {
-        e = new Tuple2_b(b, null);
+        e = new StringList(b, null);
         // With binders entries for this name, the child texts are rearranged by BindAll into bracketed
         // binder groups and joined with spaces. Each child is rendered one indent level deeper.
         f = FindBinders(NameEquals, binders, b);
         d = f==null;
         if (!d) {
-          i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new Tuple2_b("\t", indent));
+          i = new Clos_i(annotate, binders, arrowHyps, inDefinition, new StringList("\t", indent));
           j = i;
           g = MapNodeTexts(j, c);
           g = BindAll(f, g);
           b = Join(" ", g);
-          g = new Tuple2_b(" ", new Tuple2_b(b, null));
+          g = new StringList(" ", new StringList(b, null));
         }
         else {
           // Without entries, RenderSpaced writes each child after a space, one indent level deeper.
-          g = RenderSpaced(annotate, binders, inDefinition, new Tuple2_b("\t", indent), arrowHyps, c);
+          g = RenderSpaced(annotate, binders, inDefinition, new StringList("\t", indent), arrowHyps, c);
         }
         // The indent after ")" and the newline puts whatever follows back at this node's depth.
         h = Append(CloseLine, indent);
         g = Append(g, h);
-        e = Append(new Tuple2_b("(", e), g);
+        e = Append(new StringList("(", e), g);
         indent = Append(indent, e);
         return Append(NewlinePiece, indent);
       }
-      return new Tuple2_b(b, null);
+      return new StringList(b, null);
       // A name matched in CommentTags becomes a comment block, "\n%{ " then the child texts joined by
-      // spaces and " }%\n". Each child text is passed through StripUnderscore.k first.
+      // spaces and " }%\n". Each child text is passed through StripUnderscore.MapString first.
       L7: ;
       Clos_ai me = new Clos_ai(annotate, binders, arrowHyps, indent, inDefinition);
       j = me;
@@ -1669,7 +1669,7 @@ namespace q {
       indent = Concat(l);
       indent = MapTexts(StripUnderscore, indent);
       b = Join(" ", indent);
-      indent = Append(new Tuple2_b(b, null), CommentClose);
+      indent = Append(new StringList(b, null), CommentClose);
       return Append(CommentOpen, indent);
       // A name matched in InlineTags writes each child after a space, with no wrapper.
       L8: ;
@@ -1683,21 +1683,21 @@ namespace q {
       // Text leaves: "\;" writes two newlines, "\" a single space, and any other text goes through
       // VariableName.
       L11: ;
-      Con1_b mf = node as Con1_b;
+      StringData mf = node as StringData;
       b = mf._1;
       d = b.Equals("\\;");
       if (!d) {
         d = b.Equals("\\");
         if (!d) {
           b = VariableName(b);
-          return new Tuple2_b(b, null);
+          return new StringList(b, null);
         }
         return Space;
       }
       return BlankLine;
       // A group renders its items inline through RenderInline.
       L12: ;
-      lz = node as Con1_a;
+      lz = node as GroupData;
       return RenderInline(annotate, binders, inDefinition, indent, arrowHyps, lz._1);
     }
     /// <summary>
@@ -1779,7 +1779,7 @@ namespace q {
     /// <summary>
     /// RenderNode followed by FlattenLine, so the result is always a single line with no tabs.
     /// </summary>
-    internal static string RenderLine(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Data node) {
+    internal static string RenderLine(bool annotate, BinderList binders, bool inDefinition, StringList indent, bool arrowHyps, Data node) {
       indent = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, node);
       return FlattenLine(indent);
     }
@@ -1788,17 +1788,17 @@ namespace q {
     /// than two characters.
     /// </summary>
     static Globals() {
-      Clos_a a = new Clos_a();
+      Builtins a = new Builtins();
       NameEquals = a;
-      a = new Clos_a();
+      a = new Builtins();
       SliceText = a;
       System.DateTime b = new System.DateTime(1970, 1, 1, 0, 0, 0);
       ChrError = new p.PrimUtils_.Char.Chr();
-      a = new Clos_a();
+      a = new Builtins();
       CharsText = a;
       OverflowError = new System.OverflowException();
       SubscriptError = new System.IndexOutOfRangeException();
-      a = new Clos_a();
+      a = new Builtins();
       NextChar = a;
       LineSeparator = System.Environment.NewLine;
       bool c = LineSeparator==null;
@@ -1806,9 +1806,9 @@ namespace q {
         char d = LineSeparator[0];
         int e = LineSeparator.Length;
         int l = e;
-        Tuple2_c f;
+        CharList f;
         System.DateTime g;
-        Clos_g i;
+        Identifiers i;
         string j;
         // NewlineShape records the newline shape: 0 for a bare "\n", 1 for another single character (kept in
         // NewlineFirst), 2 for a pair (first in NewlineFirst, second in NewlineSecond). An unused slot is -1.
@@ -1845,133 +1845,133 @@ namespace q {
         StdOut = System.Console.Out;
         StdErr = System.Console.Error;
         // Newline is "\n" whatever the platform newline is, and error lines end with it.
-        Newline = FromChars(new Tuple2_c('\n', null));
-        FromChars(new Tuple2_c('\\', null));
-        f = new Tuple2_c('"', null);
+        Newline = FromChars(new CharList('\n', null));
+        FromChars(new CharList('\\', null));
+        f = new CharList('"', null);
         FromChars(f);
         Separator = System.IO.Path.DirectorySeparatorChar;
         SeparatorText = char.ToString(Separator);
         HasVolumes = Separator=='\\';
-        a = new Clos_a();
+        a = new Builtins();
         OptionEquals = a;
         PathError = new p.OS.Path.Path();
         g = b;
         ref System.DateTime h = ref g;
         h.ToFileTime();
         // AtExit._1 starts empty and Exiting._1 false. The error exit reads both to run once.
-        AtExit = new Tuple1_a(null);
-        Exiting = new Tuple1_b(false);
-        i = new Clos_g();
+        AtExit = new FunListCell(null);
+        Exiting = new BoolCell(false);
+        i = new Identifiers();
         IdentifierChar = i;
         ExitError = new p.General.Fail("exit entered");
-        FromChars(new Tuple2_c('\t', null));
+        FromChars(new CharList('\t', null));
         j = FromChars(f);
-        Symbols = Append(new Tuple2_b("(", new Tuple2_b(")", new Tuple2_b("[", new Tuple2_b("]", new Tuple2_b(":=", new Tuple2_b(") @ (", new Tuple2_b(":", new Tuple2_b(",", new Tuple2_b("->", new Tuple2_b("=", new Tuple2_b("_", new Tuple2_b("?", new Tuple2_b("<", new Tuple2_b(">", new Tuple2_b("{", new Tuple2_b("}", new Tuple2_b("#", new Tuple2_b(".", new Tuple2_b("|", new Tuple2_b("'", new Tuple2_b("\\", new Tuple2_b("#", new Tuple2_b("'", new Tuple2_b("`", new Tuple2_b(";", new Tuple2_b("+", new Tuple2_b("-", new Tuple2_b("*", new Tuple2_b("/", new Tuple2_b("^", new Tuple2_b("'", new Tuple2_b("@", new Tuple2_b("&", new Tuple2_b("~", new Tuple2_b("$", new Tuple2_b("</", new Tuple2_b("<\\", new Tuple2_b("<|", new Tuple2_b("\\<", new Tuple2_b("\\>", new Tuple2_b("\\;", new Tuple2_b("%", new Tuple2_b("-", null))))))))))))))))))))))))))))))))))))))))))), null);
+        Symbols = Append(new StringList("(", new StringList(")", new StringList("[", new StringList("]", new StringList(":=", new StringList(") @ (", new StringList(":", new StringList(",", new StringList("->", new StringList("=", new StringList("_", new StringList("?", new StringList("<", new StringList(">", new StringList("{", new StringList("}", new StringList("#", new StringList(".", new StringList("|", new StringList("'", new StringList("\\", new StringList("#", new StringList("'", new StringList("`", new StringList(";", new StringList("+", new StringList("-", new StringList("*", new StringList("/", new StringList("^", new StringList("'", new StringList("@", new StringList("&", new StringList("~", new StringList("$", new StringList("</", new StringList("<\\", new StringList("<|", new StringList("\\<", new StringList("\\>", new StringList("\\;", new StringList("%", new StringList("-", null))))))))))))))))))))))))))))))))))))))))))), null);
         OptionError = new p.Option.Option();
-        ErrorOpen = new Tuple2_b(" *** [ERROR] ", null);
-        NewlinePiece = new Tuple2_b("\n", null);
-        ErrorClose = new Tuple2_b(" *** ", NewlinePiece);
-        a = new Clos_a();
+        ErrorOpen = new StringList(" *** [ERROR] ", null);
+        NewlinePiece = new StringList("\n", null);
+        ErrorClose = new StringList(" *** ", NewlinePiece);
+        a = new Builtins();
         WildcardTest = a;
-        i = new Clos_g();
+        i = new Identifiers();
         BracesTest = i;
-        a = new Clos_a();
+        a = new Builtins();
         StripUnderscore = a;
-        HoasError = new Tuple2_b("incorrect higher-order abstract syntax declaration", null);
-        BinderError = new Tuple2_b("incorrect binder arguments", null);
+        HoasError = new StringList("incorrect higher-order abstract syntax declaration", null);
+        BinderError = new StringList("incorrect binder arguments", null);
         // DroppedTags lists names whose nodes are dropped from the output with their whole content.
-        DroppedTags = new Tuple2_b("meta-ignore", new Tuple2_b("vspace", new Tuple2_b("slide2", new Tuple2_b("slide3", new Tuple2_b("slide4", new Tuple2_b("slide5", new Tuple2_b("paragraph", new Tuple2_b("remark", new Tuple2_b("remark*", new Tuple2_b("lemma", new Tuple2_b("lemma*", new Tuple2_b("padded", new Tuple2_b("bibliography", null)))))))))))));
+        DroppedTags = new StringList("meta-ignore", new StringList("vspace", new StringList("slide2", new StringList("slide3", new StringList("slide4", new StringList("slide5", new StringList("paragraph", new StringList("remark", new StringList("remark*", new StringList("lemma", new StringList("lemma*", new StringList("padded", new StringList("bibliography", null)))))))))))));
         // InlineTags lists names whose children are written inline after spaces, with no wrapper.
-        InlineTags = new Tuple2_b("meta-hide", new Tuple2_b("math", new Tuple2_b("text", new Tuple2_b("small", new Tuple2_b("very-small", new Tuple2_b("tiny", new Tuple2_b("proof", new Tuple2_b("micro", new Tuple2_b("lbox2", new Tuple2_b("lbox4", new Tuple2_b("lbox6", new Tuple2_b("lbox8", new Tuple2_b("lbox10", new Tuple2_b("lbox12", new Tuple2_b("lbox14", new Tuple2_b("lbox16", new Tuple2_b("lbox18", new Tuple2_b("lbox20", null))))))))))))))))));
+        InlineTags = new StringList("meta-hide", new StringList("math", new StringList("text", new StringList("small", new StringList("very-small", new StringList("tiny", new StringList("proof", new StringList("micro", new StringList("lbox2", new StringList("lbox4", new StringList("lbox6", new StringList("lbox8", new StringList("lbox10", new StringList("lbox12", new StringList("lbox14", new StringList("lbox16", new StringList("lbox18", new StringList("lbox20", null))))))))))))))))));
         // CommentTags lists names whose content is turned into a "%{ ... }%" comment block.
-        CommentTags = new Tuple2_b("meta-comment", new Tuple2_b("slide", new Tuple2_b("section", new Tuple2_b("subsection", new Tuple2_b("subsubsection", new Tuple2_b("section*", new Tuple2_b("subsection*", new Tuple2_b("subsubsection*", null))))))));
-        WideTags = new Tuple2_b("wide", null);
-        BlankLine = new Tuple2_b("\n", NewlinePiece);
-        Space = new Tuple2_b(" ", null);
-        CommentOpen = new Tuple2_b("\n", new Tuple2_b("%{", Space));
-        CommentClose = new Tuple2_b(" ", new Tuple2_b("}%", NewlinePiece));
-        CloseLine = new Tuple2_b(")", NewlinePiece);
-        RuleHypsUnsupported = new Tuple2_b("rule-hyps unsupported", null);
-        RuleHypsName = new Tuple2_b("rule-hyps", null);
-        RuleDefUnsupported = new Tuple2_b("rule-def unsupported", null);
-        RuleDefName = new Tuple2_b("rule-def", null);
-        ParUnsupported = new Tuple2_b("par unsupported", null);
-        ParName = new Tuple2_b("par", null);
-        OpenParen = new Tuple2_b("(", null);
-        CloseParen = new Tuple2_b(")", null);
-        BracesName = new Tuple2_b("braces", null);
-        ParenName = new Tuple2_b("paren", null);
-        Arrow = new Tuple2_b(" ", new Tuple2_b("->", Space));
-        ToName = new Tuple2_b("to", null);
-        RuleName = new Tuple2_b("rule", null);
-        AbbrevName = new Tuple2_b("abbrev", null);
-        DeclName = new Tuple2_b("decl", null);
-        OpenBracket = new Tuple2_b("[", null);
-        CloseBracket = new Tuple2_b("]", null);
-        MetaBracketsName = new Tuple2_b("meta-brackets", null);
-        OpenBrace = new Tuple2_b("{", null);
-        CloseBrace = new Tuple2_b("}", null);
-        MetaBracesName = new Tuple2_b("meta-braces", null);
-        MetaParenName = new Tuple2_b("meta-paren", null);
-        EqualsSign = new Tuple2_b(" = ", null);
-        DotLine = new Tuple2_b(".", NewlinePiece);
-        BindClose = new Tuple2_b("] ", null);
-        MetaConstantName = new Tuple2_b("meta-constant", null);
-        AbbrevKeyword = new Tuple2_b("\n", new Tuple2_b("%abbrev ", null));
-        MetaAbbrevName = new Tuple2_b("meta-abbrev", null);
-        DefineKeyword = new Tuple2_b("\n", new Tuple2_b("%define ", null));
-        MetaDefineName = new Tuple2_b("meta-define", null);
-        Colon = new Tuple2_b(" : ", null);
-        MetaDeclName = new Tuple2_b("meta-decl", null);
-        MetaImpName = new Tuple2_b("meta-imp", null);
-        OpenAll = new Tuple2_b("(", OpenBrace);
-        MetaAllName = new Tuple2_b("meta-all", null);
-        OpenAbs = new Tuple2_b("(", OpenBracket);
-        MetaAbsName = new Tuple2_b("meta-abs", null);
-        MetaHypsName = new Tuple2_b("meta-hyps", null);
-        MetaTermName = new Tuple2_b("meta-term", null);
-        MetaTypedVarName = new Tuple2_b("meta-typed-var", null);
-        TypeColon = new Tuple2_b(":", null);
-        MetaRuleName = new Tuple2_b("meta-rule", null);
-        Bar = new Tuple2_b(" | ", null);
-        MetaSumName = new Tuple2_b("meta-sum", null);
-        SomeKeyword = new Tuple2_b("some ", null);
-        BlockKeyword = new Tuple2_b("block ", null);
-        BlockDirective = new Tuple2_b("\n", new Tuple2_b("%block ", null));
-        MetaBlockDefnName = new Tuple2_b("meta-block-defn", null);
-        MetaBlockDeclName = new Tuple2_b("meta-block-decl", null);
-        QueryDirective = new Tuple2_b("\n", new Tuple2_b("%query ", null));
-        MetaQueryName = new Tuple2_b("meta-query", null);
-        SolveAnyDirective = new Tuple2_b("\n", new Tuple2_b("%solve _ : ", null));
-        SolveDirective = new Tuple2_b("\n", new Tuple2_b("%solve ", null));
-        SpacedColon = new Tuple2_b(" ", new Tuple2_b(":", Space));
-        MetaSolveName = new Tuple2_b("meta-solve", null);
-        TerminatesDirective = new Tuple2_b("\n", new Tuple2_b("%terminates ", null));
-        CoversDirective = new Tuple2_b("\n", new Tuple2_b("%covers ", null));
-        TotalDirective = new Tuple2_b("\n", new Tuple2_b("%total ", null));
-        UniqueDirective = new Tuple2_b("\n", new Tuple2_b("%unique ", null));
-        WorldsDirective = new Tuple2_b("\n", new Tuple2_b("%worlds ", null));
-        ModeDirective = new Tuple2_b("\n", new Tuple2_b("%mode ", null));
-        ThawDirective = new Tuple2_b("\n", new Tuple2_b("%thaw ", null));
-        ProveDirective = new Tuple2_b("\n", new Tuple2_b("%prove ", null));
-        TheoremDirective = new Tuple2_b("\n", new Tuple2_b("%theorem ", null));
-        TrueLine = new Tuple2_b(" ", new Tuple2_b("true", DotLine));
-        MetaTheoremName = new Tuple2_b("meta-theorem", null);
-        ExistsKeyword = new Tuple2_b("\n", new Tuple2_b("exists ", null));
-        ForallKeyword = new Tuple2_b("\n", new Tuple2_b("forall ", null));
-        ForallStarKeyword = new Tuple2_b("\n", new Tuple2_b("forall* ", null));
-        ForallGKeyword = new Tuple2_b("\n", new Tuple2_b("forallG ", null));
-        PiKeyword = new Tuple2_b("\n", new Tuple2_b("pi ", null));
-        TrustmeDirective = new Tuple2_b("\n", new Tuple2_b("%trustme ", null));
-        NameDirective = new Tuple2_b("\n", new Tuple2_b("%name ", null));
-        MetaNameName = new Tuple2_b("meta-name", null);
-        Underscore = new Tuple2_b("_", null);
-        TypeKeyword = new Tuple2_b("type", null);
-        MetaNumberOpen = new Tuple2_b("(", new Tuple2_b("meta-number", Space));
-        MetaIdentOpen = new Tuple2_b("(", new Tuple2_b("meta-ident", new Tuple2_b(" ", new Tuple2_b(j, null))));
-        QuoteClose = new Tuple2_b(j, CloseParen);
-        Caret = new Tuple2_b("^", null);
-        a = new Clos_a();
+        CommentTags = new StringList("meta-comment", new StringList("slide", new StringList("section", new StringList("subsection", new StringList("subsubsection", new StringList("section*", new StringList("subsection*", new StringList("subsubsection*", null))))))));
+        WideTags = new StringList("wide", null);
+        BlankLine = new StringList("\n", NewlinePiece);
+        Space = new StringList(" ", null);
+        CommentOpen = new StringList("\n", new StringList("%{", Space));
+        CommentClose = new StringList(" ", new StringList("}%", NewlinePiece));
+        CloseLine = new StringList(")", NewlinePiece);
+        RuleHypsUnsupported = new StringList("rule-hyps unsupported", null);
+        RuleHypsName = new StringList("rule-hyps", null);
+        RuleDefUnsupported = new StringList("rule-def unsupported", null);
+        RuleDefName = new StringList("rule-def", null);
+        ParUnsupported = new StringList("par unsupported", null);
+        ParName = new StringList("par", null);
+        OpenParen = new StringList("(", null);
+        CloseParen = new StringList(")", null);
+        BracesName = new StringList("braces", null);
+        ParenName = new StringList("paren", null);
+        Arrow = new StringList(" ", new StringList("->", Space));
+        ToName = new StringList("to", null);
+        RuleName = new StringList("rule", null);
+        AbbrevName = new StringList("abbrev", null);
+        DeclName = new StringList("decl", null);
+        OpenBracket = new StringList("[", null);
+        CloseBracket = new StringList("]", null);
+        MetaBracketsName = new StringList("meta-brackets", null);
+        OpenBrace = new StringList("{", null);
+        CloseBrace = new StringList("}", null);
+        MetaBracesName = new StringList("meta-braces", null);
+        MetaParenName = new StringList("meta-paren", null);
+        EqualsSign = new StringList(" = ", null);
+        DotLine = new StringList(".", NewlinePiece);
+        BindClose = new StringList("] ", null);
+        MetaConstantName = new StringList("meta-constant", null);
+        AbbrevKeyword = new StringList("\n", new StringList("%abbrev ", null));
+        MetaAbbrevName = new StringList("meta-abbrev", null);
+        DefineKeyword = new StringList("\n", new StringList("%define ", null));
+        MetaDefineName = new StringList("meta-define", null);
+        Colon = new StringList(" : ", null);
+        MetaDeclName = new StringList("meta-decl", null);
+        MetaImpName = new StringList("meta-imp", null);
+        OpenAll = new StringList("(", OpenBrace);
+        MetaAllName = new StringList("meta-all", null);
+        OpenAbs = new StringList("(", OpenBracket);
+        MetaAbsName = new StringList("meta-abs", null);
+        MetaHypsName = new StringList("meta-hyps", null);
+        MetaTermName = new StringList("meta-term", null);
+        MetaTypedVarName = new StringList("meta-typed-var", null);
+        TypeColon = new StringList(":", null);
+        MetaRuleName = new StringList("meta-rule", null);
+        Bar = new StringList(" | ", null);
+        MetaSumName = new StringList("meta-sum", null);
+        SomeKeyword = new StringList("some ", null);
+        BlockKeyword = new StringList("block ", null);
+        BlockDirective = new StringList("\n", new StringList("%block ", null));
+        MetaBlockDefnName = new StringList("meta-block-defn", null);
+        MetaBlockDeclName = new StringList("meta-block-decl", null);
+        QueryDirective = new StringList("\n", new StringList("%query ", null));
+        MetaQueryName = new StringList("meta-query", null);
+        SolveAnyDirective = new StringList("\n", new StringList("%solve _ : ", null));
+        SolveDirective = new StringList("\n", new StringList("%solve ", null));
+        SpacedColon = new StringList(" ", new StringList(":", Space));
+        MetaSolveName = new StringList("meta-solve", null);
+        TerminatesDirective = new StringList("\n", new StringList("%terminates ", null));
+        CoversDirective = new StringList("\n", new StringList("%covers ", null));
+        TotalDirective = new StringList("\n", new StringList("%total ", null));
+        UniqueDirective = new StringList("\n", new StringList("%unique ", null));
+        WorldsDirective = new StringList("\n", new StringList("%worlds ", null));
+        ModeDirective = new StringList("\n", new StringList("%mode ", null));
+        ThawDirective = new StringList("\n", new StringList("%thaw ", null));
+        ProveDirective = new StringList("\n", new StringList("%prove ", null));
+        TheoremDirective = new StringList("\n", new StringList("%theorem ", null));
+        TrueLine = new StringList(" ", new StringList("true", DotLine));
+        MetaTheoremName = new StringList("meta-theorem", null);
+        ExistsKeyword = new StringList("\n", new StringList("exists ", null));
+        ForallKeyword = new StringList("\n", new StringList("forall ", null));
+        ForallStarKeyword = new StringList("\n", new StringList("forall* ", null));
+        ForallGKeyword = new StringList("\n", new StringList("forallG ", null));
+        PiKeyword = new StringList("\n", new StringList("pi ", null));
+        TrustmeDirective = new StringList("\n", new StringList("%trustme ", null));
+        NameDirective = new StringList("\n", new StringList("%name ", null));
+        MetaNameName = new StringList("meta-name", null);
+        Underscore = new StringList("_", null);
+        TypeKeyword = new StringList("type", null);
+        MetaNumberOpen = new StringList("(", new StringList("meta-number", Space));
+        MetaIdentOpen = new StringList("(", new StringList("meta-ident", new StringList(" ", new StringList(j, null))));
+        QuoteClose = new StringList(j, CloseParen);
+        Caret = new StringList("^", null);
+        a = new Builtins();
         PlainRenderer = a;
         BindError = new p.General.Fail("Incorrect bind declaration");
         EmptyError = new p.List.Empty();
@@ -1983,17 +1983,17 @@ namespace q {
         TabToken = new Data(0);
         EndToken = new Data(3);
         // Leaves produced by the escape sequences that ParseNode recognises.
-        LessLeaf = new Con1_b("less", 1);
-        LeftArrowLeaf = new Con1_b("<-", 1);
-        MinusLeaf = new Con1_b("-", 1);
-        StarLeaf = new Con1_b("*", 1);
-        BbbLeaf = new Con1_b("bbb", 1);
-        BoldLeaf = new Con1_b("b", 1);
-        CalLeaf = new Con1_b("cal", 1);
-        ArrowLeaf = new Con1_b("->", 1);
+        LessLeaf = new StringData("less", 1);
+        LeftArrowLeaf = new StringData("<-", 1);
+        MinusLeaf = new StringData("-", 1);
+        StarLeaf = new StringData("*", 1);
+        BbbLeaf = new StringData("bbb", 1);
+        BoldLeaf = new StringData("b", 1);
+        CalLeaf = new StringData("cal", 1);
+        ArrowLeaf = new StringData("->", 1);
         UnclosedError = new p.General.Fail("Unclosed error message");
         AbortError = new p.General.Fail("Translation aborted (exit delayed from previous errors).");
-        ReaderError = new p.IO.Io(new Tuple3_b("PushbackReader", new p.General.Fail("bad tr in input"), "input"));
+        ReaderError = new p.IO.Io(new IoInfo("PushbackReader", new p.General.Fail("bad tr in input"), "input"));
         return;
       }
       Location = " at TextIO:118.20-68";
@@ -2003,11 +2003,11 @@ namespace q {
     /// Appends two lists by copying the first and sharing the second. A null first list returns the
     /// second unchanged. The recursion goes as deep as the first list is long.
     /// </summary>
-    internal static Tuple2_b Append(Tuple2_b first, Tuple2_b second) {
+    internal static StringList Append(StringList first, StringList second) {
       bool a = first==null;
       if (!a) {
         second = Append(first._2, second);
-        return new Tuple2_b(first._1, second);
+        return new StringList(first._1, second);
       }
       return second;
     }
@@ -2186,144 +2186,144 @@ namespace q {
       Location = " at PrimUtils_:562.9-18";
       throw ChrError;
     }
-    internal static Tuple2_q AppendTokens(Tuple2_q first, Tuple2_q second) {
+    internal static TokenList AppendTokens(TokenList first, TokenList second) {
       bool a = first==null;
       if (!a) {
         second = AppendTokens(first._2, second);
-        return new Tuple2_q(first._1, second);
+        return new TokenList(first._1, second);
       }
       return second;
     }
-    internal static Tuple2_e AppendNodes(Tuple2_e first, Tuple2_e second) {
+    internal static DataList AppendNodes(DataList first, DataList second) {
       bool a = first==null;
       if (!a) {
         second = AppendNodes(first._2, second);
-        return new Tuple2_e(first._1, second);
+        return new DataList(first._1, second);
       }
       return second;
     }
     /// <summary>
     /// Flattens a list of lists into one list, keeping order; empty inner lists contribute nothing.
     /// </summary>
-    internal static Tuple2_b Concat(Tuple2_l lists) {
+    internal static StringList Concat(StringListList lists) {
       bool a = lists==null;
       if (!a) {
         return ConcatFrom(lists._1, lists._2);
       }
       return null;
     }
-    internal static Tuple2_b ConcatFrom(Tuple2_b head, Tuple2_l rest) {
+    internal static StringList ConcatFrom(StringList head, StringListList rest) {
       bool a = head==null;
       if (!a) {
-        Tuple2_b b = ConcatFrom(head._2,rest);
-        return new Tuple2_b(head._1,b);
+        StringList b = ConcatFrom(head._2,rest);
+        return new StringList(head._1,b);
       }
       return Concat(rest);
     }
     /// <summary>
-    /// Same flattening as Concat, for lists of Tuple2_f.
+    /// Same flattening as Concat, for lists of BinderList.
     /// </summary>
-    internal static Tuple2_f ConcatBinders(Tuple2_v lists) {
+    internal static BinderList ConcatBinders(BinderListList lists) {
       bool a = lists==null;
       if (!a) {
         return ConcatBindersFrom(lists._1, lists._2);
       }
       return null;
     }
-    internal static Tuple2_f ConcatBindersFrom(Tuple2_f head, Tuple2_v rest) {
+    internal static BinderList ConcatBindersFrom(BinderList head, BinderListList rest) {
       bool a = head==null;
       if (!a) {
-        Tuple2_f b = ConcatBindersFrom(head._2,rest);
-        return new Tuple2_f(head._1,b);
+        BinderList b = ConcatBindersFrom(head._2,rest);
+        return new BinderList(head._1,b);
       }
       return ConcatBinders(rest);
     }
-    internal static Tuple2_b MapSlices(Fun fn, Tuple2_n slices) {
+    internal static StringList MapSlices(Fun fn, SliceList slices) {
       return MapSlicesFrom(fn, slices);
     }
     /// <summary>
-    /// Builds a list from fn.b of each element, in order; the recursion goes as deep as the list
+    /// Builds a list from fn.TextOf of each element, in order; the recursion goes as deep as the list
     /// is long.
     /// </summary>
-    internal static Tuple2_b MapSlicesFrom(Fun fn, Tuple2_n slices) {
+    internal static StringList MapSlicesFrom(Fun fn, SliceList slices) {
       bool a = slices==null;
       if (!a) {
-        string b = fn.b(slices._1);
-        Tuple2_b c = MapSlicesFrom(fn, slices._2);
-        return new Tuple2_b(b, c);
+        string b = fn.TextOf(slices._1);
+        StringList c = MapSlicesFrom(fn, slices._2);
+        return new StringList(b, c);
       }
       return null;
     }
-    internal static Tuple2_l MapNodes(Fun fn, Tuple2_e nodes) {
+    internal static StringListList MapNodes(Fun fn, DataList nodes) {
       return MapNodesFrom(fn, nodes);
     }
     /// <summary>
-    /// Same per-element pattern, with m.
+    /// Same per-element pattern, with Pieces.
     /// </summary>
-    internal static Tuple2_l MapNodesFrom(Fun fn, Tuple2_e nodes) {
+    internal static StringListList MapNodesFrom(Fun fn, DataList nodes) {
       bool a = nodes==null;
       if (!a) {
-        Tuple2_b b = fn.m(nodes._1);
-        Tuple2_l c = MapNodesFrom(fn, nodes._2);
-        return new Tuple2_l(b, c);
+        StringList b = fn.Pieces(nodes._1);
+        StringListList c = MapNodesFrom(fn, nodes._2);
+        return new StringListList(b, c);
       }
       return null;
     }
-    internal static Tuple2_w MapNodeFlags(Fun fn, Tuple2_e nodes) {
+    internal static BoolList MapNodeFlags(Fun fn, DataList nodes) {
       return MapNodeFlagsFrom(fn, nodes);
     }
     /// <summary>
-    /// Same per-element pattern, with j, giving flags.
+    /// Same per-element pattern, with TestNode, giving flags.
     /// </summary>
-    internal static Tuple2_w MapNodeFlagsFrom(Fun fn, Tuple2_e nodes) {
+    internal static BoolList MapNodeFlagsFrom(Fun fn, DataList nodes) {
       bool a = nodes==null;
       if (!a) {
-        a = fn.j(nodes._1);
-        Tuple2_w b = MapNodeFlagsFrom(fn, nodes._2);
-        return new Tuple2_w(a, b);
+        a = fn.TestNode(nodes._1);
+        BoolList b = MapNodeFlagsFrom(fn, nodes._2);
+        return new BoolList(a, b);
       }
       return null;
     }
-    internal static Tuple2_b MapNodeTexts(Fun fn, Tuple2_e nodes) {
+    internal static StringList MapNodeTexts(Fun fn, DataList nodes) {
       return MapNodeTextsFrom(fn, nodes);
     }
     /// <summary>
-    /// Same per-element pattern, with l.
+    /// Same per-element pattern, with Text.
     /// </summary>
-    internal static Tuple2_b MapNodeTextsFrom(Fun fn, Tuple2_e nodes) {
+    internal static StringList MapNodeTextsFrom(Fun fn, DataList nodes) {
       bool a = nodes==null;
       if (!a) {
-        string b = fn.l(nodes._1);
-        Tuple2_b c = MapNodeTextsFrom(fn, nodes._2);
-        return new Tuple2_b(b, c);
+        string b = fn.Text(nodes._1);
+        StringList c = MapNodeTextsFrom(fn, nodes._2);
+        return new StringList(b, c);
       }
       return null;
     }
-    internal static Tuple2_b MapTexts(Fun fn, Tuple2_b texts) {
+    internal static StringList MapTexts(Fun fn, StringList texts) {
       return MapTextsFrom(fn, texts);
     }
     /// <summary>
-    /// Same per-element pattern, with k.
+    /// Same per-element pattern, with MapString.
     /// </summary>
-    internal static Tuple2_b MapTextsFrom(Fun fn, Tuple2_b texts) {
+    internal static StringList MapTextsFrom(Fun fn, StringList texts) {
       bool a = texts==null;
       if (!a) {
-        string b = fn.k(texts._1);
+        string b = fn.MapString(texts._1);
         texts = MapTextsFrom(fn, texts._2);
-        return new Tuple2_b(b, texts);
+        return new StringList(b, texts);
       }
       return null;
     }
     /// <summary>
-    /// True as soon as g holds for one element; an empty list gives false.
+    /// True as soon as TestString holds for one element; an empty list gives false.
     /// </summary>
-    internal static bool Exists(Fun fn, Tuple2_b texts) {
+    internal static bool Exists(Fun fn, StringList texts) {
       while (true) {
         bool a = texts==null;
         if (a) {
           goto L0;
         }
-        a = fn.g(texts._1);
+        a = fn.TestString(texts._1);
         if (a) {
           break;
         }
@@ -2336,16 +2336,16 @@ namespace q {
       return false;
     }
     /// <summary>
-    /// False as soon as j fails for one element; an empty list gives true. RenderNode relies on the empty
+    /// False as soon as TestNode fails for one element; an empty list gives true. RenderNode relies on the empty
     /// case, where a node with no children passes.
     /// </summary>
-    internal static bool All(Fun fn, Tuple2_e nodes) {
+    internal static bool All(Fun fn, DataList nodes) {
       while (true) {
         bool a = nodes==null;
         if (a) {
           break;
         }
-        a = fn.j(nodes._1);
+        a = fn.TestNode(nodes._1);
         if (!a) {
           return false;
         }
@@ -2445,12 +2445,12 @@ namespace q {
     }
     /// <summary>
     /// Decimal digits, most significant first, with a '~' in front for negative input; the digit
-    /// list is passed to CharsText.c. Digits come from negated remainders rather than from negating the
+    /// list is passed to CharsText.Implode. Digits come from negated remainders rather than from negating the
     /// value, so int.MinValue does not overflow. Examples: -42 gives "~42" and 0 gives "0".
     /// </summary>
     internal static string IntToString(int value) {
       bool a = value<0;
-      Tuple2_c b;
+      CharList b;
       bool c = value==0;
       if (!c) {
         int g = value;
@@ -2484,14 +2484,14 @@ namespace q {
             value = e+value;
             f = ToChar(value);
             int h = d;
-            b = new Tuple2_c(f, b);
+            b = new CharList(f, b);
             value = h;
           }
           else {
             value = 48+value;
             f = ToChar(value);
             int i = d;
-            b = new Tuple2_c(f, b);
+            b = new CharList(f, b);
             value = i;
           }
         }
@@ -2505,30 +2505,30 @@ namespace q {
         }
       }
       if (!a) {
-        return CharsText.c(b);
+        return CharsText.Implode(b);
       }
-      return CharsText.c(new Tuple2_c('~', b));
+      return CharsText.Implode(new CharList('~', b));
     }
     /// <summary>
     /// Reads an optional sign ('+', '~' or '-') after leading whitespace, then decimal digits. It
     /// stops at the first non-digit without error, returns null when no digit follows, and throws
     /// OverflowError on overflow.
     /// </summary>
-    internal static Tuple1_c ParseInt(string text) {
+    internal static IntCell ParseInt(string text) {
       int a = text.Length;
-      Clos_c b = new Clos_c(text, a);
+      StringCursor b = new StringCursor(text, a);
       Fun c = b;
       Fun l = c;
-      Tuple2_x d;
+      SignAndPosition d;
       int e = 0;
       c = l;
       bool f;
-      Tuple2_k g;
-      Tuple2_h h;
+      CharAndPosition g;
+      IntPair h;
       int i, j;
       char k;
       while (true) {
-        g = c.d(e);
+        g = c.CharAt(e);
         f = g==null;
         if (f) {
           break;
@@ -2536,27 +2536,27 @@ namespace q {
         k = g._1;
         char m = k;
         if (k=='+') {
-          d = new Tuple2_x(false, g._2);
+          d = new SignAndPosition(false, g._2);
           goto L0;
         }
         if (m=='~') {
-          d = new Tuple2_x(true, g._2);
+          d = new SignAndPosition(true, g._2);
           goto L0;
         }
         if (m=='-') {
-          d = new Tuple2_x(true, g._2);
+          d = new SignAndPosition(true, g._2);
           goto L0;
         }
         f = IsSpace(k);
         if (!f) {
-          d = new Tuple2_x(false, e);
+          d = new SignAndPosition(false, e);
           goto L0;
         }
         Fun n = c;
         e = g._2;
         c = n;
       }
-      d = new Tuple2_x(false, e);
+      d = new SignAndPosition(false, e);
       L0: ;
       e = d._2;
       f = e<a;
@@ -2569,7 +2569,7 @@ namespace q {
       if (!f) {
         k = text[e];
         e = e + 1;
-        g = new Tuple2_k(k, e);
+        g = new CharAndPosition(k, e);
       }
       else {
         g = null;
@@ -2592,7 +2592,7 @@ namespace q {
               if (!f) {
                 k = text[i];
                 j = i + 1;
-                g = new Tuple2_k(k, j);
+                g = new CharAndPosition(k, j);
               }
               else {
                 g = null;
@@ -2623,7 +2623,7 @@ namespace q {
             L1: ;
             f = e<0;
             if (!f) {
-              h = new Tuple2_h(e, i);
+              h = new IntPair(e, i);
               goto L5;
             }
             Location = " at Utils_:336.53-75";
@@ -2631,7 +2631,7 @@ namespace q {
             L2: ;
             f = e<0;
             if (!f) {
-              h = new Tuple2_h(e, i);
+              h = new IntPair(e, i);
             }
             else {
               Location = " at Utils_:336.53-75";
@@ -2653,7 +2653,7 @@ namespace q {
               if (!f) {
                 k = text[i];
                 j = i + 1;
-                g = new Tuple2_k(k, j);
+                g = new CharAndPosition(k, j);
               }
               else {
                 g = null;
@@ -2682,7 +2682,7 @@ namespace q {
             L3: ;
             f = e>0;
             if (!f) {
-              h = new Tuple2_h(e, i);
+              h = new IntPair(e, i);
               goto L5;
             }
             Location = " at Utils_:361.53-75";
@@ -2690,7 +2690,7 @@ namespace q {
             L4: ;
             f = e>0;
             if (!f) {
-              h = new Tuple2_h(e, i);
+              h = new IntPair(e, i);
             }
             else {
               Location = " at Utils_:361.53-75";
@@ -2708,7 +2708,7 @@ namespace q {
       L5: ;
       f = h==null;
       if (!f) {
-        return new Tuple1_c(h._1);
+        return new IntCell(h._1);
       }
       return null;
     }
@@ -2717,7 +2717,7 @@ namespace q {
     /// &lt;= start &lt;= Length. With a length it requires start &gt;= 0, length &gt;= 0 and start
     /// + length &lt;= Length. A violation throws SubscriptError.
     /// </summary>
-    internal static Tuple3_a MakeSlice(string text, int start, Tuple1_c length) {
+    internal static Slice MakeSlice(string text, int start, IntCell length) {
       bool a = length==null;
       int b;
       if (!a) {
@@ -2757,7 +2757,7 @@ namespace q {
           Location = " at Substring_:28.11-34";
           throw SubscriptError;
         }
-        return new Tuple3_a(text, start, b);
+        return new Slice(text, start, b);
       }
       a = 0>start;
       if (!a) {
@@ -2784,13 +2784,13 @@ namespace q {
       }
       b = text.Length;
       b = b-start;
-      return new Tuple3_a(text, start, b);
+      return new Slice(text, start, b);
     }
     /// <summary>
-    /// Splits a slice at the first character where fn.f fails into (prefix, rest). Both can be
+    /// Splits a slice at the first character where fn.TestChar fails into (prefix, rest). Both can be
     /// empty, and their lengths add up to the original.
     /// </summary>
-    internal static Tuple2_y SplitWhile(Fun fn, Tuple3_a slice) {
+    internal static SlicePair SplitWhile(Fun fn, Slice slice) {
       int a = slice._3;
       string b = slice._1;
       int c = slice._2;
@@ -2803,7 +2803,7 @@ namespace q {
           break;
         }
         char g = b[e];
-        f = fn.f(g);
+        f = fn.TestChar(g);
         if (!f) {
           d = e;
           break;
@@ -2813,12 +2813,12 @@ namespace q {
       d = d-c;
       e = c+d;
       a = a-d;
-      return new Tuple2_y(new Tuple3_a(b, c, d), new Tuple3_a(b, e, a));
+      return new SlicePair(new Slice(b, c, d), new Slice(b, e, a));
     }
     /// <summary>
     /// Same scan as SplitWhile, keeping only the rest.
     /// </summary>
-    internal static Tuple3_a DropWhile(Fun fn, Tuple3_a slice) {
+    internal static Slice DropWhile(Fun fn, Slice slice) {
       int a = slice._3;
       string b = slice._1;
       int c = slice._2;
@@ -2831,7 +2831,7 @@ namespace q {
           break;
         }
         char g = b[e];
-        f = fn.f(g);
+        f = fn.TestChar(g);
         if (!f) {
           d = e;
           break;
@@ -2841,33 +2841,33 @@ namespace q {
       d = d-c;
       c = c+d;
       a = a-d;
-      return new Tuple3_a(b, c, a);
+      return new Slice(b, c, a);
     }
     /// <summary>
-    /// Cuts a slice into fields. Each field is the prefix that SplitWhile takes under Clos_d, and exactly
+    /// Cuts a slice into fields. Each field is the prefix that SplitWhile takes under Not, and exactly
     /// one character is then skipped before the next field. n stopping characters therefore always
     /// give n+1 fields: an empty slice gives one empty field, and a trailing stop character adds an
     /// empty final field.
     /// </summary>
-    internal static Tuple2_n SplitFields(Fun isStop, Tuple3_a slice) {
+    internal static SliceList SplitFields(Fun isStop, Slice slice) {
       string k = slice._1;
       int l = slice._2;
       int m = slice._3;
       string a;
       int b, c;
-      Tuple2_n d = null;
+      SliceList d = null;
       c = m;
       b = l;
       a = k;
-      Clos_d e;
+      Not e;
       Fun f;
-      Tuple2_y g;
-      Tuple3_a h;
+      SlicePair g;
+      Slice h;
       bool i;
       while (true) {
-        e = new Clos_d(isStop);
+        e = new Not(isStop);
         f = e;
-        g = SplitWhile(f, new Tuple3_a(a, b, c));
+        g = SplitWhile(f, new Slice(a, b, c));
         slice = g._2;
         b = slice._3;
         h = g._1;
@@ -2884,7 +2884,7 @@ namespace q {
           string n = a;
           int o = c;
           int s = b;
-          d = new Tuple2_n(h, d);
+          d = new SliceList(h, d);
           c = s;
           b = o;
           a = n;
@@ -2893,22 +2893,22 @@ namespace q {
           string @as = a;
           int by = c;
           int @do = b;
-          d = new Tuple2_n(h, d);
+          d = new SliceList(h, d);
           c = @do;
           b = by;
           a = @as;
         }
       }
-      Tuple2_n @if = new Tuple2_n(h, d);
-      Tuple2_n j = null;
+      SliceList @if = new SliceList(h, d);
+      SliceList j = null;
       d = @if;
       while (true) {
         i = d==null;
         if (i) {
           break;
         }
-        Tuple2_n @in = d._2;
-        j = new Tuple2_n(d._1, j);
+        SliceList @in = d._2;
+        j = new SliceList(d._1, j);
         d = @in;
       }
       return j;
@@ -2916,10 +2916,10 @@ namespace q {
     /// <summary>
     /// Concatenates all pieces; the lists of zero, one and two pieces skip the builder.
     /// </summary>
-    internal static string ConcatTexts(Tuple2_b pieces) {
+    internal static string ConcatTexts(StringList pieces) {
       bool a = pieces==null;
       if (!a) {
-        Tuple2_b b = pieces._2;
+        StringList b = pieces._2;
         a = b==null;
         if (!a) {
           a = b._2==null;
@@ -2972,23 +2972,23 @@ namespace q {
       text = b.ToString();
       return text;
     }
-    internal static bool Contains(Fun equal, string name, Tuple2_b names) {
-      Clos_e a = new Clos_e(name, equal);
+    internal static bool Contains(Fun equal, string name, StringList names) {
+      EqualsName a = new EqualsName(name, equal);
       equal = a;
       return Exists(equal, names);
     }
     /// <summary>
-    /// Like Exists, over a Tuple2_i list with h.
+    /// Like Exists, over an OptionList with TestPair.
     /// </summary>
-    internal static bool ContainsKey(Fun equal, string key, Tuple2_i pairs) {
-      Clos_e a = new Clos_e(key, equal);
+    internal static bool ContainsKey(Fun equal, string key, OptionList pairs) {
+      EqualsName a = new EqualsName(key, equal);
       equal = a;
       while (true) {
         bool b = pairs==null;
         if (b) {
           goto L0;
         }
-        b = equal.h(pairs._1);
+        b = equal.TestPair(pairs._1);
         if (b) {
           break;
         }
@@ -3004,10 +3004,10 @@ namespace q {
     /// Joins with a separator: Join(" ", ["a", "b", "c"]) gives "a b c". An empty list gives "", and
     /// a single item is returned as it is.
     /// </summary>
-    internal static string Join(string separator, Tuple2_b texts) {
+    internal static string Join(string separator, StringList texts) {
       bool a = texts==null;
       if (!a) {
-        Tuple2_b b = texts._2;
+        StringList b = texts._2;
         a = b==null;
         if (!a) {
           string c = texts._1+separator;
@@ -3024,7 +3024,7 @@ namespace q {
     /// set and the second character is ':'. Examples: "C:\x" gives (true, "C:", "x"), "C:x" gives
     /// (false, "C:", "x"), and "/a/b" without HasVolumes gives (true, "", "a/b").
     /// </summary>
-    internal static Tuple3_c SplitPath(string path) {
+    internal static PathParts SplitPath(string path) {
       bool a;
       int b;
       if (!HasVolumes) {
@@ -3065,10 +3065,10 @@ namespace q {
           a = c==Separator;
         }
         if (!a) {
-          return new Tuple3_c(false, "", path);
+          return new PathParts(false, "", path);
         }
         path = path.Substring(1);
-        return new Tuple3_c(true, "", path);
+        return new PathParts(true, "", path);
       }
       b = path.Length;
       a = b<3;
@@ -3089,21 +3089,21 @@ namespace q {
       if (!a) {
         d = path.Substring(0, 2);
         path = path.Substring(2);
-        return new Tuple3_c(false, d, path);
+        return new PathParts(false, d, path);
       }
       d = path.Substring(0, 2);
       path = path.Substring(3);
-      return new Tuple3_c(true, d, path);
+      return new PathParts(true, d, path);
     }
     /// <summary>
     /// Joins a volume and parts with SeparatorText. The volume must be "" or, when HasVolumes is set, a letter
     /// followed by ':'; anything else throws PathError. Examples: ("C:", ["a", "b"], true) gives "C:\a\b",
     /// and an absolute path with no parts gives the volume plus one separator.
     /// </summary>
-    internal static string JoinPath(string volume, Tuple2_b parts, bool isAbsolute) {
+    internal static string JoinPath(string volume, StringList parts, bool isAbsolute) {
       bool j = true;
       bool a;
-      Tuple2_b b;
+      StringList b;
       string c;
       if (!HasVolumes) {
         a = volume.Equals("");
@@ -3140,8 +3140,8 @@ namespace q {
       if (isAbsolute==j) {
         isAbsolute = parts==null;
         if (!isAbsolute) {
-          parts = PushParts(parts._2, new Tuple2_b(parts._1, new Tuple2_b(SeparatorText, new Tuple2_b(volume, null))));
-          Tuple2_b f = parts;
+          parts = PushParts(parts._2, new StringList(parts._1, new StringList(SeparatorText, new StringList(volume, null))));
+          StringList f = parts;
           b = null;
           parts = f;
           while (true) {
@@ -3149,8 +3149,8 @@ namespace q {
             if (isAbsolute) {
               break;
             }
-            Tuple2_b g = parts._2;
-            b = new Tuple2_b(parts._1, b);
+            StringList g = parts._2;
+            b = new StringList(parts._1, b);
             parts = g;
           }
           return ConcatTexts(b);
@@ -3165,8 +3165,8 @@ namespace q {
         c = parts._1;
         isAbsolute = c.Equals("");
         if (!isAbsolute) {
-          parts = PushParts(parts._2, new Tuple2_b(c, null));
-          Tuple2_b h = parts;
+          parts = PushParts(parts._2, new StringList(c, null));
+          StringList h = parts;
           b = null;
           parts = h;
           while (true) {
@@ -3174,11 +3174,11 @@ namespace q {
             if (isAbsolute) {
               break;
             }
-            Tuple2_b i = parts._2;
-            b = new Tuple2_b(parts._1, b);
+            StringList i = parts._2;
+            b = new StringList(parts._1, b);
             parts = i;
           }
-          return ConcatTexts(new Tuple2_b(volume, b));
+          return ConcatTexts(new StringList(volume, b));
         }
         Location = " at OS:122.42-52";
         throw PathError;
@@ -3189,14 +3189,14 @@ namespace q {
     /// Pushes each element of parts in front of result with a separator between; the list comes out
     /// reversed, and callers reverse it again.
     /// </summary>
-    internal static Tuple2_b PushParts(Tuple2_b parts, Tuple2_b result) {
+    internal static StringList PushParts(StringList parts, StringList result) {
       while (true) {
         bool a = parts==null;
         if (a) {
           break;
         }
-        Tuple2_b b = parts._2;
-        result = new Tuple2_b(parts._1, new Tuple2_b(SeparatorText, result));
+        StringList b = parts._2;
+        result = new StringList(parts._1, new StringList(SeparatorText, result));
         parts = b;
       }
       return result;
@@ -3205,11 +3205,11 @@ namespace q {
     /// The table is indexed by the code of the first character, with 0 for "". A string whose first
     /// code is not below the array length is never found.
     /// </summary>
-    internal static bool IsSymbol(Tuple2_b[] table, string text) {
+    internal static bool IsSymbol(StringList[] table, string text) {
       int a, b;
       bool c = text.Equals("");
-      Tuple2_b d;
-      Clos_f e;
+      StringList d;
+      EqualsString e;
       Fun f;
       if (!c) {
         char g = text[0];
@@ -3224,7 +3224,7 @@ namespace q {
         return false;
       }
       d = table[a];
-      e = new Clos_f(text);
+      e = new EqualsString(text);
       f = e;
       return Exists(f, d);
     }
@@ -3232,10 +3232,10 @@ namespace q {
     /// Writes "Error line N : message", or "Error : message" when no line is known, and the "\n" in
     /// Newline. On the first call it marks Exiting, passes each entry of AtExit._1 to RunEach, and exits with code 1.
     /// </summary>
-    internal static Tuple2_e ErrorExit(string message, Tuple1_c line) {
+    internal static DataList ErrorExit(string message, IntCell line) {
       bool a = line==null;
-      Clos_a b;
-      Tuple2_a c;
+      Builtins b;
+      FunList c;
       if (!a) {
         string d = IntToString(line._1);
         d = "Error line "+d;
@@ -3252,7 +3252,7 @@ namespace q {
       // instead of starting a second exit.
       if (!a) {
         Exiting._1 = true;
-        b = new Clos_a();
+        b = new Builtins();
         c = AtExit._1;
         RunEach(b, c);
         System.Environment.Exit(1);
@@ -3267,10 +3267,10 @@ namespace q {
     /// <summary>
     /// Same behaviour as ErrorExit, with a different return type for its callers.
     /// </summary>
-    internal static Tuple2_q ErrorExitTokens(string message, Tuple1_c line) {
+    internal static TokenList ErrorExitTokens(string message, IntCell line) {
       bool a = line==null;
-      Clos_g b;
-      Tuple2_a c;
+      Identifiers b;
+      FunList c;
       if (!a) {
         string d = IntToString(line._1);
         d = "Error line "+d;
@@ -3285,7 +3285,7 @@ namespace q {
       a = Exiting._1;
       if (!a) {
         Exiting._1 = true;
-        b = new Clos_g();
+        b = new Identifiers();
         c = AtExit._1;
         RunEach(b, c);
         System.Environment.Exit(1);
@@ -3298,10 +3298,10 @@ namespace q {
     /// <summary>
     /// Same behaviour as ErrorExit, with a different return type for its callers.
     /// </summary>
-    internal static Tuple2_t ErrorExitParse(string message, Tuple1_c line) {
+    internal static DataListAndTokens ErrorExitParse(string message, IntCell line) {
       bool a = line==null;
-      Clos_h b;
-      Tuple2_a c;
+      IsHash b;
+      FunList c;
       if (!a) {
         string d = IntToString(line._1);
         d = "Error line "+d;
@@ -3316,7 +3316,7 @@ namespace q {
       a = Exiting._1;
       if (!a) {
         Exiting._1 = true;
-        b = new Clos_h();
+        b = new IsHash();
         c = AtExit._1;
         RunEach(b, c);
         System.Environment.Exit(1);
@@ -3346,22 +3346,22 @@ namespace q {
       L0: ;
       return " ";
       L1: ;
-      Con1_b a = token as Con1_b;
+      StringData a = token as StringData;
       return a._1;
       L2: ;
       return "";
       L3: ;
-      Con1_c b = token as Con1_c;
+      IntData b = token as IntData;
       string c = IntToString(b._1);
       // IntToString writes negatives with '~', and TildeToMinus turns that into '-': -5 becomes "-5".
       return TildeToMinus(c);
       L4: ;
-      Con3_a d = token as Con3_a;
+      SliceData d = token as SliceData;
       c = d._1.Substring(d._2, d._3);
       c = string.Concat("Raw string:", c);
       return c;
       L5: ;
-      Con1_d e = token as Con1_d;
+      RealData e = token as RealData;
       System.Globalization.NumberFormatInfo f = new System.Globalization.NumberFormatInfo();
       f.NegativeSign = "~";
       f.PositiveSign = "";
@@ -3429,17 +3429,17 @@ namespace q {
       Location = " at Option:14.23-35";
       throw OptionError;
       L7: ;
-      a = token as Con1_b;
+      a = token as StringData;
       return a._1;
       L8: ;
-      a = token as Con1_b;
+      a = token as StringData;
       return a._1;
     }
     /// <summary>
     /// Wraps a message as " *** [ERROR] " message " *** \n". The marker is written into the output
     /// and translation goes on.
     /// </summary>
-    internal static Tuple2_b ErrorMarker(Tuple2_b message) {
+    internal static StringList ErrorMarker(StringList message) {
       message = Append(message, ErrorClose);
       return Append(ErrorOpen, message);
     }
@@ -3448,7 +3448,7 @@ namespace q {
     /// "_x" and "X" stays "X". "" stays "".
     /// </summary>
     internal static string VariableName(string text) {
-      Tuple2_c a = ToChars(text);
+      CharList a = ToChars(text);
       bool b = a==null;
       if (!b) {
         char c = a._1;
@@ -3483,9 +3483,9 @@ namespace q {
     /// ["b", "(a", "c)"]. A list too short for the positions returns the inline marker HoasError instead
     /// of texts.
     /// </summary>
-    internal static Tuple2_b Parenthesize(int from, int to, Tuple2_b texts) {
+    internal static StringList Parenthesize(int from, int to, StringList texts) {
       bool a;
-      Tuple2_b b;
+      StringList b;
       if (from==1) {
         if (to==2) {
           a = texts==null;
@@ -3495,7 +3495,7 @@ namespace q {
             if (!a) {
               string c = string.Concat("(", texts._1);
               string d = string.Concat(b._1, ")");
-              return new Tuple2_b(c, new Tuple2_b(d, b._2));
+              return new StringList(c, new StringList(d, b._2));
             }
             return ErrorMarker(HoasError);
           }
@@ -3507,8 +3507,8 @@ namespace q {
           a = b==null;
           if (!a) {
             from = to-1;
-            texts = Parenthesize(1, from, new Tuple2_b(texts._1, b._2));
-            return new Tuple2_b(b._1, texts);
+            texts = Parenthesize(1, from, new StringList(texts._1, b._2));
+            return new StringList(b._1, texts);
           }
           return ErrorMarker(HoasError);
         }
@@ -3521,8 +3521,8 @@ namespace q {
         if (!a) {
           from = from-1;
           to = to-1;
-          b = Parenthesize(from, to, new Tuple2_b(b._1, b._2));
-          return new Tuple2_b(texts._1, b);
+          b = Parenthesize(from, to, new StringList(b._1, b._2));
+          return new StringList(texts._1, b);
         }
         return ErrorMarker(HoasError);
       }
@@ -3533,10 +3533,10 @@ namespace q {
     /// recursion rearranges with the tail before this entry is used; positions in earlier entries
     /// therefore refer to the already-rearranged list.
     /// </summary>
-    internal static Tuple2_b ParenthesizeAll(Tuple2_f binders, Tuple2_b texts) {
+    internal static StringList ParenthesizeAll(BinderList binders, StringList texts) {
       bool a = binders==null;
       if (!a) {
-        Tuple2_h b = binders._1._2;
+        IntPair b = binders._1._2;
         texts = ParenthesizeAll(binders._2, texts);
         return Parenthesize(b._1, b._2, texts);
       }
@@ -3547,9 +3547,9 @@ namespace q {
     /// "b)"]. A moved "_" becomes "" and leaves the target text without parentheses, giving ["",
     /// "b"]. A list that is too short returns the marker BinderError.
     /// </summary>
-    internal static Tuple2_b Bind(int from, int to, Tuple2_b texts) {
+    internal static StringList Bind(int from, int to, StringList texts) {
       bool a;
-      Tuple2_b b;
+      StringList b;
       if (from==1) {
         if (to==2) {
           a = texts==null;
@@ -3566,9 +3566,9 @@ namespace q {
                 d = string.Concat(e, d);
                 d = d+"]";
                 c = c+")";
-                return new Tuple2_b(d, new Tuple2_b(c, texts));
+                return new StringList(d, new StringList(c, texts));
               }
-              return new Tuple2_b("", new Tuple2_b(c, texts));
+              return new StringList("", new StringList(c, texts));
             }
             return ErrorMarker(BinderError);
           }
@@ -3580,8 +3580,8 @@ namespace q {
           a = b==null;
           if (!a) {
             from = to-1;
-            texts = Bind(1, from, new Tuple2_b(texts._1, b._2));
-            return new Tuple2_b(b._1, texts);
+            texts = Bind(1, from, new StringList(texts._1, b._2));
+            return new StringList(b._1, texts);
           }
           return ErrorMarker(BinderError);
         }
@@ -3594,8 +3594,8 @@ namespace q {
         if (!a) {
           from = from-1;
           to = to-1;
-          b = Bind(from, to, new Tuple2_b(b._1, b._2));
-          return new Tuple2_b(texts._1, b);
+          b = Bind(from, to, new StringList(b._1, b._2));
+          return new StringList(texts._1, b);
         }
         return ErrorMarker(BinderError);
       }
@@ -3604,25 +3604,25 @@ namespace q {
     /// <summary>
     /// Same order rule as ParenthesizeAll, using Bind.
     /// </summary>
-    internal static Tuple2_b BindAll(Tuple2_f binders, Tuple2_b texts) {
+    internal static StringList BindAll(BinderList binders, StringList texts) {
       bool a = binders==null;
       if (!a) {
-        Tuple2_h b = binders._1._2;
+        IntPair b = binders._1._2;
         texts = BindAll(binders._2, texts);
         return Bind(b._1, b._2, texts);
       }
       return texts;
     }
-    internal static Tuple2_f FindBinders(Fun equal, Tuple2_f binders, string name) {
+    internal static BinderList FindBinders(Fun equal, BinderList binders, string name) {
       return FilterBinders(name, equal, binders);
     }
     /// <summary>
-    /// Keeps, in order, the entries whose key passes equal.a with the name; no match gives null.
+    /// Keeps, in order, the entries whose key passes equal.Same with the name; no match gives null.
     /// </summary>
-    internal static Tuple2_f FilterBinders(string name, Fun equal, Tuple2_f binders) {
+    internal static BinderList FilterBinders(string name, Fun equal, BinderList binders) {
       bool a;
-      Tuple2_f b;
-      Tuple2_g c;
+      BinderList b;
+      Binder c;
       while (true) {
         a = binders==null;
         if (a) {
@@ -3630,14 +3630,14 @@ namespace q {
         }
         b = binders._2;
         c = binders._1;
-        a = equal.a(name, c._1);
+        a = equal.Same(name, c._1);
         if (a) {
           break;
         }
         binders = b;
       }
       binders = FilterBinders(name, equal, b);
-      return new Tuple2_f(c, binders);
+      return new BinderList(c, binders);
       L0: ;
       return null;
     }
@@ -3646,12 +3646,12 @@ namespace q {
     /// is true. It stops when either list runs out, so the result always ends with a separator. An
     /// empty list on either side gives "".
     /// </summary>
-    internal static string JoinArrows(Tuple2_w flags, Tuple2_b texts) {
+    internal static string JoinArrows(BoolList flags, StringList texts) {
       bool a = flags==null;
       if (!a) {
         a = texts==null;
         if (!a) {
-          Tuple2_w b = flags._2;
+          BoolList b = flags._2;
           string c = texts._1;
           texts = texts._2;
           string d;
@@ -3675,12 +3675,12 @@ namespace q {
     /// so the subscript is always written before the prime. Everything else is rendered in order
     /// with no separator.
     /// </summary>
-    internal static Tuple2_b RenderInline(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Tuple2_e nodes) {
+    internal static StringList RenderInline(bool annotate, BinderList binders, bool inDefinition, StringList indent, bool arrowHyps, DataList nodes) {
       bool a;
       Data b;
-      Con2_a c;
-      Tuple2_e d;
-      Tuple2_b e;
+      TagData c;
+      DataList d;
+      StringList e;
       while (true) {
         a = nodes==null;
         if (a) {
@@ -3690,7 +3690,7 @@ namespace q {
         if (b.con!=0) {
           goto L1;
         }
-        c = b as Con2_a;
+        c = b as TagData;
         d = c._2;
         a = c._1.Equals("rprime");
         if (!a) {
@@ -3707,8 +3707,8 @@ namespace q {
         if (f.con!=0) {
           break;
         }
-        c = f as Con2_a;
-        Tuple2_e g = c._2;
+        c = f as TagData;
+        DataList g = c._2;
         a = c._1.Equals("rsub");
         if (!a) {
           e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
@@ -3717,7 +3717,7 @@ namespace q {
         }
         // After the swap the loop restarts on the rebuilt list: the rsub is rendered next and the
         // rprime follows it.
-        nodes = new Tuple2_e(new Con2_a("rsub", g, 0), new Tuple2_e(new Con2_a("rprime", d, 0), nodes._2));
+        nodes = new DataList(new TagData("rsub", g, 0), new DataList(new TagData("rprime", d, 0), nodes._2));
       }
       e = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, b);
       indent = RenderInline(annotate, binders, inDefinition, indent, arrowHyps, nodes);
@@ -3737,10 +3737,10 @@ namespace q {
     /// Writes each node after a single space: [a, b] gives " a b". An empty list gives null,
     /// meaning nothing.
     /// </summary>
-    internal static Tuple2_b RenderSpaced(bool annotate, Tuple2_f binders, bool inDefinition, Tuple2_b indent, bool arrowHyps, Tuple2_e nodes) {
+    internal static StringList RenderSpaced(bool annotate, BinderList binders, bool inDefinition, StringList indent, bool arrowHyps, DataList nodes) {
       bool a = nodes==null;
       if (!a) {
-        Tuple2_b b = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, nodes._1);
+        StringList b = RenderNode(annotate, binders, inDefinition, indent, arrowHyps, nodes._1);
         indent = RenderSpaced(annotate, binders, inDefinition, indent, arrowHyps, nodes._2);
         indent = Append(b, indent);
         return Append(Space, indent);
@@ -3751,7 +3751,7 @@ namespace q {
     /// Flattens pieces to one line: "\t" pieces are dropped and each "\n" piece becomes a space.
     /// Example: ["\n", "\t", "a", " ", "b"] gives " a b".
     /// </summary>
-    internal static string FlattenLine(Tuple2_b pieces) {
+    internal static string FlattenLine(StringList pieces) {
       while (true) {
         bool a = pieces==null;
         if (a) {
@@ -3775,9 +3775,9 @@ namespace q {
       return "";
     }
     /// <summary>
-    /// Keeps, in order, only the elements for which WildcardTest.j is false.
+    /// Keeps, in order, only the elements for which WildcardTest.TestNode is false.
     /// </summary>
-    internal static Tuple2_e DropWildcards(Tuple2_e nodes) {
+    internal static DataList DropWildcards(DataList nodes) {
       bool c = true;
       while (true) {
         bool a = nodes!=null;
@@ -3785,7 +3785,7 @@ namespace q {
           break;
         }
         Data b = nodes._1;
-        a = WildcardTest.j(b);
+        a = WildcardTest.TestNode(b);
         if (a==c) {
           a = false;
         }
@@ -3797,32 +3797,32 @@ namespace q {
           continue;
         }
         nodes = DropWildcards(nodes);
-        return new Tuple2_e(b, nodes);
+        return new DataList(b, nodes);
       }
       return null;
     }
     /// <summary>
-    /// The binder entry of a top-level meta-bind: its three children, each rendered by PlainRenderer.m and
+    /// The binder entry of a top-level meta-bind: its three children, each rendered by PlainRenderer.Pieces and
     /// joined, give the name and the two positions read by ParseInt. Any other node gives null; a
     /// meta-bind of another shape, or a position that is not a number, throws BindError.
     /// </summary>
-    internal static Tuple2_f BinderOf(Data node) {
+    internal static BinderList BinderOf(Data node) {
       if (node.con!=0) {
         return null;
       }
-      Con2_a a = node as Con2_a;
+      TagData a = node as TagData;
       bool b = BaseName(a._1).Equals("meta-bind");
       if (!b) {
         return null;
       }
-      Tuple2_e c = a._2;
+      DataList c = a._2;
       b = c!=null && c._2!=null && c._2._2!=null && c._2._2._2==null;
       if (b) {
-        string d = ConcatTexts(PlainRenderer.m(c._1));
-        Tuple1_c e = ParseInt(ConcatTexts(PlainRenderer.m(c._2._1)));
-        Tuple1_c f = ParseInt(ConcatTexts(PlainRenderer.m(c._2._2._1)));
+        string d = ConcatTexts(PlainRenderer.Pieces(c._1));
+        IntCell e = ParseInt(ConcatTexts(PlainRenderer.Pieces(c._2._1)));
+        IntCell f = ParseInt(ConcatTexts(PlainRenderer.Pieces(c._2._2._1)));
         if (e!=null && f!=null) {
-          return new Tuple2_f(new Tuple2_g(d, new Tuple2_h(e._1, f._1)), null);
+          return new BinderList(new Binder(d, new IntPair(e._1, f._1)), null);
         }
       }
       Location = " at Globals.ki";
@@ -3831,28 +3831,28 @@ namespace q {
     /// <summary>
     /// Concatenates the BinderOf result for every element, in order.
     /// </summary>
-    internal static Tuple2_f CollectBinders(Tuple2_e nodes) {
-      Tuple2_v a = BinderLists(nodes);
+    internal static BinderList CollectBinders(DataList nodes) {
+      BinderListList a = BinderLists(nodes);
       return ConcatBinders(a);
     }
-    internal static Tuple2_v BinderLists(Tuple2_e nodes) {
+    internal static BinderListList BinderLists(DataList nodes) {
       bool a = nodes==null;
       if (!a) {
-        Tuple2_f b = BinderOf(nodes._1);
-        Tuple2_v c = BinderLists(nodes._2);
-        return new Tuple2_v(b, c);
+        BinderList b = BinderOf(nodes._1);
+        BinderListList c = BinderLists(nodes._2);
+        return new BinderListList(b, c);
       }
       return null;
     }
     /// <summary>
     /// Pairs option strings: ["-o", "out", "-v"] gives [("-o", "out"), ("-v", null)]. A dash
     /// followed by another dash-string gets no value. A list that starts with a non-dash string
-    /// ends through usage.n(). Every string must be non-empty, because its first character is read.
+    /// ends through usage.Abort(). Every string must be non-empty, because its first character is read.
     /// </summary>
-    internal static Tuple2_i ParseOptions(Fun usage, Tuple2_b args) {
+    internal static OptionList ParseOptions(Fun usage, StringList args) {
       bool a = args==null;
       if (!a) {
-        Tuple2_b b = args._2;
+        StringList b = args._2;
         a = b==null;
         string c;
         char d;
@@ -3871,23 +3871,23 @@ namespace q {
             args = b._2;
             d = e[0];
             a = d=='-';
-            Tuple2_i f;
+            OptionList f;
             if (!a) {
               f = ParseOptions(usage, args);
-              return new Tuple2_i(new Tuple2_j(c, e), f);
+              return new OptionList(new StringPair(c, e), f);
             }
-            f = ParseOptions(usage, new Tuple2_b(e, args));
-            return new Tuple2_i(new Tuple2_j(c, null), f);
+            f = ParseOptions(usage, new StringList(e, args));
+            return new OptionList(new StringPair(c, null), f);
           }
-          return usage.n();
+          return usage.Abort();
         }
         c = args._1;
         d = c[0];
         a = d=='-';
         if (!a) {
-          return usage.n();
+          return usage.Abort();
         }
-        return new Tuple2_i(new Tuple2_j(c, null), null);
+        return new OptionList(new StringPair(c, null), null);
       }
       return null;
     }
@@ -3895,14 +3895,14 @@ namespace q {
     /// Splits strings by first character code, with "" counting as 0, into (matching, rest), both
     /// in input order. Example: code 'a' on ["ab", "c", "ax"] gives (["ab", "ax"], ["c"]).
     /// </summary>
-    internal static Tuple2_m PartitionByCode(int code, Tuple2_b texts) {
+    internal static StringListPair PartitionByCode(int code, StringList texts) {
       bool a = texts==null;
       if (!a) {
         string b = texts._1;
         a = b.Equals("");
         int c;
-        Tuple2_m d;
-        Tuple2_b e;
+        StringListPair d;
+        StringList e;
         if (!a) {
           char f = b[0];
           c = f;
@@ -3915,73 +3915,73 @@ namespace q {
         texts = d._2;
         e = d._1;
         if (!a) {
-          return new Tuple2_m(e, new Tuple2_b(b, texts));
+          return new StringListPair(e, new StringList(b, texts));
         }
-        return new Tuple2_m(new Tuple2_b(b, e), texts);
+        return new StringListPair(new StringList(b, e), texts);
       }
-      return new Tuple2_m(null, null);
+      return new StringListPair(null, null);
     }
     /// <summary>
     /// Pairs consecutive fields through the two closures; an odd last field goes through outside
     /// alone.
     /// </summary>
-    internal static Tuple2_e PairFields(Fun outside, Fun inside, Tuple2_n fields) {
+    internal static DataList PairFields(Fun outside, Fun inside, SliceList fields) {
       bool a = fields==null;
       if (!a) {
-        Tuple2_n b = fields._2;
+        SliceList b = fields._2;
         a = b==null;
         Data c;
         if (!a) {
-          c = outside.o(fields._1);
-          Data d = inside.o(b._1);
-          Tuple2_e e = PairFields(outside, inside, b._2);
-          return new Tuple2_e(c, new Tuple2_e(d, e));
+          c = outside.ToData(fields._1);
+          Data d = inside.ToData(b._1);
+          DataList e = PairFields(outside, inside, b._2);
+          return new DataList(c, new DataList(d, e));
         }
-        c = outside.o(fields._1);
-        return new Tuple2_e(c, null);
+        c = outside.ToData(fields._1);
+        return new DataList(c, null);
       }
       return null;
     }
     /// <summary>
     /// Splits every raw text token (con 5) of a line into tokens; all other tokens pass through
-    /// unchanged. Kinds produced: symbol Con1_b con 2, word Con1_b con 7, integer Con1_c con 4,
-    /// real Con1_d con 6, space SpaceToken, tab TabToken, and escaped raw text Con3_a con 5. table is the symbol
+    /// unchanged. Kinds produced: symbol StringData con 2, word StringData con 7, integer IntData con 4,
+    /// real RealData con 6, space SpaceToken, tab TabToken, and escaped raw text SliceData con 5. table is the symbol
     /// table that IsSymbol consults.
     /// </summary>
-    internal static Tuple2_e SplitTokens(Tuple2_b[] table, Tuple2_e tokens) {
+    internal static DataList SplitTokens(StringList[] table, DataList tokens) {
       bool mn = true;
       double mo = 0d;
       bool a = tokens==null;
       if (!a) {
         Data b = tokens._1;
         if (b.con==5) {
-          Con3_a c = b as Con3_a;
+          SliceData c = b as SliceData;
           tokens = tokens._2;
-          Tuple2_e d;
-          Tuple3_a e = new Tuple3_a(c._1, c._2, c._3);
+          DataList d;
+          Slice e = new Slice(c._1, c._2, c._3);
           d = null;
-          Tuple2_d f;
-          Tuple3_a g;
+          CharAndSlice f;
+          Slice g;
           char h;
           string i;
           int j;
-          Tuple2_z k;
+          DataAndSlice k;
           string l;
-          Tuple2_y m;
-          Tuple2_aa n;
-          Tuple2_ab o;
-          Tuple2_ac s;
+          SlicePair m;
+          SignAndSlice n;
+          IntAndSlice o;
+          RealAndSlice s;
           double @as;
-          Tuple3_a by;
+          Slice by;
           int @do;
-          Tuple2_ac @if;
+          RealAndSlice @if;
           double @in;
           Fun @is;
           double lj, lk;
           int ll;
           char lm;
           while (true) {
-            f = NextChar.e(e);
+            f = NextChar.Next(e);
             a = f==null;
             if (a) {
               goto L12;
@@ -3995,7 +3995,7 @@ namespace q {
               a = false;
             }
             else {
-              f = NextChar.e(g);
+              f = NextChar.Next(g);
               a = f==null;
               if (!a) {
                 lm = f._1;
@@ -4163,18 +4163,18 @@ namespace q {
                         }
                       }
                       e = MakeSlice(i, 0, null);
-                      Tuple2_e lp = new Tuple2_e(new Con3_a(e._1, e._2, e._3, 5), d);
+                      DataList lp = new DataList(new SliceData(e._1, e._2, e._3, 5), d);
                       e = g;
                       d = lp;
                     }
                     else {
-                      Tuple2_e lq = new Tuple2_e(TabToken, d);
+                      DataList lq = new DataList(TabToken, d);
                       e = g;
                       d = lq;
                     }
                   }
                   else {
-                    Tuple2_e lr = new Tuple2_e(SpaceToken, d);
+                    DataList lr = new DataList(SpaceToken, d);
                     e = g;
                     d = lr;
                   }
@@ -4189,7 +4189,7 @@ namespace q {
                   e = g;
                   i = ls;
                   while (true) {
-                    f = NextChar.e(e);
+                    f = NextChar.Next(e);
                     a = f==null;
                     if (a) {
                       goto L0;
@@ -4222,7 +4222,7 @@ namespace q {
                   }
                   // The break leaves e before the character that did not extend the match, so that
                   // character starts the next token.
-                  k = new Tuple2_z(new Con1_b(i, 2), e);
+                  k = new DataAndSlice(new StringData(i, 2), e);
                   goto L1;
                   L0: ;
                   // At the end of the text, an accumulated string that never became a table entry
@@ -4230,19 +4230,19 @@ namespace q {
                   a = IsSymbol(table, i);
                   if (!a) {
                     g = MakeSlice(i, 0, null);
-                    k = new Tuple2_z(new Con3_a(g._1, g._2, g._3, 5), e);
+                    k = new DataAndSlice(new SliceData(g._1, g._2, g._3, 5), e);
                   }
                   else {
-                    k = new Tuple2_z(new Con1_b(i, 2), e);
+                    k = new DataAndSlice(new StringData(i, 2), e);
                   }
                   L1: ;
-                  Tuple2_e lv = new Tuple2_e(k._1, d);
+                  DataList lv = new DataList(k._1, d);
                   e = k._2;
                   d = lv;
                 }
               }
               else {
-                // The word runs for as long as IdentifierChar.f holds. A word that is itself a table entry
+                // The word runs for as long as IdentifierChar.TestChar holds. A word that is itself a table entry
                 // becomes a symbol token rather than a word.
                 m = SplitWhile(IdentifierChar, e);
                 e = m._1;
@@ -4250,24 +4250,24 @@ namespace q {
                 i = e._1.Substring(e._2, e._3);
                 a = IsSymbol(table, i);
                 if (!a) {
-                  Tuple2_e lw = new Tuple2_e(new Con1_b(i, 7), d);
+                  DataList lw = new DataList(new StringData(i, 7), d);
                   e = g;
                   d = lw;
                 }
                 else {
-                  Tuple2_e lx = new Tuple2_e(new Con1_b(i, 2), d);
+                  DataList lx = new DataList(new StringData(i, 2), d);
                   e = g;
                   d = lx;
                 }
               }
             }
             else {
-              // Same integer reader as ParseInt, written out over NextChar.e: whitespace skipped, then an
+              // Same integer reader as ParseInt, written out over NextChar.Next: whitespace skipped, then an
               // optional '+', '~' or '-', then decimal digits.
-              Tuple3_a mp = e;
+              Slice mp = e;
               @is = NextChar;
               while (true) {
-                f = @is.e(e);
+                f = @is.Next(e);
                 a = f==null;
                 if (a) {
                   break;
@@ -4275,29 +4275,29 @@ namespace q {
                 h = f._1;
                 char ly = h;
                 if (h=='+') {
-                  n = new Tuple2_aa(false, f._2);
+                  n = new SignAndSlice(false, f._2);
                   goto L2;
                 }
                 if (ly=='~') {
-                  n = new Tuple2_aa(true, f._2);
+                  n = new SignAndSlice(true, f._2);
                   goto L2;
                 }
                 if (ly=='-') {
-                  n = new Tuple2_aa(true, f._2);
+                  n = new SignAndSlice(true, f._2);
                   goto L2;
                 }
                 a = IsSpace(h);
                 if (!a) {
-                  n = new Tuple2_aa(false, e);
+                  n = new SignAndSlice(false, e);
                   goto L2;
                 }
                 Fun lz = @is;
                 e = f._2;
                 @is = lz;
               }
-              n = new Tuple2_aa(false, e);
+              n = new SignAndSlice(false, e);
               L2: ;
-              f = NextChar.e(n._2);
+              f = NextChar.Next(n._2);
               a = f==null;
               if (!a) {
                 j = DigitValue(f._1, 0);
@@ -4306,7 +4306,7 @@ namespace q {
                   e = f._2;
                   if (!n._1) {
                     while (true) {
-                      f = NextChar.e(e);
+                      f = NextChar.Next(e);
                       a = f==null;
                       if (a) {
                         goto L4;
@@ -4334,7 +4334,7 @@ namespace q {
                     L3: ;
                     a = j<0;
                     if (!a) {
-                      o = new Tuple2_ab(j, e);
+                      o = new IntAndSlice(j, e);
                       goto L7;
                     }
                     Location = " at Utils_:336.53-75";
@@ -4342,7 +4342,7 @@ namespace q {
                     L4: ;
                     a = j<0;
                     if (!a) {
-                      o = new Tuple2_ab(j, e);
+                      o = new IntAndSlice(j, e);
                     }
                     else {
                       Location = " at Utils_:336.53-75";
@@ -4354,7 +4354,7 @@ namespace q {
                     // wraps positive and the j>0 checks throw.
                     j = -j;
                     while (true) {
-                      f = NextChar.e(e);
+                      f = NextChar.Next(e);
                       a = f==null;
                       if (a) {
                         goto L6;
@@ -4379,7 +4379,7 @@ namespace q {
                     L5: ;
                     a = j>0;
                     if (!a) {
-                      o = new Tuple2_ab(j, e);
+                      o = new IntAndSlice(j, e);
                       goto L7;
                     }
                     Location = " at Utils_:361.53-75";
@@ -4387,7 +4387,7 @@ namespace q {
                     L6: ;
                     a = j>0;
                     if (!a) {
-                      o = new Tuple2_ab(j, e);
+                      o = new IntAndSlice(j, e);
                     }
                     else {
                       Location = " at Utils_:361.53-75";
@@ -4416,8 +4416,8 @@ namespace q {
               @do = md;
               i = mc;
               while (true) {
-                g = new Tuple3_a(i, @do, ll);
-                f = NextChar.e(g);
+                g = new Slice(i, @do, ll);
+                f = NextChar.Next(g);
                 a = f==null;
                 if (a) {
                   break;
@@ -4444,7 +4444,7 @@ namespace q {
               a = by==null;
               if (!a) {
                 @as = @as*double.PositiveInfinity;
-                s = new Tuple2_ac(@as, by);
+                s = new RealAndSlice(@as, by);
               }
               else {
                 by = MakeSlice("inf", 0, null);
@@ -4452,7 +4452,7 @@ namespace q {
                 a = by==null;
                 if (!a) {
                   @as = @as*double.PositiveInfinity;
-                  s = new Tuple2_ac(@as, by);
+                  s = new RealAndSlice(@as, by);
                 }
                 else {
                   by = MakeSlice("nan", 0, null);
@@ -4462,10 +4462,10 @@ namespace q {
                     // mo is 0, and 0 × positive infinity is NaN, so "nan" yields a NaN whatever
                     // its sign.
                     @as = mo*double.PositiveInfinity;
-                    s = new Tuple2_ac(@as, by);
+                    s = new RealAndSlice(@as, by);
                   }
                   else {
-                    f = NextChar.e(g);
+                    f = NextChar.Next(g);
                     a = f==null;
                     if (!a) {
                       h = f._1;
@@ -4498,12 +4498,12 @@ namespace q {
                           }
                           else {
                             Fun mg = NextChar;
-                            Tuple3_a mh = g;
+                            Slice mh = g;
                             @in = 0d;
                             g = mh;
                             @is = mg;
                             while (true) {
-                              f = @is.e(g);
+                              f = @is.Next(g);
                               a = f==null;
                               if (a) {
                                 break;
@@ -4514,10 +4514,10 @@ namespace q {
                                 a = s==null;
                                 if (!a) {
                                   @in = @in+s._1;
-                                  s = new Tuple2_ac(@in, s._2);
+                                  s = new RealAndSlice(@in, s._2);
                                   goto L8;
                                 }
-                                s = new Tuple2_ac(@in, g);
+                                s = new RealAndSlice(@in, g);
                                 goto L8;
                               }
                               a = '0'>h;
@@ -4540,7 +4540,7 @@ namespace q {
                                 }
                               }
                               if (!a) {
-                                s = new Tuple2_ac(@in, g);
+                                s = new RealAndSlice(@in, g);
                                 goto L8;
                               }
                               // Digits accumulate as a double, so long digit runs lose precision
@@ -4554,7 +4554,7 @@ namespace q {
                               g = f._2;
                               @is = mi;
                             }
-                            s = new Tuple2_ac(@in, g);
+                            s = new RealAndSlice(@in, g);
                             L8: ;
                           }
                         }
@@ -4566,7 +4566,7 @@ namespace q {
                     a = s==null;
                     if (!a) {
                       g = s._2;
-                      f = NextChar.e(g);
+                      f = NextChar.Next(g);
                       a = f==null;
                       if (!a) {
                         char mj = f._1;
@@ -4628,15 +4628,15 @@ namespace q {
                           @as = @as*@in;
                           @in = System.Math.Pow(10d, @if._1);
                           @as = @as*@in;
-                          s = new Tuple2_ac(@as, g);
+                          s = new RealAndSlice(@as, g);
                         }
                         else {
-                          s = new Tuple2_ac(0d, g);
+                          s = new RealAndSlice(0d, g);
                         }
                       }
                       else {
                         @as = @as*@in;
-                        s = new Tuple2_ac(@as, g);
+                        s = new RealAndSlice(@as, g);
                       }
                     }
                     else {
@@ -4648,7 +4648,7 @@ namespace q {
               @do = o._1;
               a = s!=null;
               if (!a) {
-                d = new Tuple2_e(new Con1_c(@do, 4), d);
+                d = new DataList(new IntData(@do, 4), d);
               }
               else {
                 g = s._2;
@@ -4663,10 +4663,10 @@ namespace q {
                   a = false;
                 }
                 if (!a) {
-                  d = new Tuple2_e(new Con1_c(@do, 4), d);
+                  d = new DataList(new IntData(@do, 4), d);
                 }
                 else {
-                  Tuple2_e mk = new Tuple2_e(new Con1_d(s._1, 6), d);
+                  DataList mk = new DataList(new RealData(s._1, 6), d);
                   e = g;
                   d = mk;
                 }
@@ -4678,16 +4678,16 @@ namespace q {
           L12: ;
           // Tokens were collected newest first. Reversing restores text order before the lexed
           // rest of the line is appended.
-          Tuple2_e ml = d;
-          Tuple2_e ln = null;
+          DataList ml = d;
+          DataList ln = null;
           d = ml;
           while (true) {
             a = d==null;
             if (a) {
               break;
             }
-            Tuple2_e mm = d._2;
-            ln = new Tuple2_e(d._1, ln);
+            DataList mm = d._2;
+            ln = new DataList(d._1, ln);
             d = mm;
           }
           // Non-raw tokens are kept in place, so the token order matches the input.
@@ -4695,7 +4695,7 @@ namespace q {
           return AppendNodes(ln, tokens);
         }
         tokens = SplitTokens(table, tokens._2);
-        return new Tuple2_e(b, tokens);
+        return new DataList(b, tokens);
       }
       return null;
     }
@@ -4703,39 +4703,39 @@ namespace q {
     /// Reads a sign without requiring one. '-' and '~' give -1 and '+' gives 1, each consuming the
     /// character. Anything else gives 1 and consumes nothing.
     /// </summary>
-    internal static Tuple2_ac ReadSign(Fun getc, Tuple3_a slice) {
-      Tuple2_d a = getc.e(slice);
+    internal static RealAndSlice ReadSign(Fun getc, Slice slice) {
+      CharAndSlice a = getc.Next(slice);
       bool b = a==null;
       if (!b) {
         char d = a._1;
         double c;
         if (d=='-') {
           c = 0d-1d;
-          return new Tuple2_ac(c, a._2);
+          return new RealAndSlice(c, a._2);
         }
         if (d=='+') {
-          return new Tuple2_ac(1d, a._2);
+          return new RealAndSlice(1d, a._2);
         }
         if (d=='~') {
           c = 0d-1d;
-          return new Tuple2_ac(c, a._2);
+          return new RealAndSlice(c, a._2);
         }
-        return new Tuple2_ac(1d, slice);
+        return new RealAndSlice(1d, slice);
       }
-      return new Tuple2_ac(1d, slice);
+      return new RealAndSlice(1d, slice);
     }
     /// <summary>
     /// Case-insensitive prefix match: only uppercase ASCII input is folded, so the word must be
     /// lowercase. It returns the slice after the match, or null on a mismatch or when the input
     /// ends first.
     /// </summary>
-    internal static Tuple3_a MatchWord(string word, int start, int length, Fun getc, Tuple3_a slice) {
+    internal static Slice MatchWord(string word, int start, int length, Fun getc, Slice slice) {
       while (true) {
         bool a = length==0;
         if (a) {
           goto L1;
         }
-        Tuple2_d b = getc.e(slice);
+        CharAndSlice b = getc.Next(slice);
         a = b==null;
         if (a) {
           goto L0;
@@ -4809,8 +4809,8 @@ namespace q {
     /// Fraction digits after '.': at least one digit is required, otherwise null. Each digit is
     /// scaled by a further factor of 0.1, so ".25" gives 0.2 + 0.05 = 0.25.
     /// </summary>
-    internal static Tuple2_ac ReadFraction(Fun getc, Tuple3_a slice) {
-      Tuple2_d a = getc.e(slice);
+    internal static RealAndSlice ReadFraction(Fun getc, Slice slice) {
+      CharAndSlice a = getc.Next(slice);
       bool b = a==null;
       if (!b) {
         char c = a._1;
@@ -4835,16 +4835,16 @@ namespace q {
           return null;
         }
         Fun i = getc;
-        Tuple3_a j = slice;
+        Slice j = slice;
         double k = 0d;
-        Tuple2_ac d;
+        RealAndSlice d;
         double e;
         double f = 0.1;
         e = k;
         slice = j;
         getc = i;
         while (true) {
-          a = getc.e(slice);
+          a = getc.Next(slice);
           b = a==null;
           if (b) {
             break;
@@ -4870,7 +4870,7 @@ namespace q {
             }
           }
           if (!b) {
-            d = new Tuple2_ac(e, slice);
+            d = new RealAndSlice(e, slice);
             goto L0;
           }
           double g = c;
@@ -4883,7 +4883,7 @@ namespace q {
           slice = a._2;
           getc = l;
         }
-        d = new Tuple2_ac(e, slice);
+        d = new RealAndSlice(e, slice);
         L0: ;
         return d;
       }
@@ -4893,10 +4893,10 @@ namespace q {
     /// Exponent digits after an optional sign; at least one digit is required, otherwise null.
     /// Example: "-3" gives -3.
     /// </summary>
-    internal static Tuple2_ac ReadExponent(Fun getc, Tuple3_a slice) {
-      Tuple2_ac a = ReadSign(getc, slice);
+    internal static RealAndSlice ReadExponent(Fun getc, Slice slice) {
+      RealAndSlice a = ReadSign(getc, slice);
       slice = a._2;
-      Tuple2_d b = getc.e(slice);
+      CharAndSlice b = getc.Next(slice);
       bool c = b==null;
       if (!c) {
         char d = b._1;
@@ -4923,13 +4923,13 @@ namespace q {
           return null;
         }
         Fun i = getc;
-        Tuple3_a j = slice;
-        Tuple2_ac e;
+        Slice j = slice;
+        RealAndSlice e;
         double f = 0d;
         slice = j;
         getc = i;
         while (true) {
-          b = getc.e(slice);
+          b = getc.Next(slice);
           c = b==null;
           if (c) {
             break;
@@ -4955,7 +4955,7 @@ namespace q {
             }
           }
           if (!c) {
-            e = new Tuple2_ac(f, slice);
+            e = new RealAndSlice(f, slice);
             goto L0;
           }
           f = 10d*f;
@@ -4967,23 +4967,23 @@ namespace q {
           slice = b._2;
           getc = k;
         }
-        e = new Tuple2_ac(f, slice);
+        e = new RealAndSlice(f, slice);
         L0: ;
         f = a._1*e._1;
-        return new Tuple2_ac(f, e._2);
+        return new RealAndSlice(f, e._2);
       }
       return null;
     }
     /// <summary>
     /// Turns each string into a whole-string slice with one space appended.
     /// </summary>
-    internal static Tuple2_n AppendSpaces(Tuple2_b lines) {
+    internal static SliceList AppendSpaces(StringList lines) {
       bool a = lines==null;
       if (!a) {
         string b = lines._1+" ";
-        Tuple3_a c = MakeSlice(b, 0, null);
-        Tuple2_n d = AppendSpaces(lines._2);
-        return new Tuple2_n(c, d);
+        Slice c = MakeSlice(b, 0, null);
+        SliceList d = AppendSpaces(lines._2);
+        return new SliceList(c, d);
       }
       return null;
     }
@@ -4992,19 +4992,19 @@ namespace q {
     /// then WithLine with the chunk's line number. After the last chunk, one end token EndToken is appended,
     /// carrying the number of entries in allLines.
     /// </summary>
-    internal static Tuple2_q Lex(Tuple2_b[] table, Tuple2_o allLines, Tuple2_o lines) {
+    internal static TokenList Lex(StringList[] table, LineList allLines, LineList lines) {
       bool a = lines==null;
-      Tuple2_p b;
+      NumberedLine b;
       int c;
       if (!a) {
         b = lines._1;
         c = b._2;
         lines = lines._2;
-        Clos_ak d = new Clos_ak();
-        Tuple2_n e = SplitFields(d, b._1);
-        Tuple1_c f = new Tuple1_c(c);
-        Tuple2_n o = e;
-        Tuple2_n g;
+        IsQuote d = new IsQuote();
+        SliceList e = SplitFields(d, b._1);
+        IntCell f = new IntCell(c);
+        SliceList o = e;
+        SliceList g;
         int h = 0;
         g = o;
         while (true) {
@@ -5036,13 +5036,13 @@ namespace q {
           h = h % 2;
         }
         a = h==0;
-        Tuple2_e j;
-        Tuple2_q k, l;
+        DataList j;
+        TokenList k, l;
         if (!a) {
-          Clos_a m = new Clos_a();
-          Clos_g n = new Clos_g();
-          // Fields alternate between the two closures: positions 0, 2, 4 go through Clos_a.o and
-          // positions 1, 3, 5 through Clos_g.o.
+          Builtins m = new Builtins();
+          Identifiers n = new Identifiers();
+          // Fields alternate between the two closures: positions 0, 2, 4 go through Builtins.ToData and
+          // positions 1, 3, 5 through Identifiers.ToData.
           j = PairFields(m, n, e);
         }
         else {
@@ -5053,7 +5053,7 @@ namespace q {
         l = Lex(table, allLines, lines);
         return AppendTokens(k, l);
       }
-      Tuple2_o s = allLines;
+      LineList s = allLines;
       c = 0;
       allLines = s;
       while (true) {
@@ -5064,25 +5064,25 @@ namespace q {
         c = c + 1;
         allLines = allLines._2;
       }
-      return new Tuple2_q(new Tuple2_r(EndToken, c), null);
+      return new TokenList(new LineToken(EndToken, c), null);
     }
     /// <summary>
     /// Tags every token with the same line number.
     /// </summary>
-    internal static Tuple2_q WithLine(int line, Tuple2_e tokens) {
+    internal static TokenList WithLine(int line, DataList tokens) {
       bool a = tokens==null;
       if (!a) {
-        Tuple2_q b = WithLine(line, tokens._2);
-        return new Tuple2_q(new Tuple2_r(tokens._1, line), b);
+        TokenList b = WithLine(line, tokens._2);
+        return new TokenList(new LineToken(tokens._1, line), b);
       }
       return null;
     }
     /// <summary>
     /// Drops tab and space tokens (con 0 and 1) and keeps everything else in order.
     /// </summary>
-    internal static Tuple2_q DropSpaces(Tuple2_q tokens) {
+    internal static TokenList DropSpaces(TokenList tokens) {
       bool a;
-      Tuple2_r b;
+      LineToken b;
       while (true) {
         a = tokens==null;
         if (a) {
@@ -5101,7 +5101,7 @@ namespace q {
         }
       }
       tokens = DropSpaces(tokens._2);
-      return new Tuple2_q(b, tokens);
+      return new TokenList(b, tokens);
       L0: ;
       return null;
     }
@@ -5110,16 +5110,16 @@ namespace q {
     /// unread. Example: tokens "meta", "-", "decl" then "|" give "meta-decl". The end of input
     /// exits with "EOF while parsing a tag".
     /// </summary>
-    internal static Tuple2_ad ParseTagName(Tuple2_q tokens) {
+    internal static NameAndTokens ParseTagName(TokenList tokens) {
       bool a = tokens==null;
       Data b;
-      Con1_b c;
+      StringData c;
       string d;
       if (!a) {
         b = tokens._1._1;
-        Tuple2_ad e;
+        NameAndTokens e;
         if (b.con==2) {
-          c = b as Con1_b;
+          c = b as StringData;
           d = c._1;
           a = d.Equals("|");
           if (!a) {
@@ -5128,16 +5128,16 @@ namespace q {
               e = ParseTagName(tokens._2);
               d = TokenText(b);
               d = d+e._1;
-              return new Tuple2_ad(d, e._2);
+              return new NameAndTokens(d, e._2);
             }
-            return new Tuple2_ad("", tokens);
+            return new NameAndTokens("", tokens);
           }
-          return new Tuple2_ad("", tokens);
+          return new NameAndTokens("", tokens);
         }
         e = ParseTagName(tokens._2);
         d = TokenText(b);
         d = d+e._1;
-        return new Tuple2_ad(d, e._2);
+        return new NameAndTokens(d, e._2);
       }
       d = string.Concat("Error : ", "EOF while parsing a tag");
       Print(StdErr, d);
@@ -5145,8 +5145,8 @@ namespace q {
       a = Exiting._1;
       if (!a) {
         Exiting._1 = true;
-        Clos_ak f = new Clos_ak();
-        Tuple2_a g = AtExit._1;
+        IsQuote f = new IsQuote();
+        FunList g = AtExit._1;
         RunEach(f, g);
         System.Environment.Exit(1);
         while (true) {
@@ -5159,63 +5159,63 @@ namespace q {
     /// Reads "| child | child ... &gt;". Each child is a group read by ParseGroup, and the "&gt;" is
     /// consumed. Any other token reports "parseSimple" with that token's line.
     /// </summary>
-    internal static Tuple2_t ParseChildren(Tuple2_q tokens) {
+    internal static DataListAndTokens ParseChildren(TokenList tokens) {
       bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = tokens._1;
+        LineToken b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = c as Con1_b;
+          StringData d = c as StringData;
           string e = d._1;
           a = e.Equals(">");
           if (!a) {
             a = e.Equals("|");
             if (!a) {
-              return ErrorExitParse("parseSimple", new Tuple1_c(b._2));
+              return ErrorExitParse("parseSimple", new IntCell(b._2));
             }
-            Tuple2_ae f = ParseGroup(tokens._2);
-            Tuple2_t g = ParseChildren(f._2);
-            return new Tuple2_t(new Tuple2_e(f._1, g._1), g._2);
+            DataAndTokens f = ParseGroup(tokens._2);
+            DataListAndTokens g = ParseChildren(f._2);
+            return new DataListAndTokens(new DataList(f._1, g._1), g._2);
           }
-          return new Tuple2_t(null, tokens._2);
+          return new DataListAndTokens(null, tokens._2);
         }
-        return ErrorExitParse("parseSimple", new Tuple1_c(b._2));
+        return ErrorExitParse("parseSimple", new IntCell(b._2));
       }
       return ErrorExitParse("EOF in parseSimple", null);
     }
     /// <summary>
-    /// Wraps a node sequence as a group (Con1_a, con 2); every tag child is such a group.
+    /// Wraps a node sequence as a group (GroupData, con 2); every tag child is such a group.
     /// </summary>
-    internal static Tuple2_ae ParseGroup(Tuple2_q tokens) {
-      Tuple2_t a = ParseNodes(tokens);
-      return new Tuple2_ae(new Con1_a(a._1, 2), a._2);
+    internal static DataAndTokens ParseGroup(TokenList tokens) {
+      DataListAndTokens a = ParseNodes(tokens);
+      return new DataAndTokens(new GroupData(a._1, 2), a._2);
     }
     /// <summary>
-    /// Reads one node. "&lt;name|a|b&gt;" becomes Con2_a with group children. "&lt;\name ... &gt;"
+    /// Reads one node. "&lt;name|a|b&gt;" becomes TagData with group children. "&lt;\name ... &gt;"
     /// opens a complex node, closed by ParseComplex. "\&lt;word\&gt;" sequences become escape leaves. "-"
     /// followed by "\&lt;gtr\&gt;" becomes "-&gt;". Every other token becomes a text leaf holding
     /// its TokenText text. The end of input exits with "EOF while expecting a node".
     /// </summary>
-    internal static Tuple2_ae ParseNode(Tuple2_q tokens) {
+    internal static DataAndTokens ParseNode(TokenList tokens) {
       bool a = tokens==null;
       Data b;
-      Con1_b c;
+      StringData c;
       string d;
       if (!a) {
         b = tokens._1._1;
         if (b.con==2) {
-          c = b as Con1_b;
+          c = b as StringData;
           d = c._1;
           a = d.Equals("<");
-          Tuple2_ad e;
-          Tuple2_t f;
+          NameAndTokens e;
+          DataListAndTokens f;
           if (!a) {
             a = d.Equals("\\<");
-            Tuple2_ae g;
-            Tuple2_t h;
-            Tuple2_e i;
+            DataAndTokens g;
+            DataListAndTokens h;
+            DataList i;
             Data j;
-            Tuple2_q k;
+            TokenList k;
             if (!a) {
               a = d.Equals("-");
               if (!a) {
@@ -5224,15 +5224,15 @@ namespace q {
                 a = d.Equals("<\\");
                 if (!a) {
                   d = TokenText(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), tokens._2);
+                  return new DataAndTokens(new StringData(d, 1), tokens._2);
                 }
                 e = ParseTagName(tokens._2);
                 f = ParseChildren(e._2);
                 g = ParseGroup(f._2);
                 h = ParseComplex(g._2);
-                i = AppendNodes(new Tuple2_e(g._1, null), h._1);
+                i = AppendNodes(new DataList(g._1, null), h._1);
                 i = AppendNodes(f._1, i);
-                return new Tuple2_ae(new Con2_a(e._1, i, 0), h._2);
+                return new DataAndTokens(new TagData(e._1, i, 0), h._2);
               }
               // Only the full "-" "\<" "gtr" "\>" sequence gives the "->" leaf (ArrowLeaf); anything
               // shorter leaves a plain "-".
@@ -5241,53 +5241,53 @@ namespace q {
               if (!a) {
                 j = tokens._1._1;
                 if (j.con==2) {
-                  c = j as Con1_b;
+                  c = j as StringData;
                   a = c._1.Equals("\\<");
                   if (!a) {
                     d = TokenText(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                    return new DataAndTokens(new StringData(d, 1), tokens);
                   }
                   k = tokens._2;
                   a = k==null;
                   if (!a) {
                     j = k._1._1;
                     if (j.con==7) {
-                      c = j as Con1_b;
+                      c = j as StringData;
                       a = c._1.Equals("gtr");
                       if (!a) {
                         d = TokenText(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                        return new DataAndTokens(new StringData(d, 1), tokens);
                       }
                       k = k._2;
                       a = k==null;
                       if (!a) {
                         j = k._1._1;
                         if (j.con==2) {
-                          c = j as Con1_b;
+                          c = j as StringData;
                           a = c._1.Equals("\\>");
                           if (!a) {
                             d = TokenText(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                            return new DataAndTokens(new StringData(d, 1), tokens);
                           }
-                          return new Tuple2_ae(ArrowLeaf, k._2);
+                          return new DataAndTokens(ArrowLeaf, k._2);
                         }
                         d = TokenText(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                        return new DataAndTokens(new StringData(d, 1), tokens);
                       }
                       d = TokenText(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                      return new DataAndTokens(new StringData(d, 1), tokens);
                     }
                     d = TokenText(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                    return new DataAndTokens(new StringData(d, 1), tokens);
                   }
                   d = TokenText(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                  return new DataAndTokens(new StringData(d, 1), tokens);
                 }
                 d = TokenText(b);
-                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                return new DataAndTokens(new StringData(d, 1), tokens);
               }
               d = TokenText(b);
-              return new Tuple2_ae(new Con1_b(d, 1), null);
+              return new DataAndTokens(new StringData(d, 1), null);
             }
             // An escape that does not match its expected shape falls back to the "\<" token's own
             // text. Only that token is consumed, so the following tokens are read again as
@@ -5297,7 +5297,7 @@ namespace q {
             if (!a) {
               j = tokens._1._1;
               if (j.con==7) {
-                c = j as Con1_b;
+                c = j as StringData;
                 d = c._1;
                 a = d.Equals("less");
                 if (!a) {
@@ -5317,74 +5317,74 @@ namespace q {
                             if (!a) {
                               j = k._1._1;
                               if (j.con==2) {
-                                c = j as Con1_b;
+                                c = j as StringData;
                                 a = c._1.Equals("\\>");
                                 if (!a) {
                                   d = TokenText(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                  return new DataAndTokens(new StringData(d, 1), tokens);
                                 }
-                                return new Tuple2_ae(new Con1_b(d, 1), k._2);
+                                return new DataAndTokens(new StringData(d, 1), k._2);
                               }
                               d = TokenText(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                              return new DataAndTokens(new StringData(d, 1), tokens);
                             }
                             d = TokenText(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                            return new DataAndTokens(new StringData(d, 1), tokens);
                           }
                           k = tokens._2;
                           a = k==null;
                           if (!a) {
                             j = k._1._1;
                             if (j.con==2) {
-                              c = j as Con1_b;
+                              c = j as StringData;
                               d = c._1;
                               a = d.Equals("-");
                               if (!a) {
                                 a = d.Equals("\\>");
                                 if (!a) {
                                   d = TokenText(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                  return new DataAndTokens(new StringData(d, 1), tokens);
                                 }
-                                return new Tuple2_ae(CalLeaf, k._2);
+                                return new DataAndTokens(CalLeaf, k._2);
                               }
                               k = k._2;
                               a = k==null;
                               if (!a) {
                                 j = k._1._1;
                                 if (j.con==7) {
-                                  c = j as Con1_b;
+                                  c = j as StringData;
                                   d = c._1;
                                   k = k._2;
                                   a = k==null;
                                   if (!a) {
                                     j = k._1._1;
                                     if (j.con==2) {
-                                      c = j as Con1_b;
+                                      c = j as StringData;
                                       a = c._1.Equals("\\>");
                                       if (!a) {
                                         d = TokenText(b);
-                                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                        return new DataAndTokens(new StringData(d, 1), tokens);
                                       }
                                       d = string.Concat("Cal_", d);
-                                      return new Tuple2_ae(new Con1_b(d, 1), k._2);
+                                      return new DataAndTokens(new StringData(d, 1), k._2);
                                     }
                                     d = TokenText(b);
-                                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                    return new DataAndTokens(new StringData(d, 1), tokens);
                                   }
                                   d = TokenText(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                  return new DataAndTokens(new StringData(d, 1), tokens);
                                 }
                                 d = TokenText(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                return new DataAndTokens(new StringData(d, 1), tokens);
                               }
                               d = TokenText(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                              return new DataAndTokens(new StringData(d, 1), tokens);
                             }
                             d = TokenText(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                            return new DataAndTokens(new StringData(d, 1), tokens);
                           }
                           d = TokenText(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                          return new DataAndTokens(new StringData(d, 1), tokens);
                         }
                         // For bbb, b and cal, "\<x\>" gives a fixed leaf, while "\<x-word\>" gives
                         // "BBB_word", "B_word" or "Cal_word".
@@ -5393,148 +5393,148 @@ namespace q {
                         if (!a) {
                           j = k._1._1;
                           if (j.con==2) {
-                            c = j as Con1_b;
+                            c = j as StringData;
                             d = c._1;
                             a = d.Equals("-");
                             if (!a) {
                               a = d.Equals("\\>");
                               if (!a) {
                                 d = TokenText(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                return new DataAndTokens(new StringData(d, 1), tokens);
                               }
-                              return new Tuple2_ae(BoldLeaf, k._2);
+                              return new DataAndTokens(BoldLeaf, k._2);
                             }
                             k = k._2;
                             a = k==null;
                             if (!a) {
                               j = k._1._1;
                               if (j.con==7) {
-                                c = j as Con1_b;
+                                c = j as StringData;
                                 d = c._1;
                                 k = k._2;
                                 a = k==null;
                                 if (!a) {
                                   j = k._1._1;
                                   if (j.con==2) {
-                                    c = j as Con1_b;
+                                    c = j as StringData;
                                     a = c._1.Equals("\\>");
                                     if (!a) {
                                       d = TokenText(b);
-                                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                      return new DataAndTokens(new StringData(d, 1), tokens);
                                     }
                                     d = string.Concat("B_", d);
-                                    return new Tuple2_ae(new Con1_b(d, 1), k._2);
+                                    return new DataAndTokens(new StringData(d, 1), k._2);
                                   }
                                   d = TokenText(b);
-                                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                  return new DataAndTokens(new StringData(d, 1), tokens);
                                 }
                                 d = TokenText(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                return new DataAndTokens(new StringData(d, 1), tokens);
                               }
                               d = TokenText(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                              return new DataAndTokens(new StringData(d, 1), tokens);
                             }
                             d = TokenText(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                            return new DataAndTokens(new StringData(d, 1), tokens);
                           }
                           d = TokenText(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                          return new DataAndTokens(new StringData(d, 1), tokens);
                         }
                         d = TokenText(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                        return new DataAndTokens(new StringData(d, 1), tokens);
                       }
                       k = tokens._2;
                       a = k==null;
                       if (!a) {
                         j = k._1._1;
                         if (j.con==2) {
-                          c = j as Con1_b;
+                          c = j as StringData;
                           d = c._1;
                           a = d.Equals("-");
                           if (!a) {
                             a = d.Equals("\\>");
                             if (!a) {
                               d = TokenText(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                              return new DataAndTokens(new StringData(d, 1), tokens);
                             }
-                            return new Tuple2_ae(BbbLeaf, k._2);
+                            return new DataAndTokens(BbbLeaf, k._2);
                           }
                           k = k._2;
                           a = k==null;
                           if (!a) {
                             j = k._1._1;
                             if (j.con==7) {
-                              c = j as Con1_b;
+                              c = j as StringData;
                               d = c._1;
                               k = k._2;
                               a = k==null;
                               if (!a) {
                                 j = k._1._1;
                                 if (j.con==2) {
-                                  c = j as Con1_b;
+                                  c = j as StringData;
                                   a = c._1.Equals("\\>");
                                   if (!a) {
                                     d = TokenText(b);
-                                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                    return new DataAndTokens(new StringData(d, 1), tokens);
                                   }
                                   d = string.Concat("BBB_", d);
-                                  return new Tuple2_ae(new Con1_b(d, 1), k._2);
+                                  return new DataAndTokens(new StringData(d, 1), k._2);
                                 }
                                 d = TokenText(b);
-                                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                                return new DataAndTokens(new StringData(d, 1), tokens);
                               }
                               d = TokenText(b);
-                              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                              return new DataAndTokens(new StringData(d, 1), tokens);
                             }
                             d = TokenText(b);
-                            return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                            return new DataAndTokens(new StringData(d, 1), tokens);
                           }
                           d = TokenText(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                          return new DataAndTokens(new StringData(d, 1), tokens);
                         }
                         d = TokenText(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                        return new DataAndTokens(new StringData(d, 1), tokens);
                       }
                       d = TokenText(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                      return new DataAndTokens(new StringData(d, 1), tokens);
                     }
                     k = tokens._2;
                     a = k==null;
                     if (!a) {
                       j = k._1._1;
                       if (j.con==2) {
-                        c = j as Con1_b;
+                        c = j as StringData;
                         a = c._1.Equals("\\>");
                         if (!a) {
                           d = TokenText(b);
-                          return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                          return new DataAndTokens(new StringData(d, 1), tokens);
                         }
-                        return new Tuple2_ae(StarLeaf, k._2);
+                        return new DataAndTokens(StarLeaf, k._2);
                       }
                       d = TokenText(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                      return new DataAndTokens(new StringData(d, 1), tokens);
                     }
                     d = TokenText(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                    return new DataAndTokens(new StringData(d, 1), tokens);
                   }
                   k = tokens._2;
                   a = k==null;
                   if (!a) {
                     j = k._1._1;
                     if (j.con==2) {
-                      c = j as Con1_b;
+                      c = j as StringData;
                       a = c._1.Equals("\\>");
                       if (!a) {
                         d = TokenText(b);
-                        return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                        return new DataAndTokens(new StringData(d, 1), tokens);
                       }
-                      return new Tuple2_ae(MinusLeaf, k._2);
+                      return new DataAndTokens(MinusLeaf, k._2);
                     }
                     d = TokenText(b);
-                    return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                    return new DataAndTokens(new StringData(d, 1), tokens);
                   }
                   d = TokenText(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                  return new DataAndTokens(new StringData(d, 1), tokens);
                 }
                 // "\<less\>" gives the leaf "less", or "<-" when a "-" symbol directly follows, in
                 // which case the "-" is consumed too.
@@ -5543,46 +5543,46 @@ namespace q {
                 if (!a) {
                   j = k._1._1;
                   if (j.con==2) {
-                    c = j as Con1_b;
+                    c = j as StringData;
                     a = c._1.Equals("\\>");
                     if (!a) {
                       d = TokenText(b);
-                      return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                      return new DataAndTokens(new StringData(d, 1), tokens);
                     }
                     tokens = k._2;
                     a = tokens==null;
                     if (!a) {
                       b = tokens._1._1;
                       if (b.con==2) {
-                        c = b as Con1_b;
+                        c = b as StringData;
                         a = c._1.Equals("-");
                         if (!a) {
-                          return new Tuple2_ae(LessLeaf, tokens);
+                          return new DataAndTokens(LessLeaf, tokens);
                         }
-                        return new Tuple2_ae(LeftArrowLeaf, tokens._2);
+                        return new DataAndTokens(LeftArrowLeaf, tokens._2);
                       }
-                      return new Tuple2_ae(LessLeaf, tokens);
+                      return new DataAndTokens(LessLeaf, tokens);
                     }
-                    return new Tuple2_ae(LessLeaf, null);
+                    return new DataAndTokens(LessLeaf, null);
                   }
                   d = TokenText(b);
-                  return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                  return new DataAndTokens(new StringData(d, 1), tokens);
                 }
                 d = TokenText(b);
-                return new Tuple2_ae(new Con1_b(d, 1), tokens);
+                return new DataAndTokens(new StringData(d, 1), tokens);
               }
               d = TokenText(b);
-              return new Tuple2_ae(new Con1_b(d, 1), tokens);
+              return new DataAndTokens(new StringData(d, 1), tokens);
             }
             d = TokenText(b);
-            return new Tuple2_ae(new Con1_b(d, 1), null);
+            return new DataAndTokens(new StringData(d, 1), null);
           }
           e = ParseTagName(tokens._2);
           f = ParseChildren(e._2);
-          return new Tuple2_ae(new Con2_a(e._1, f._1, 0), f._2);
+          return new DataAndTokens(new TagData(e._1, f._1, 0), f._2);
         }
         d = TokenText(b);
-        return new Tuple2_ae(new Con1_b(d, 1), tokens._2);
+        return new DataAndTokens(new StringData(d, 1), tokens._2);
       }
       d = string.Concat("Error : ", "EOF while expecting a node");
       Print(StdErr, d);
@@ -5590,8 +5590,8 @@ namespace q {
       a = Exiting._1;
       if (!a) {
         Exiting._1 = true;
-        Clos_al l = new Clos_al();
-        Tuple2_a m = AtExit._1;
+        NoAction l = new NoAction();
+        FunList m = AtExit._1;
         RunEach(l, m);
         System.Environment.Exit(1);
         while (true) {
@@ -5605,33 +5605,33 @@ namespace q {
     /// and then recurses. "&lt;/name ... &gt;" ends the node. The name after either marker is read
     /// by ParseTagName and not compared with the opening name.
     /// </summary>
-    internal static Tuple2_t ParseComplex(Tuple2_q tokens) {
+    internal static DataListAndTokens ParseComplex(TokenList tokens) {
       bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = tokens._1;
+        LineToken b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = c as Con1_b;
+          StringData d = c as StringData;
           string e = d._1;
           a = e.Equals("</");
-          Tuple2_ad f;
+          NameAndTokens f;
           if (!a) {
             a = e.Equals("<|");
             if (!a) {
-              return ErrorExitParse("parseComplex", new Tuple1_c(b._2));
+              return ErrorExitParse("parseComplex", new IntCell(b._2));
             }
             f = ParseTagName(tokens._2);
-            Tuple2_t g = ParseChildren(f._2);
-            Tuple2_ae h = ParseGroup(g._2);
-            Tuple2_t i = ParseComplex(h._2);
-            Tuple2_e j = AppendNodes(new Tuple2_e(h._1, null), i._1);
+            DataListAndTokens g = ParseChildren(f._2);
+            DataAndTokens h = ParseGroup(g._2);
+            DataListAndTokens i = ParseComplex(h._2);
+            DataList j = AppendNodes(new DataList(h._1, null), i._1);
             j = AppendNodes(g._1, j);
-            return new Tuple2_t(j, i._2);
+            return new DataListAndTokens(j, i._2);
           }
           f = ParseTagName(tokens._2);
           return ParseChildren(f._2);
         }
-        return ErrorExitParse("parseComplex", new Tuple1_c(b._2));
+        return ErrorExitParse("parseComplex", new IntCell(b._2));
       }
       return ErrorExitParse("EOF in parseComplex", null);
     }
@@ -5639,14 +5639,14 @@ namespace q {
     /// Collects nodes up to "|", "&lt;|", "&lt;/" or "&gt;", which are left unread for the caller.
     /// The end of input returns an empty list and a null rest, not an error.
     /// </summary>
-    internal static Tuple2_t ParseNodes(Tuple2_q tokens) {
-      Tuple2_ae a;
-      Tuple2_t b;
+    internal static DataListAndTokens ParseNodes(TokenList tokens) {
+      DataAndTokens a;
+      DataListAndTokens b;
       bool c = tokens==null;
       if (!c) {
         Data d = tokens._1._1;
         if (d.con==2) {
-          Con1_b e = d as Con1_b;
+          StringData e = d as StringData;
           string f = e._1;
           c = f.Equals("|");
           if (!c) {
@@ -5658,35 +5658,35 @@ namespace q {
                 if (!c) {
                   goto L0;
                 }
-                return new Tuple2_t(null, tokens);
+                return new DataListAndTokens(null, tokens);
               }
               else {
-                return new Tuple2_t(null, tokens);
+                return new DataListAndTokens(null, tokens);
               }
             }
             else {
-              return new Tuple2_t(null, tokens);
+              return new DataListAndTokens(null, tokens);
             }
           }
           else {
-            return new Tuple2_t(null, tokens);
+            return new DataListAndTokens(null, tokens);
           }
         }
       }
       else {
-        return new Tuple2_t(null, null);
+        return new DataListAndTokens(null, null);
       }
       L0: ;
       a = ParseNode(tokens);
       b = ParseNodes(a._2);
-      return new Tuple2_t(new Tuple2_e(a._1, b._1), b._2);
+      return new DataListAndTokens(new DataList(a._1, b._1), b._2);
     }
     /// <summary>
     /// Discards tokens until the sequence "&lt;" "meta" "-" "begin" "&gt;", then hands the rest to
     /// CopyToMetaEnd. Only text between begin and end markers is translated, and a missing begin marker gives
     /// null with no error.
     /// </summary>
-    internal static Tuple2_q SkipToMetaBegin(Tuple2_q tokens) {
+    internal static TokenList SkipToMetaBegin(TokenList tokens) {
       while (true) {
         bool a = tokens==null;
         if (a) {
@@ -5694,7 +5694,7 @@ namespace q {
         }
         Data b = tokens._1._1;
         if (b.con==2) {
-          Con1_b c = b as Con1_b;
+          StringData c = b as StringData;
           a = c._1.Equals("<");
           if (!a) {
             tokens = tokens._2;
@@ -5705,19 +5705,19 @@ namespace q {
             if (!a) {
               b = tokens._1._1;
               if (b.con==7) {
-                c = b as Con1_b;
+                c = b as StringData;
                 a = c._1.Equals("meta");
                 if (!a) {
                   // A partial match continues from the token after "<", so a "<" inside a failed
                   // match can still start the real marker.
                   continue;
                 }
-                Tuple2_q d = tokens._2;
+                TokenList d = tokens._2;
                 a = d==null;
                 if (!a) {
                   b = d._1._1;
                   if (b.con==2) {
-                    c = b as Con1_b;
+                    c = b as StringData;
                     a = c._1.Equals("-");
                     if (!a) {
                       continue;
@@ -5727,7 +5727,7 @@ namespace q {
                     if (!a) {
                       b = d._1._1;
                       if (b.con==7) {
-                        c = b as Con1_b;
+                        c = b as StringData;
                         a = c._1.Equals("begin");
                         if (!a) {
                           continue;
@@ -5737,7 +5737,7 @@ namespace q {
                         if (!a) {
                           b = d._1._1;
                           if (b.con==2) {
-                            c = b as Con1_b;
+                            c = b as StringData;
                             a = c._1.Equals(">");
                             if (!a) {
                               continue;
@@ -5774,92 +5774,92 @@ namespace q {
     /// resumes SkipToMetaBegin for the next block. The end of input inside a block exits through ErrorExitTokens with "EOF
     /// while looking for &lt;meta-end&gt;".
     /// </summary>
-    internal static Tuple2_q CopyToMetaEnd(Tuple2_q tokens) {
+    internal static TokenList CopyToMetaEnd(TokenList tokens) {
       bool a = tokens==null;
       if (!a) {
-        Tuple2_r b = tokens._1;
+        LineToken b = tokens._1;
         Data c = b._1;
         if (c.con==2) {
-          Con1_b d = c as Con1_b;
+          StringData d = c as StringData;
           a = d._1.Equals("<");
           if (!a) {
             tokens = CopyToMetaEnd(tokens._2);
-            return new Tuple2_q(b, tokens);
+            return new TokenList(b, tokens);
           }
           tokens = tokens._2;
           a = tokens==null;
           if (!a) {
             c = tokens._1._1;
             if (c.con==7) {
-              d = c as Con1_b;
+              d = c as StringData;
               a = d._1.Equals("meta");
               if (!a) {
                 tokens = CopyToMetaEnd(tokens);
                 // On a partial match the "<" is kept and scanning resumes at the token after it,
                 // so nothing inside the block is lost.
-                return new Tuple2_q(b, tokens);
+                return new TokenList(b, tokens);
               }
-              Tuple2_q e = tokens._2;
+              TokenList e = tokens._2;
               a = e==null;
               if (!a) {
                 c = e._1._1;
                 if (c.con==2) {
-                  d = c as Con1_b;
+                  d = c as StringData;
                   a = d._1.Equals("-");
                   if (!a) {
                     tokens = CopyToMetaEnd(tokens);
-                    return new Tuple2_q(b, tokens);
+                    return new TokenList(b, tokens);
                   }
                   e = e._2;
                   a = e==null;
                   if (!a) {
                     c = e._1._1;
                     if (c.con==7) {
-                      d = c as Con1_b;
+                      d = c as StringData;
                       a = d._1.Equals("end");
                       if (!a) {
                         tokens = CopyToMetaEnd(tokens);
-                        return new Tuple2_q(b, tokens);
+                        return new TokenList(b, tokens);
                       }
                       e = e._2;
                       a = e==null;
                       if (!a) {
                         c = e._1._1;
                         if (c.con==2) {
-                          d = c as Con1_b;
+                          d = c as StringData;
                           a = d._1.Equals(">");
                           if (!a) {
                             tokens = CopyToMetaEnd(tokens);
-                            return new Tuple2_q(b, tokens);
+                            return new TokenList(b, tokens);
                           }
                           return SkipToMetaBegin(e._2);
                         }
                         tokens = CopyToMetaEnd(tokens);
-                        return new Tuple2_q(b, tokens);
+                        return new TokenList(b, tokens);
                       }
                       tokens = CopyToMetaEnd(tokens);
-                      return new Tuple2_q(b, tokens);
+                      return new TokenList(b, tokens);
                     }
                     tokens = CopyToMetaEnd(tokens);
-                    return new Tuple2_q(b, tokens);
+                    return new TokenList(b, tokens);
                   }
                   tokens = CopyToMetaEnd(tokens);
-                  return new Tuple2_q(b, tokens);
+                  return new TokenList(b, tokens);
                 }
                 tokens = CopyToMetaEnd(tokens);
-                return new Tuple2_q(b, tokens);
+                return new TokenList(b, tokens);
               }
               tokens = CopyToMetaEnd(tokens);
-              return new Tuple2_q(b, tokens);
+              return new TokenList(b, tokens);
             }
             tokens = CopyToMetaEnd(tokens);
-            return new Tuple2_q(b, tokens);
+            return new TokenList(b, tokens);
           }
           tokens = CopyToMetaEnd(null);
-          return new Tuple2_q(b, tokens);
+          return new TokenList(b, tokens);
         }
         tokens = CopyToMetaEnd(tokens._2);
-        return new Tuple2_q(b, tokens);
+        return new TokenList(b, tokens);
       }
       return ErrorExitTokens("EOF while looking for <meta-end>", null);
     }

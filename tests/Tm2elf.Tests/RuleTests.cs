@@ -4,7 +4,7 @@ using Xunit;
 namespace Tm2elf.Tests
 {
 	/// <summary>
-	/// The rules the jobs rest on: the lexer's numbers, the error line of a Class_a and the platform
+	/// The rules the jobs rest on: the lexer's numbers, the error line of a RuntimeError and the platform
 	/// newline of Print.
 	/// </summary>
 	public class RuleTests
