@@ -4,7 +4,7 @@ using Xunit;
 namespace Tm2elf.Tests
 {
 	/// <summary>
-	/// The rules the jobs rest on: the lexer's numbers, the error line of a RuntimeError and the platform
+	/// The rules the translation rests on: the lexer's numbers, the error line of a RuntimeError and the platform
 	/// newline of Print.
 	/// </summary>
 	public class RuleTests
@@ -12,7 +12,7 @@ namespace Tm2elf.Tests
 		[Fact]
 		public void NumbersAreReadFromTheTokenStart()
 		{
-			JobTests.Run run = JobTests.Start(JobTests.Document(
+			ProgramTests.Run run = ProgramTests.Start(ProgramTests.Document(
 				"<meta-constant|<a>|2.5>\n<meta-constant|<b>|1.25e1>\n<meta-constant|<c>|3e2>\n<meta-constant|<d>|-7>"));
 			Assert.Equal("\na = 2.5.\n\nb = 12.5.\n\nc = 300.0.\n\nd = -7.\n", run.Out);
 		}

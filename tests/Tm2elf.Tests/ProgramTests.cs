@@ -6,10 +6,10 @@ using Xunit;
 namespace Tm2elf.Tests
 {
 	/// <summary>
-	/// Each job of shared/JOBS.md, run as a user runs it: the built program in a child process,
+	/// Each use of the program, run as a user runs it: the built program in a child process,
 	/// since the error exits end the process.
 	/// </summary>
-	public class JobTests
+	public class ProgramTests
 	{
 		internal sealed class Run
 		{
