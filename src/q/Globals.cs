@@ -193,9 +193,7 @@ namespace q {
         c = @as;
         e = s;
       }
-      SliceList @do = g;
       SliceList k = null;
-      g = @do;
       while (true) {
         h = g==null;
         if (h) {
@@ -233,18 +231,14 @@ namespace q {
     /// </summary>
     internal static CharList ToChars(string text) {
       int a = text.Length;
-      int d = a;
       CharList b = null;
-      a = d;
       while (true) {
         if (a==0) {
           return b;
         }
         a--;
         char c = text[a];
-        int e = a;
         b = new CharList(c, b);
-        a = e;
       }
     }
     /// <summary>
@@ -290,9 +284,7 @@ namespace q {
           break;
         }
         action.Run(entries._1);
-        Fun b = action;
         entries = entries._2;
-        action = b;
       }
     }
     /// <summary>
@@ -2327,9 +2319,7 @@ namespace q {
         if (a) {
           break;
         }
-        Fun b = fn;
         texts = texts._2;
-        fn = b;
       }
       return true;
       L0: ;
@@ -2453,9 +2443,7 @@ namespace q {
       CharList b;
       bool c = value==0;
       if (!c) {
-        int g = value;
         b = null;
-        value = g;
       }
       else {
         return "0";
@@ -2518,10 +2506,8 @@ namespace q {
       int a = text.Length;
       StringCursor b = new StringCursor(text, a);
       Fun c = b;
-      Fun l = c;
       SignAndPosition d;
       int e = 0;
-      c = l;
       bool f;
       CharAndPosition g;
       IntPair h;
@@ -2552,9 +2538,7 @@ namespace q {
           d = new SignAndPosition(false, e);
           goto L0;
         }
-        Fun n = c;
         e = g._2;
-        c = n;
       }
       d = new SignAndPosition(false, e);
       L0: ;
@@ -2614,9 +2598,7 @@ namespace q {
               }
               e = e * 10;
               e = e + j;
-              int o = e;
               i = g._2;
-              e = o;
             }
             Location = " at Utils_:350.28-50";
             throw OverflowError;
@@ -2673,9 +2655,7 @@ namespace q {
               }
               e = e * 10;
               e = e - j;
-              int s = e;
               i = g._2;
-              e = s;
             }
             Location = " at Utils_:375.28-50";
             throw OverflowError;
@@ -3141,9 +3121,7 @@ namespace q {
         isAbsolute = parts==null;
         if (!isAbsolute) {
           parts = PushParts(parts._2, new StringList(parts._1, new StringList(SeparatorText, new StringList(volume, null))));
-          StringList f = parts;
           b = null;
-          parts = f;
           while (true) {
             isAbsolute = parts==null;
             if (isAbsolute) {
@@ -3166,9 +3144,7 @@ namespace q {
         isAbsolute = c.Equals("");
         if (!isAbsolute) {
           parts = PushParts(parts._2, new StringList(c, null));
-          StringList h = parts;
           b = null;
-          parts = h;
           while (true) {
             isAbsolute = parts==null;
             if (isAbsolute) {
@@ -4185,9 +4161,7 @@ namespace q {
                   // longer text is still an entry. For example, with "<" and "</" in the table,
                   // "</a" yields "</" and leaves "a" unread.
                   i = char.ToString(h);
-                  string ls = i;
                   e = g;
-                  i = ls;
                   while (true) {
                     f = NextChar.Next(e);
                     a = f==null;
@@ -4202,9 +4176,7 @@ namespace q {
                     if (!a) {
                       l = char.ToString(h);
                       i = i+l;
-                      string lt = i;
                       e = g;
-                      i = lt;
                     }
                     else {
                       l = char.ToString(h);
@@ -4215,9 +4187,7 @@ namespace q {
                       }
                       l = char.ToString(h);
                       i = i+l;
-                      string lu = i;
                       e = g;
-                      i = lu;
                     }
                   }
                   // The break leaves e before the character that did not extend the match, so that
@@ -4291,9 +4261,7 @@ namespace q {
                   n = new SignAndSlice(false, e);
                   goto L2;
                 }
-                Fun lz = @is;
                 e = f._2;
-                @is = lz;
               }
               n = new SignAndSlice(false, e);
               L2: ;
@@ -4325,9 +4293,7 @@ namespace q {
                       }
                       j = j * 10;
                       j = j + @do;
-                      int ma = j;
                       e = f._2;
-                      j = ma;
                     }
                     Location = " at Utils_:350.28-50";
                     throw OverflowError;
@@ -4370,9 +4336,7 @@ namespace q {
                       }
                       j = j * 10;
                       j = j - @do;
-                      int mb = j;
                       e = f._2;
-                      j = mb;
                     }
                     Location = " at Utils_:375.28-50";
                     throw OverflowError;
@@ -4498,9 +4462,7 @@ namespace q {
                           }
                           else {
                             Fun mg = NextChar;
-                            Slice mh = g;
                             @in = 0d;
-                            g = mh;
                             @is = mg;
                             while (true) {
                               f = @is.Next(g);
@@ -4550,9 +4512,7 @@ namespace q {
                               lk = 48;
                               lj = lj-lk;
                               @in = @in+lj;
-                              Fun mi = @is;
                               g = f._2;
-                              @is = mi;
                             }
                             s = new RealAndSlice(@in, g);
                             L8: ;
@@ -4678,9 +4638,7 @@ namespace q {
           L12: ;
           // Tokens were collected newest first. Reversing restores text order before the lexed
           // rest of the line is appended.
-          DataList ml = d;
           DataList ln = null;
-          d = ml;
           while (true) {
             a = d==null;
             if (a) {
@@ -4791,11 +4749,7 @@ namespace q {
         }
         else {
           start = start + length;
-          string f = word;
-          int g = start;
           length = 0;
-          start = g;
-          word = f;
         }
       }
       Location = " at Substring_:247.31-46";
@@ -4879,9 +4833,7 @@ namespace q {
           g = f * g;
           e = e+g;
           f = f/10d;
-          Fun l = getc;
           slice = a._2;
-          getc = l;
         }
         d = new RealAndSlice(e, slice);
         L0: ;
@@ -4922,12 +4874,8 @@ namespace q {
         if (!c) {
           return null;
         }
-        Fun i = getc;
-        Slice j = slice;
         RealAndSlice e;
         double f = 0d;
-        slice = j;
-        getc = i;
         while (true) {
           b = getc.Next(slice);
           c = b==null;
@@ -4963,9 +4911,7 @@ namespace q {
           double h = 48;
           g = g-h;
           f = f+g;
-          Fun k = getc;
           slice = b._2;
-          getc = k;
         }
         e = new RealAndSlice(f, slice);
         L0: ;
@@ -5053,9 +4999,7 @@ namespace q {
         l = Lex(table, allLines, lines);
         return AppendTokens(k, l);
       }
-      LineList s = allLines;
       c = 0;
-      allLines = s;
       while (true) {
         a = allLines==null;
         if (a) {
