@@ -1780,18 +1780,13 @@ namespace q {
     /// than two characters.
     /// </summary>
     static Globals() {
-      Builtins a = new Builtins();
-      NameEquals = a;
-      a = new Builtins();
-      SliceText = a;
-      System.DateTime b = new System.DateTime(1970, 1, 1, 0, 0, 0);
+      NameEquals = new Builtins();
+      SliceText = new Builtins();
       ChrError = new p.PrimUtils_.Char.Chr();
-      a = new Builtins();
-      CharsText = a;
+      CharsText = new Builtins();
       OverflowError = new System.OverflowException();
       SubscriptError = new System.IndexOutOfRangeException();
-      a = new Builtins();
-      NextChar = a;
+      NextChar = new Builtins();
       LineSeparator = System.Environment.NewLine;
       bool c = LineSeparator==null;
       if (!c) {
@@ -1799,8 +1794,6 @@ namespace q {
         int e = LineSeparator.Length;
         int l = e;
         CharList f;
-        System.DateTime g;
-        Identifiers i;
         string j;
         // NewlineShape records the newline shape: 0 for a bare "\n", 1 for another single character (kept in
         // NewlineFirst), 2 for a pair (first in NewlineFirst, second in NewlineSecond). An unused slot is -1.
@@ -1833,42 +1826,30 @@ namespace q {
           Location = " at TextIO:125.26-79";
           throw new p.General.Fail("Unexpected line separator length");
         }
-        _ = System.Console.In;
         StdOut = System.Console.Out;
         StdErr = System.Console.Error;
         // Newline is "\n" whatever the platform newline is, and error lines end with it.
         Newline = FromChars(new CharList('\n', null));
-        FromChars(new CharList('\\', null));
         f = new CharList('"', null);
-        FromChars(f);
         Separator = System.IO.Path.DirectorySeparatorChar;
         SeparatorText = char.ToString(Separator);
         HasVolumes = Separator=='\\';
-        a = new Builtins();
-        OptionEquals = a;
+        OptionEquals = new Builtins();
         PathError = new p.OS.Path.Path();
-        g = b;
-        ref System.DateTime h = ref g;
-        h.ToFileTime();
         // AtExit._1 starts empty and Exiting._1 false. The error exit reads both to run once.
         AtExit = new FunListCell(null);
         Exiting = new BoolCell(false);
-        i = new Identifiers();
-        IdentifierChar = i;
+        IdentifierChar = new Identifiers();
         ExitError = new p.General.Fail("exit entered");
-        FromChars(new CharList('\t', null));
         j = FromChars(f);
         Symbols = Append(new StringList("(", new StringList(")", new StringList("[", new StringList("]", new StringList(":=", new StringList(") @ (", new StringList(":", new StringList(",", new StringList("->", new StringList("=", new StringList("_", new StringList("?", new StringList("<", new StringList(">", new StringList("{", new StringList("}", new StringList("#", new StringList(".", new StringList("|", new StringList("'", new StringList("\\", new StringList("#", new StringList("'", new StringList("`", new StringList(";", new StringList("+", new StringList("-", new StringList("*", new StringList("/", new StringList("^", new StringList("'", new StringList("@", new StringList("&", new StringList("~", new StringList("$", new StringList("</", new StringList("<\\", new StringList("<|", new StringList("\\<", new StringList("\\>", new StringList("\\;", new StringList("%", new StringList("-", null))))))))))))))))))))))))))))))))))))))))))), null);
         OptionError = new p.Option.Option();
         ErrorOpen = new StringList(" *** [ERROR] ", null);
         NewlinePiece = new StringList("\n", null);
         ErrorClose = new StringList(" *** ", NewlinePiece);
-        a = new Builtins();
-        WildcardTest = a;
-        i = new Identifiers();
-        BracesTest = i;
-        a = new Builtins();
-        StripUnderscore = a;
+        WildcardTest = new Builtins();
+        BracesTest = new Identifiers();
+        StripUnderscore = new Builtins();
         HoasError = new StringList("incorrect higher-order abstract syntax declaration", null);
         BinderError = new StringList("incorrect binder arguments", null);
         // DroppedTags lists names whose nodes are dropped from the output with their whole content.
@@ -1963,8 +1944,7 @@ namespace q {
         MetaIdentOpen = new StringList("(", new StringList("meta-ident", new StringList(" ", new StringList(j, null))));
         QuoteClose = new StringList(j, CloseParen);
         Caret = new StringList("^", null);
-        a = new Builtins();
-        PlainRenderer = a;
+        PlainRenderer = new Builtins();
         BindError = new p.General.Fail("Incorrect bind declaration");
         EmptyError = new p.List.Empty();
         NumberError = new p.General.Fail("Incorrect number");
@@ -2168,7 +2148,7 @@ namespace q {
     internal static char ToChar(int code) {
       bool a = code<0;
       if (!a) {
-        a = code>65535;
+        a = code>char.MaxValue;
         if (!a) {
           return (char)code;
         }
