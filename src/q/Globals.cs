@@ -930,23 +930,9 @@ namespace q {
                                                         g = RenderNode(annotate, binders, false, indent, false, ly);
                                                         g = MapTexts(StripUnderscore, g);
                                                         h = RenderNode(annotate, binders, false, indent, false, node);
-                                                        // Repeats the test made before e was chosen. The "("
-                                                        // that e opens is closed by the ")" added here, so
-                                                        // both decisions must come from the same test or the
+                                                        // The "(" that e opens is closed by the ")" added here,
+                                                        // so both decisions read the same test in d, or the
                                                         // parentheses stop balancing.
-                                                        if (!annotate) {
-                                                          d = false;
-                                                        } else if (lx.con==2) {
-                                                          lz = lx as GroupData;
-                                                          d = lz._1==null;
-                                                          if (!d) {
-                                                            d = true;
-                                                          } else {
-                                                            d = false;
-                                                          }
-                                                        } else {
-                                                          d = true;
-                                                        }
                                                         if (!d) {
                                                           indent = null;
                                                         } else {
